@@ -1,0 +1,36 @@
+namespace Entity
+{
+    /// <summary>
+    /// Brand category name, scoped to a shop by AccountID.
+    /// </summary>
+    public class BrandTypeInfo
+    {
+        private string _GID;
+        public string GID
+        {
+            get { return _GID; }
+            set { _GID = value; }
+        }
+
+        private string _TypeName;
+        public string TypeName
+        {
+            get { return _TypeName; }
+            set { _TypeName = value; }
+        }
+
+        private long _AccountID;
+        public long AccountID
+        {
+            get { return _AccountID; }
+            set { _AccountID = value; }
+        }
+
+        private string _ShopName;
+        public string ShopName
+        {
+            get { return _ShopName; }
+            set { _ShopName = value; }
+        }
+    }
+}

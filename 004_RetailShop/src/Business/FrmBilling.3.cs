@@ -1,0 +1,423 @@
+using ControlLibs.ComboBoxEx;
+using ControlLibs.DataGridViewEx;
+using DataProcess;
+using Entity;
+using FuncUtility;
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace RetailShop.Business
+{
+  public partial class FrmBilling : ControlLibs.BaseForm
+  {
+    /// <summary>
+    /// Recomputes a bill line after quantity (pUsage), discount or unit price (pDeductFee) is
+    /// edited. Each branch writes the derived cells, calls SumInfo, and passes the new line total
+    /// to UpdatePerfor so staff performance follows the line.
+    /// </summary>
+    private void dgvBillItem_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+    {
+      DataGridView dataGridView = (DataGridView) this.dgvBillItem;
+      if (dataGridView.Columns[e.ColumnIndex].Name == "pUsage")
+      {
+        Decimal num1 = 1M;
+        // Only null or the exact text "0" resets quantity to 1. A value such as "0.00" goes on to
+        // GetDecimal unchanged.
+        if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null || dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() == "0")
+          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 1;
+        else
+          num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+        dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
+        string str1 = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
+        string str2 = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
+        Decimal num2 = 0M;
+        Decimal num3 = 0M;
+        // Only these two consume types are checked against the package balance. If
+        // IsCountSuitEnough fails, the quantity is forced back to 1 in both the variable and the
+        // cell.
+        if (str2 == "普通计次" || str2 == "循环计次")
+        {
+          if (str1 != "" && !this.IsCountSuitEnough(dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), str1))
+          {
+            num1 = 1M;
+            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 1;
+          }
+        }
+        // The line total uses the discounted unit price (pDeductFee), not pOrignPrice. For
+        // example, 68 × 3 = 204.0000.
+        num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value.ToString());
+        Decimal num4 = num2 * num1;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = (object) Utils.RoundDecimal(num4, 4);
+        if (str2 == "折扣套餐" && str1 != "")
+          this.IsDiscountSuitEnough(str1, 0M);
+        // SumInfo runs after pTotalFee is written, so it reads the new line total.
+        this.SumInfo();
+        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), num4);
+      }
+      if (dataGridView.Columns[e.ColumnIndex].Name == "pDiscount")
+      {
+        Decimal num1 = 1M;
+        // Only null falls back to 1 (full price). An entered 0 is kept, which makes the unit price
+        // and total 0.
+        if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
+          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 1;
+        else
+          num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+        dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
+        string str1 = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
+        string str2 = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
+        Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pUsage"].Value.ToString());
+        Decimal num3 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pOrignPrice"].Value.ToString());
+        // The unit price is rounded to 4 places before multiplying by quantity. For example, 80 ×
+        // 0.85 = 68.0000, then 68.0000 × 3 = 204.0000.
+        Decimal num4 = Utils.RoundDecimal(num3 * num1, 4);
+        Decimal num5 = Utils.RoundDecimal(num4 * num2, 4);
+        dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value = (object) num4;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = (object) num5;
+        this.SumInfo();
+        if (str2 == "折扣套餐" && str1 != "")
+          this.IsDiscountSuitEnough(str1, 0M);
+        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), num5);
+      }
+      if (dataGridView.Columns[e.ColumnIndex].Name == "pDeductFee")
+      {
+        Decimal num1 = 0M;
+        // A null unit price is stored as 0. The discount and total then come out as 0.
+        if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
+          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 0;
+        else
+          num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+        dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
+        string str1 = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
+        string str2 = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
+        Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pUsage"].Value.ToString());
+        Decimal num3 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pOrignPrice"].Value.ToString());
+        Decimal num4 = 0M;
+        // With no original price, the discount stays 0 rather than dividing by zero. Otherwise,
+        // for example, 68 / 80 = 0.8500.
+        if (num3 > 0M)
+          num4 = Utils.RoundDecimal(num1 / num3, 4);
+        Decimal num5 = Utils.RoundDecimal(num1 * num2, 4);
+        dataGridView.Rows[e.RowIndex].Cells["pDiscount"].Value = (object) num4;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = (object) num5;
+        this.SumInfo();
+        if (str2 == "折扣套餐" && str1 != "")
+          this.IsDiscountSuitEnough(str1, 0M);
+        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), num5);
+      }
+    }
+
+    /// <summary>
+    /// Handles edits on the staff rows of the selected bill line. It fills staff details from a
+    /// tag-code lookup and mirrors the values into CM_bjsi (service lines) or CM_bpsi (product
+    /// lines).
+    /// </summary>
+    private void dgvBillStaffs_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+    {
+      DataGridView dataGridView = (DataGridView)this.dgvBillStaffs;
+      // An emptied cell is ignored, so neither the grid nor the cached arrays change.
+      if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
+        return;
+      // The mode comes from the grid setting, not from the row. A grid that allows adding rows is
+      // handled as product sales staff; otherwise it is handled as service staff.
+      string str = "项目";
+      if (dataGridView.AllowUserToAddRows)
+        str = "产品";
+      if (str == "项目")
+      {
+        string itemTag = dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value.ToString();
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sStaffCode")
+        {
+          string str1 = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+          DataProcess.Running running = new DataProcess.Running();
+          RunningInfo staffCode = running.GetItemByStaffCode(str1);
+          // A hit needs both a staff name and a staff ID. Otherwise the user is told and the
+          // entered code is cleared.
+          if (staffCode.StaffName == null || staffCode.StaffName == "" || staffCode.StaffID == null || staffCode.StaffID == "")
+          {
+            BaseProcess.Msg("没有检索到流水牌");
+            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) "";
+          }
+          else
+          {
+            string[] typeList = running.GetTypeList(staffCode.StaffID);
+            // The combo items are replaced with this staff member's types before Value is set. A
+            // combo cell value that is not in Items raises a grid DataError.
+            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell) dataGridView.Rows[e.RowIndex].Cells["sRunningType"];
+            cell.Items.Clear();
+            for (int index = 0; index < typeList.Length; ++index)
+              cell.Items.Add((object) typeList[index]);
+            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = (object) staffCode.StaffName;
+            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = (object) staffCode.TypeName;
+            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = (object) staffCode.StaffID;
+            string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+            string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+            // Consume type and package come from the current bill-item row. The staff grid is
+            // assumed to show the staff of that selected line.
+            string consumeType = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pConsumeType"].Value.ToString();
+            string suitRefererID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pSuitRefererID"].Value.ToString();
+            string turnType = dataGridView.CurrentRow.Cells["sTurnType"].Value.ToString();
+            int isNet = Utils.GetInt(dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value.ToString());
+            Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
+            // isNet is passed by ref, and the calculation may change it. The returned value is
+            // written to the cell and the cache.
+            Decimal num3 = this.CalculateProjectDeductScale(itemID, staffCode.StaffID, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
+            dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = (object) isNet;
+            dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = (object) num3;
+            // Cache entries are keyed by project ID, item tag and process ID. Every matching entry
+            // is updated, and the rebuilt array keeps all entries in their original order.
+            if (this.CM_bjsi != null)
+            {
+              ArrayList arrayList = new ArrayList();
+              for (int index = 0; index < this.CM_bjsi.Length; ++index)
+              {
+                if (this.CM_bjsi[index].ProjectID == itemID && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == processID)
+                {
+                  this.CM_bjsi[index].StaffID = staffCode.StaffID;
+                  this.CM_bjsi[index].RunningID = staffCode.GID;
+                  this.CM_bjsi[index].DeductScale = num3;
+                  this.CM_bjsi[index].IsNet = isNet;
+                  this.CM_bjsi[index].PerforAmt = num2;
+                  this.CM_bjsi[index].RunningCode = staffCode.RunningCode;
+                  this.CM_bjsi[index].RunningTypeName = staffCode.TypeName;
+                  this.CM_bjsi[index].StaffName = staffCode.StaffName;
+                  // TurnType is 0 only for "轮单"; any other text, including empty, gives 1.
+                  this.CM_bjsi[index].TurnType = turnType == "轮单" ? 0 : 1;
+                }
+                arrayList.Add((object) this.CM_bjsi[index]);
+              }
+              this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
+            }
+          }
+        }
+        // Changing the running type only renames it in the cache. The commission rate is not
+        // recomputed.
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sRunningType")
+        {
+          string str1 = dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value.ToString();
+          string str2 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string str3 = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+          if (this.CM_bjsi != null)
+          {
+            ArrayList arrayList = new ArrayList();
+            for (int index = 0; index < this.CM_bjsi.Length; ++index)
+            {
+              if (this.CM_bjsi[index].ProjectID == str2 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str3)
+                this.CM_bjsi[index].RunningTypeName = str1;
+              arrayList.Add((object) this.CM_bjsi[index]);
+            }
+            this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
+          }
+        }
+        // Recomputes the rate with the staff ID stored by an earlier tag-code lookup on this row.
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sTurnType")
+        {
+          string staffId = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
+          string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+          string consumeType = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pConsumeType"].Value.ToString();
+          string suitRefererID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pSuitRefererID"].Value.ToString();
+          string turnType = dataGridView.CurrentRow.Cells["sTurnType"].Value.ToString();
+          int isNet = Utils.GetInt(dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value.ToString());
+          Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
+          Decimal num1 = this.CalculateProjectDeductScale(itemID, staffId, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
+          dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = (object) isNet;
+          dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = (object) num1;
+          if (this.CM_bjsi != null)
+          {
+            ArrayList arrayList = new ArrayList();
+            for (int index = 0; index < this.CM_bjsi.Length; ++index)
+            {
+              if (this.CM_bjsi[index].ProjectID == itemID && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == processID)
+              {
+                this.CM_bjsi[index].DeductScale = num1;
+                this.CM_bjsi[index].IsNet = isNet;
+                this.CM_bjsi[index].TurnType = turnType == "轮单" ? 0 : 1;
+              }
+              arrayList.Add((object) this.CM_bjsi[index]);
+            }
+            this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
+          }
+        }
+        // A manual performance amount goes straight into the cache without recalculating anything.
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sPerforAmt")
+        {
+          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
+          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string str2 = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+          if (this.CM_bjsi != null)
+          {
+            ArrayList arrayList = new ArrayList();
+            for (int index = 0; index < this.CM_bjsi.Length; ++index)
+            {
+              if (this.CM_bjsi[index].ProjectID == str1 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str2)
+                this.CM_bjsi[index].PerforAmt = num1;
+              arrayList.Add((object) this.CM_bjsi[index]);
+            }
+            this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
+          }
+        }
+        // A manual commission rate overrides the calculated one in the cache only.
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sDeductScale")
+        {
+          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value.ToString());
+          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string str2 = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+          if (this.CM_bjsi != null)
+          {
+            ArrayList arrayList = new ArrayList();
+            for (int index = 0; index < this.CM_bjsi.Length; ++index)
+            {
+              if (this.CM_bjsi[index].ProjectID == str1 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str2)
+                this.CM_bjsi[index].DeductScale = num1;
+              arrayList.Add((object) this.CM_bjsi[index]);
+            }
+            this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
+          }
+        }
+      }
+      else
+      {
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sStaffCode")
+        {
+          string str1 = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+          DataProcess.Running running = new DataProcess.Running();
+          RunningInfo staffCode = running.GetItemByStaffCode(str1);
+          if (staffCode.StaffName == null || staffCode.StaffName == "" || staffCode.StaffID == null || staffCode.StaffID == "")
+          {
+            BaseProcess.Msg("没有检索到流水牌");
+            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) "";
+          }
+          else
+          {
+            // Product sales always use the single type "销售", and no process applies. The process
+            // ID is set to "".
+            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell) dataGridView.Rows[e.RowIndex].Cells["sRunningType"];
+            cell.Items.Clear();
+            cell.Items.Add((object) "销售");
+            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = (object) staffCode.StaffName;
+            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = (object) "销售";
+            dataGridView.Rows[e.RowIndex].Cells["sProcessName"].Value = (object) "销售";
+            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = (object) staffCode.StaffID;
+            dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value = (object) "";
+            string consumeType = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pConsumeType"].Value.ToString();
+            string suitRefererID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pSuitRefererID"].Value.ToString();
+            string itemID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pItemID"].Value.ToString();
+            // Performance defaults to the whole total of the selected product line.
+            Decimal num1 = Utils.GetDecimal(((DataGridView) this.dgvBillItem).CurrentRow.Cells["pTotalFee"].Value.ToString());
+            Decimal num2 = 0M;
+            int isNet = 0;
+            // A duplicate staff member leaves the cache and the amount cells unchanged. The name,
+            // ID and process cells above have already been overwritten.
+            if (this.IsExistProductSaleMan(staffCode.StaffID, itemID))
+            {
+              BaseProcess.Msg("销售人员列表中已经存在此员工");
+            }
+            else
+            {
+              Decimal num3 = this.CalculateProductDeductScale(itemID, staffCode.StaffID, consumeType, this.cboGender.Text, suitRefererID, ref isNet);
+              dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value = (object) num1;
+              dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = (object) num3;
+              dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value = (object) itemID;
+              dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = (object) isNet;
+              // sItemTag holds the staff ID this row was last bound to (set below). Re-entering a
+              // code therefore replaces that staff member's entry instead of adding another.
+              string oldStaffID = "";
+              if (dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value != null)
+                oldStaffID = dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value.ToString();
+              bool flag = false;
+              if (this.CM_bpsi != null)
+              {
+                for (int index = 0; index < this.CM_bpsi.Length; ++index)
+                {
+                  if (this.CM_bpsi[index].ProductID == itemID && this.CM_bpsi[index].StaffID == oldStaffID)
+                    flag = true;
+                }
+              }
+              // If a matching entry exists, it is updated in place. If not, a new entry is
+              // appended to the end of the array.
+              if (flag)
+              {
+                ArrayList arrayList = new ArrayList();
+                if (this.CM_bpsi != null)
+                {
+                  for (int index = 0; index < this.CM_bpsi.Length; ++index)
+                  {
+                    if (this.CM_bpsi[index].ProductID == itemID && this.CM_bpsi[index].StaffID == oldStaffID)
+                    {
+                      this.CM_bpsi[index].StaffID = staffCode.StaffID;
+                      this.CM_bpsi[index].StaffName = staffCode.StaffName;
+                      this.CM_bpsi[index].DeductScale = num3;
+                      this.CM_bpsi[index].IsNet = isNet;
+                      this.CM_bpsi[index].PerforAmt = num1;
+                      this.CM_bpsi[index].StaffCode = staffCode.RunningCode;
+                    }
+                    arrayList.Add((object) this.CM_bpsi[index]);
+                  }
+                  this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
+                }
+              }
+              else
+              {
+                ArrayList arrayList = new ArrayList();
+                if (this.CM_bpsi != null)
+                {
+                  for (int index = 0; index < this.CM_bpsi.Length; ++index)
+                    arrayList.Add((object) this.CM_bpsi[index]);
+                }
+                arrayList.Add((object) new BillProductSellInfo()
+                {
+                  GID = "",
+                  DeductScale = num3,
+                  IsNet = isNet,
+                  PerforAmt = num1,
+                  ProductID = itemID,
+                  StaffCode = staffCode.RunningCode,
+                  StaffID = staffCode.StaffID,
+                  StaffName = staffCode.StaffName
+                });
+                this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
+              }
+              // Records the bound staff ID so that a later code change on this row can find its
+              // cache entry.
+              dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value = (object) staffCode.StaffID;
+            }
+          }
+        }
+        // Product entries are keyed by product ID and staff ID. The row must already have both
+        // from a tag-code lookup.
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sPerforAmt" && dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value != null && dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value != null)
+        {
+          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
+          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string str2 = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
+          ArrayList arrayList = new ArrayList();
+          for (int index = 0; index < this.CM_bpsi.Length; ++index)
+          {
+            if (this.CM_bpsi[index].ProductID == str1 && this.CM_bpsi[index].StaffID == str2)
+              this.CM_bpsi[index].PerforAmt = num1;
+            arrayList.Add((object) this.CM_bpsi[index]);
+          }
+          this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
+        }
+        // A manual commission rate overrides the calculated one for this product and staff pair
+        // only.
+        if (dataGridView.Columns[e.ColumnIndex].Name == "sDeductScale" && dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value != null && dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value != null)
+        {
+          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value.ToString());
+          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string str2 = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
+          ArrayList arrayList = new ArrayList();
+          for (int index = 0; index < this.CM_bpsi.Length; ++index)
+          {
+            if (this.CM_bpsi[index].ProductID == str1 && this.CM_bpsi[index].StaffID == str2)
+              this.CM_bpsi[index].DeductScale = num1;
+            arrayList.Add((object) this.CM_bpsi[index]);
+          }
+          this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
+        }
+      }
+    }
+  }
+}
