@@ -17,6 +17,7 @@ using Entity;
 using DataProcess;
 using FuncUtility;
 using System.Reflection;
+using MemberInfo = Entity.MemberInfo;
 using RetailShop.CommForms;
 namespace RetailShop.Member
 {

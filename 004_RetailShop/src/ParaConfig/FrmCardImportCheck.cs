@@ -4,6 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using FuncUtility;
 using ControlLibs;
+using LabelEx = ControlLibs.LabelEx;
+using TextBoxEx = ControlLibs.TextBoxEx;
+using DataGridViewEx = ControlLibs.DataGridViewEx;
 using DataProcess;
 
 namespace RetailShop.ParaConfig

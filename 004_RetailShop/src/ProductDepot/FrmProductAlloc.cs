@@ -8,7 +8,6 @@ using ControlLibs;
 using Entity;
 using DataProcess;
 using FuncUtility;
-using RetailShop.BasicData;
 
 using RetailShop.CommForms;
 namespace RetailShop.ProductDepot

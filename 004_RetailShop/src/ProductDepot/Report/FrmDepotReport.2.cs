@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using RetailShop.Entity;
-using RetailShop.DataProcess;
-using RetailShop.PublicEntity;
+using Entity;
+using DataProcess;
+using PublicEntity;
 
 namespace RetailShop.ProductDepot.Report
 {

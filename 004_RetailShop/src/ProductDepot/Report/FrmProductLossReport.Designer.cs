@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using RetailShop.Common;
 
 
 namespace RetailShop.ProductDepot.Report

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DataProcess;
 using Entity;
-using RetailShop.Common;
 namespace RetailShop.ProductDepot.Report
 {
     public partial class FrmProductLossReport : ControlLibs.BaseForm
