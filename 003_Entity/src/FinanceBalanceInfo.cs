@@ -154,7 +154,11 @@ namespace Entity
         {
             AdvPayment, //预存款
             Operating,  //营业收支
-            Other       //杂项收支
+            Other,      //杂项收支
+            // 各窗体记账时用的名称，按收支明细（FrmFinanceBalanceList）的分类归入上面三类
+            营业收付 = Operating, ConsumeReceipt = Operating, 会员进账 = Operating, 收入 = Operating, Member = Operating,
+            CashOrCardIO = AdvPayment, CASH = AdvPayment, 支出 = AdvPayment, ypzc = AdvPayment,
+            单位往来账收支 = Other
         }
     }
 }
