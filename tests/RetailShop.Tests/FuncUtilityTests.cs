@@ -29,12 +29,18 @@ namespace RetailShop.Tests
         [Fact]
         public void SerializeRoundTripsObjectGraphsAndDeserializeRejectsBadInput()
         {
+            // the central server answers a PublicMessageInfo carrying upload jobs with their rows
             DataTable dt = new DataTable("T");
             dt.Columns.Add("Name", typeof(string));
             dt.Rows.Add("张三");
-            object[] back = (object[])Utils.Deserialize(Utils.Serialize(new object[] { dt, 5L }));
-            Assert.Equal("张三", ((DataTable)back[0]).Rows[0]["Name"]);
-            Assert.Equal(5L, back[1]);
+            PublicEntity.PublicMessageInfo pmi = new PublicEntity.PublicMessageInfo();
+            pmi.Title = "成功";
+            pmi.Obj = new PublicEntity.TransferJobsInfo[] { new PublicEntity.TransferJobsInfo { GID = 5L, EffectDataTable = dt } };
+            PublicEntity.PublicMessageInfo back = (PublicEntity.PublicMessageInfo)Utils.Deserialize(Utils.Serialize(pmi));
+            PublicEntity.TransferJobsInfo job = ((PublicEntity.TransferJobsInfo[])back.Obj)[0];
+            Assert.Equal("成功", back.Title);
+            Assert.Equal(5L, job.GID);
+            Assert.Equal("张三", job.EffectDataTable.Rows[0]["Name"]);
             Assert.ThrowsAny<Exception>(() => Utils.Deserialize(null));
             Assert.ThrowsAny<Exception>(() => Utils.Deserialize(new byte[] { 1, 2, 3 }));
         }
