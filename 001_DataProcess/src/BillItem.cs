@@ -271,7 +271,7 @@ namespace DataProcess
 
                 if (SearchType == "业务单号")
                 {
-                    Where += " and bi.BillCode={2}";
+                    Where += " and bm.BillCode={2}";
                 }
             }
 
