@@ -154,7 +154,7 @@ namespace RetailShop.ActSuit
                 if (cardCode == null || cardCode == "")
                     return;
 
-                Member m = new Member();
+                DataProcess.Member m = new DataProcess.Member();
                 MemberInfo mi = null;
 
                 switch (cboSearchType.Text)
@@ -271,7 +271,7 @@ namespace RetailShop.ActSuit
                     return;
                 }
 
-                Member m_procee = new Member();
+                DataProcess.Member m_procee = new DataProcess.Member();
 
                 // Only a multi-client setup takes the member lock. Results 0, 2 and 3 stop the
                 // sale before any transaction begins.

@@ -73,7 +73,7 @@ namespace RetailShop.ActSuit
             }
             
             MemberCountSuit bll = new MemberCountSuit();
-            Member memberBll = new Member();
+            DataProcess.Member memberBll = new DataProcess.Member();
             MemberInfo memberInfo = memberBll.GetItem(mcsi.MemberID);
             // An empty member name is taken to mean the member record no longer exists.
             if (memberInfo.MemberName == null || memberInfo.MemberName == "")

@@ -152,7 +152,7 @@ namespace RetailShop.ActSuit
 
             MemberDiscountSuit memsuitprocess = new MemberDiscountSuit();
             
-            Member mesh = new Member();
+            DataProcess.Member mesh = new DataProcess.Member();
             MemberInfo mi = mesh.GetItem(mdsi.MemberID);
             // A missing member is detected by an empty or null name. The dialog then closes with
             // Cancel.

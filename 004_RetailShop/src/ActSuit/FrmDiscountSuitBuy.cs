@@ -158,7 +158,7 @@ namespace RetailShop.ActSuit
                     return;
                 }
 
-                Member member = new Member();
+                DataProcess.Member member = new DataProcess.Member();
                 MemberInfo mi = null;
 
                 switch (this.cboSearchType.Text)
@@ -263,7 +263,7 @@ namespace RetailShop.ActSuit
                     return;
                 }
 
-                Member member = new Member();
+                DataProcess.Member member = new DataProcess.Member();
 
                 //产生业务冲突解决
                 if (!BaseProcess.IsSingleClient)

@@ -111,7 +111,7 @@ namespace RetailShop.ActSuit
                 return;
             }
             MemberDiscountSuit bpWork = new MemberDiscountSuit();
-            Member memberBp = new Member();
+            DataProcess.Member memberBp = new DataProcess.Member();
             MemberInfo mi = memberBp.GetItem(mdsi.MemberID);
             // An empty or null name is taken to mean the member no longer exists.
             if (mi.MemberName == null || mi.MemberName == "")

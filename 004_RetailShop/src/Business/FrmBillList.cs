@@ -119,7 +119,7 @@ namespace RetailShop.Business
 
 
                     //撤回会员卡记录
-                    Member oMember=new Member();
+                    DataProcess.Member oMember=new DataProcess.Member();
                     MemberInfo infoMember=null;
                     // Without a MemberID, infoMember stays null and every member step below is
                     // skipped.

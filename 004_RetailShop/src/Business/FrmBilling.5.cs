@@ -540,7 +540,7 @@ namespace RetailShop.Business
                 return 0;
 
             MemberInfo mi = null;
-            Member M = new Member();
+            DataProcess.Member M = new DataProcess.Member();
             // mi stays null for a walk-in. Every later member block repeats this MemberID check
             // before using mi.
             if (MemberID != "")

@@ -42,7 +42,7 @@ namespace RetailShop.Business
             }
 
             MemberInfo OMemberInfo = null;
-            Member MMember = new Member();
+            DataProcess.Member MMember = new DataProcess.Member();
             if (MemberID != "")
             {
                 OMemberInfo = MMember.GetItem(MemberID);

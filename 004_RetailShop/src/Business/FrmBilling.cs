@@ -336,7 +336,7 @@ namespace RetailShop.Business
         /// </summary>
         private void BindDepot()
         {
-            ProductDepot depDB = new ProductDepot();
+            DataProcess.ProductDepot depDB = new DataProcess.ProductDepot();
             ProductDepotInfo[] dInfoArray = depDB.GetList();
             // With no depots the form is cancelled through DialogResult instead of opening with an
             // empty depot list.

@@ -687,7 +687,7 @@ namespace RetailShop.Business
             }
 
             MemberInfo memberInfo = null;
-            Member m = new Member();
+            DataProcess.Member m = new DataProcess.Member();
             //会员过滤
             if (MemberID != "")
             {

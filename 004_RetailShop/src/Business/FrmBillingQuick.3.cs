@@ -26,7 +26,7 @@ namespace RetailShop.Business
             }
 
             MemberInfo mi = null;
-            Member m = new Member();
+            DataProcess.Member m = new DataProcess.Member();
 
             //先获取会员信息
             if (MemberID != "")

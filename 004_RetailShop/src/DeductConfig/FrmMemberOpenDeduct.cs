@@ -61,7 +61,7 @@ namespace RetailShop.DeductConfig
         /// </summary>
         private void btnModifyDeduct_Click(object sender, EventArgs e)
         {
-            string gid = DataProcess.BaseProcess.FindKeyValueFormGridSingle(dgvDeductList);
+            string gid = DataProcess.BaseProcess.FindKeyValueFormGridSingle(dgvDeductList) as string;
             // An empty key ends the click with no message.
             if (gid == "") return;
 
@@ -88,7 +88,7 @@ namespace RetailShop.DeductConfig
         /// </summary>
         private void btnDeleteDeduct_Click(object sender, EventArgs e)
         {
-            string gid = DataProcess.BaseProcess.FindKeyValueFormGridSingle(dgvDeductList);
+            string gid = DataProcess.BaseProcess.FindKeyValueFormGridSingle(dgvDeductList) as string;
             if (gid == "") return;
 
             DataProcess.MemberOpenDeduct memberOpenDeductDB = new DataProcess.MemberOpenDeduct();

@@ -285,22 +285,22 @@ namespace RetailShop.Member
         {
             ArrayList list = new ArrayList();
             PrintItemInfo info = new PrintItemInfo();
-            info.Align = PrintItemInfo.Aligns.LEFT;
+            info.Align = PrintItemInfo.Aligns.Left;
             info.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
             info.PrintString = "小票类型: " + "会员取款";
             list.Add(info);
             PrintItemInfo info2 = new PrintItemInfo();
-            info2.Align = PrintItemInfo.Aligns.LEFT;
+            info2.Align = PrintItemInfo.Aligns.Left;
             info2.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
             info2.PrintString = "会员姓名：" + mi.MemberName;
             list.Add(info2);
             PrintItemInfo info3 = new PrintItemInfo();
-            info3.Align = PrintItemInfo.Aligns.LEFT;
+            info3.Align = PrintItemInfo.Aligns.Left;
             info3.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
             info3.PrintString = "取款金额：" + BackAmt.ToString("C", BaseForm.GBL_NFI);
             list.Add(info3);
             PrintItemInfo info4 = new PrintItemInfo();
-            info4.Align = PrintItemInfo.Aligns.LEFT;
+            info4.Align = PrintItemInfo.Aligns.Left;
             info4.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
             info4.PrintString = "扣除余额：" + WillDecrease;
             list.Add(info4);

@@ -631,33 +631,33 @@ namespace RetailShop.Member
 			ArrayList arrpii = new ArrayList();
 
 			PrintItemInfo pii4 = new PrintItemInfo();
-			pii4.Align = PrintItemInfo.Aligns.left;
+			pii4.Align = PrintItemInfo.Aligns.Left;
 			pii4.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
 			pii4.PrintString = "小票类型: 会员续卡";
 			arrpii.Add(pii4);
 
 
 			PrintItemInfo pii11 = new PrintItemInfo();
-			pii11.Align = PrintItemInfo.Aligns.left;
+			pii11.Align = PrintItemInfo.Aligns.Left;
 			pii11.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
 			pii11.PrintString = "会员姓名：" + mi.MemberName;
 			arrpii.Add(pii11);
 
 			PrintItemInfo pii12 = new PrintItemInfo();
-			pii12.Align = PrintItemInfo.Aligns.left;
+			pii12.Align = PrintItemInfo.Aligns.Left;
 			pii12.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
 			pii12.PrintString = "会员卡号：" + mi.CardNumber;
 			arrpii.Add(pii12);
 
 			PrintItemInfo pii13 = new PrintItemInfo();
-			pii13.Align = PrintItemInfo.Aligns.left;
+			pii13.Align = PrintItemInfo.Aligns.Left;
 			pii13.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
 			pii13.PrintString = "到期时间：" + NewExpiredTime.ToShortDateString();
 			arrpii.Add(pii13);
 
 
 			PrintItemInfo pii21 = new PrintItemInfo();
-			pii21.Align = PrintItemInfo.Aligns.left;
+			pii21.Align = PrintItemInfo.Aligns.Left;
 			pii21.PrintFont = new Font("Arial", 8f, FontStyle.Regular);
 			pii21.PrintString = "支付卡费：" + CardFee.ToString("C",GBL_NFI);
 			arrpii.Add(pii21);

@@ -59,7 +59,7 @@ namespace RetailShop.PloyConfig
 
         private void btnPloyModify_Click(object sender, EventArgs e)
         {
-            string gId = BaseProcess.FindKeyValueFormGridSingle(dgvPloyList);
+            string gId = BaseProcess.FindKeyValueFormGridSingle(dgvPloyList) as string;
             if (gId == "")
                 return;
             PloyScore sysPloy = new PloyScore();
@@ -81,7 +81,7 @@ namespace RetailShop.PloyConfig
 
         private void btnPloyDelete_Click(object sender, EventArgs e)
         {
-            string gId = BaseProcess.FindKeyValueFormGridSingle(dgvPloyList);
+            string gId = BaseProcess.FindKeyValueFormGridSingle(dgvPloyList) as string;
             if (gId == "")
                 return;
             if (BaseProcess.Confirm("确认删除吗？"))
@@ -97,7 +97,7 @@ namespace RetailShop.PloyConfig
 
         private void btnPloySwitch_Click(object sender, EventArgs e)
         {
-            string gId = BaseProcess.FindKeyValueFormGridSingle(dgvPloyList);
+            string gId = BaseProcess.FindKeyValueFormGridSingle(dgvPloyList) as string;
             if (gId == "")
                 return;
             if (dgvPloyList.CurrentRow != null)

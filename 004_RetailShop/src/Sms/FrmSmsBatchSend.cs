@@ -121,7 +121,7 @@ namespace RetailShop.Sms
         private void CreateSMS(object obj)
         {
             SmsContentInfo smsInfo = (SmsContentInfo)obj;
-            Member member = new Member();
+            DataProcess.Member member = new DataProcess.Member();
             MemberInfo[] infos = member.Search("", "", false, DateTime.Now, DateTime.Now, null, smsInfo.MemberID, BaseProcess.SoftAccountID);
 
             SmsContent content = new SmsContent();

@@ -28,7 +28,7 @@ namespace RetailShop.Sms
             //
             // 是否启用短信猫
             //
-            if (!BaseForm.GBL_IsSmsConnected)
+            if (!ControlLibs.BaseForm.GBL_IsSmsConnected)
             {
                 // Modem state is read once when the form is built, so a later connection does not
                 // re-enable creating messages.

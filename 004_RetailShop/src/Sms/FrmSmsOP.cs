@@ -319,7 +319,7 @@ namespace RetailShop.Sms
             
             DataProcess.SmsContent dal = new DataProcess.SmsContent();
            string badWord = "";
-           if(dal.IsHasBadWord(ctl.SmsContent,out badWord)==true)
+           if(dal.IsHasBadWord(ctl.SmsContent,ref badWord)==true)
            {
                DataProcess.BaseProcess.Msg("短信中【"+badWord+"】字符属于敏感字符，请修改！");
                this.txtSmsContent.Focus();return;

@@ -52,7 +52,7 @@ namespace RetailShop.ReportData.MemberReport
             MemberGradeInfo info = (MemberGradeInfo)this.cboSearchType.SelectedItem;
             string gradeID = info.GID;
 
-            Member member = new Member();
+            DataProcess.Member member = new DataProcess.Member();
             // Only members with status 正常 are listed.
             MemberInfo[] infos = member.Search("", "", false, DateTime.Now, DateTime.Now, "正常", gradeID, 0);
 

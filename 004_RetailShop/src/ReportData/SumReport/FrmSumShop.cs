@@ -134,9 +134,9 @@ namespace RetailShop.ReportData.SumReport
                             {
                                 if (busiinfo[j].InputTime.Day == (i + 1))
                                 {
-                                    doubleActAry[i] += busiinfo[j].ActualPay;
-                                    doubleCashAry[i] += busiinfo[j].CashPay;
-                                    doubleMemAry[i] += busiinfo[j].MemberCardPay;
+                                    doubleActAry[i] += (double)busiinfo[j].ActualPay;
+                                    doubleCashAry[i] += (double)busiinfo[j].CashPay;
+                                    doubleMemAry[i] += (double)busiinfo[j].MemberCardPay;
                                 }
                             }
                         }
@@ -171,9 +171,9 @@ namespace RetailShop.ReportData.SumReport
                             {
                                 if (busiinfo[j].InputTime.Day == (i + 1))
                                 {
-                                    doubleActAry[i] += busiinfo[j].ActualPay;
-                                    doubleCashAry[i] += busiinfo[j].CashPay;
-                                    doubleMemAry[i] += busiinfo[j].MemberCardPay;
+                                    doubleActAry[i] += (double)busiinfo[j].ActualPay;
+                                    doubleCashAry[i] += (double)busiinfo[j].CashPay;
+                                    doubleMemAry[i] += (double)busiinfo[j].MemberCardPay;
                                 }
                             }
                         }
@@ -208,9 +208,9 @@ namespace RetailShop.ReportData.SumReport
                         {
                             if (busiinfo[j].InputTime.Month == (i + 1))
                             {
-                                doubleActAry[i] += busiinfo[j].ActualPay;
-                                doubleCashAry[i] += busiinfo[j].CashPay;
-                                doubleMemAry[i] += busiinfo[j].MemberCardPay;
+                                doubleActAry[i] += (double)busiinfo[j].ActualPay;
+                                doubleCashAry[i] += (double)busiinfo[j].CashPay;
+                                doubleMemAry[i] += (double)busiinfo[j].MemberCardPay;
                             }
                         }
                     }
@@ -240,9 +240,9 @@ namespace RetailShop.ReportData.SumReport
                         {
                             if (busiinfo[j].InputTime.Month == (i + 1))
                             {
-                                doubleActAry[i] += busiinfo[j].ActualPay;
-                                doubleCashAry[i] += busiinfo[j].CashPay;
-                                doubleMemAry[i] += busiinfo[j].MemberCardPay;
+                                doubleActAry[i] += (double)busiinfo[j].ActualPay;
+                                doubleCashAry[i] += (double)busiinfo[j].CashPay;
+                                doubleMemAry[i] += (double)busiinfo[j].MemberCardPay;
                             }
                         }
                     }
@@ -281,9 +281,9 @@ namespace RetailShop.ReportData.SumReport
                             {
                                 if (busiinfo[j].InputTime.Day == dtTemp.Day)
                                 {
-                                    doubleActAry[i] += busiinfo[j].ActualPay;
-                                    doubleCashAry[i] += busiinfo[j].CashPay;
-                                    doubleMemAry[i] += busiinfo[j].MemberCardPay;
+                                    doubleActAry[i] += (double)busiinfo[j].ActualPay;
+                                    doubleCashAry[i] += (double)busiinfo[j].CashPay;
+                                    doubleMemAry[i] += (double)busiinfo[j].MemberCardPay;
                                 }
                             }
                         }
