@@ -27,7 +27,7 @@ namespace RetailShop.ParaConfig
         {
             ProductType pt = new ProductType();
             ProductTypeInfo[] ptiAry = pt.GetList();
-            DataSet ds = ptiAry.GetDataSet();
+            DataSet ds = BaseProcess.GetDataSet(ptiAry);
 
             string[] columns = new string[] { 
                 "GID:GID:80",

@@ -49,7 +49,7 @@ namespace RetailShop.ParaConfig
         {
             ProjectDiscount pd = new ProjectDiscount();
             ProjectDiscountInfo[] list = pd.GetList(pi.GID);
-            DataSet ds = list.GetDataSet();
+            DataSet ds = BaseProcess.GetDataSet(list);
 
             string[] columns = new string[] { 
                 "GID:GID:80",
