@@ -277,6 +277,7 @@ namespace RetailShop.ProductDepot.Report
             this.dgvinReport.AllowUserToAddRows = false;
             this.dgvinReport.AllowUserToDeleteRows = false;
             this.dgvinReport.AllowUserToResizeRows = false;
+            this.dgvinReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvinReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvinReport.Columns.Add("inc0", "日期");
             this.dgvinReport.Columns.Add("inc1", "单号");
@@ -438,6 +439,7 @@ namespace RetailShop.ProductDepot.Report
             this.dgvotReport.AllowUserToAddRows = false;
             this.dgvotReport.AllowUserToDeleteRows = false;
             this.dgvotReport.AllowUserToResizeRows = false;
+            this.dgvotReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvotReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvotReport.Columns.Add("otc0", "日期");
             this.dgvotReport.Columns.Add("otc1", "单号");
@@ -582,6 +584,7 @@ namespace RetailShop.ProductDepot.Report
             this.dgvusReport.AllowUserToAddRows = false;
             this.dgvusReport.AllowUserToDeleteRows = false;
             this.dgvusReport.AllowUserToResizeRows = false;
+            this.dgvusReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvusReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvusReport.Columns.Add("usc0", "日期");
             this.dgvusReport.Columns.Add("usc1", "单号");
@@ -746,6 +749,7 @@ namespace RetailShop.ProductDepot.Report
             this.dgvtsReport.AllowUserToAddRows = false;
             this.dgvtsReport.AllowUserToDeleteRows = false;
             this.dgvtsReport.AllowUserToResizeRows = false;
+            this.dgvtsReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvtsReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvtsReport.Columns.Add("tsc0", "日期");
             this.dgvtsReport.Columns.Add("tsc1", "单号");
@@ -910,6 +914,7 @@ namespace RetailShop.ProductDepot.Report
             this.dgvlsReport.AllowUserToAddRows = false;
             this.dgvlsReport.AllowUserToDeleteRows = false;
             this.dgvlsReport.AllowUserToResizeRows = false;
+            this.dgvlsReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvlsReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvlsReport.Columns.Add("lsc0", "日期");
             this.dgvlsReport.Columns.Add("lsc1", "单号");
@@ -1054,6 +1059,7 @@ namespace RetailShop.ProductDepot.Report
             this.dgvckReport.AllowUserToAddRows = false;
             this.dgvckReport.AllowUserToDeleteRows = false;
             this.dgvckReport.AllowUserToResizeRows = false;
+            this.dgvckReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvckReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvckReport.Columns.Add("ckc0", "日期");
             this.dgvckReport.Columns.Add("ckc1", "单号");
@@ -1183,6 +1189,7 @@ namespace RetailShop.ProductDepot.Report
             this.dgvcgReport.AllowUserToAddRows = false;
             this.dgvcgReport.AllowUserToDeleteRows = false;
             this.dgvcgReport.AllowUserToResizeRows = false;
+            this.dgvcgReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvcgReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvcgReport.Columns.Add("cgc0", "时间");
             this.dgvcgReport.Columns.Add("cgc1", "单号");
