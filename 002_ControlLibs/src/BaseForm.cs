@@ -20,6 +20,10 @@ namespace ControlLibs
 		/// again.
 		/// </summary>
 		public static System.Globalization.NumberFormatInfo GBL_NFI = new System.Globalization.NumberFormatInfo();
+		/// <summary>
+		/// 金额保留的小数位数，与 GBL_NFI 的货币小数位相同
+		/// </summary>
+		public static int GBL_FeeDecimalRemainLength = 2;
 		#endregion
 		#region 权限项缓存
 		/// <summary>

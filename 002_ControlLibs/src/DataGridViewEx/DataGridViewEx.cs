@@ -12,7 +12,7 @@ using System.Security;
 namespace ControlLibs.DataGridViewEx
 {
     [ToolboxBitmap(typeof(System.Windows.Forms.DataGridView))]
-    public class DataGridViewEx : DataGridView, System.ComponentModel.ISupportInitialize
+    public partial class DataGridViewEx : DataGridView, System.ComponentModel.ISupportInitialize
     {
         #region
 

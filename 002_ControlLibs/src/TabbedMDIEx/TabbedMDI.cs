@@ -1006,6 +1006,7 @@ namespace ControlLibs.TabbedMDIEx
             NET2003 = 1,
             NET2005 = 2,
             NET2008 = 3,
+            WindowsXP = 4,
             UserStyle = 9
         }
     }

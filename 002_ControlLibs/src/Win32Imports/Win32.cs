@@ -1,0 +1,13 @@
+namespace ControlLibs.Win32Imports
+{
+    /// <summary>
+    /// 窗口消息常量
+    /// </summary>
+    internal static class Win32
+    {
+        // Left mouse button down
+        public const int WM_LBUTTONDOWN = 0x0201;
+        // Left mouse button double-clicked
+        public const int WM_LBUTTONDBLCLK = 0x0203;
+    }
+}
