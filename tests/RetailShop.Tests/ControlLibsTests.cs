@@ -1,0 +1,178 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ControlLibs.ComboBoxEx;
+using ControlLibs.DataGridViewEx;
+using ControlLibs.NotifyEx;
+using ControlLibs.RichTextBoxPrintEx;
+using Xunit;
+
+namespace RetailShop.Tests
+{
+    public class ControlLibsTests
+    {
+        private class Shop
+        {
+            public long ID { get; set; }
+            public string ShopName { get; set; }
+        }
+
+        [Fact]
+        public void FillComboBoxPutsAllFirstAndSelectsTheDefaultInstance()
+        {
+            Shop all = new Shop { ID = 0, ShopName = "全部" };
+            Shop[] shops = { new Shop { ID = 1, ShopName = "总店" }, new Shop { ID = 2, ShopName = "分店" } };
+            using (ComboBoxEx cbo = new ComboBoxEx())
+            {
+                cbo.FillComboBox("ShopName", "ID", shops, all, shops[1]);
+                Assert.Equal(new object[] { all, shops[0], shops[1] }, new object[] { cbo.Items[0], cbo.Items[1], cbo.Items[2] });
+                Assert.Equal("ShopName", cbo.DisplayMember);
+                Assert.Same(shops[1], cbo.SelectedItem);
+
+                cbo.FillComboBox("ShopName", "ID", shops, all, all);
+                Assert.Equal(3, cbo.Items.Count);
+                Assert.Same(all, cbo.SelectedItem);
+
+                // An equal copy is not the same instance: nothing is selected.
+                cbo.FillComboBox("ShopName", "ID", shops, null, new Shop { ID = 1, ShopName = "总店" });
+                Assert.Equal(2, cbo.Items.Count);
+                Assert.Null(cbo.SelectedItem);
+            }
+        }
+
+        // Delivers a left click at a point as the window messages a user's click arrives as.
+        private static void Click(Control c, int x, int y)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            IntPtr at = (IntPtr)(y << 16 | x);
+            foreach (int msg in new[] { 0x0201, 0x0202 })
+                wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)(msg == 0x0201 ? 1 : 0), at) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void NotifyWindowRaisesTitleOrTextClickWithItselfAsSender()
+        {
+            object data = new object[] { "rule", "member" };
+            string raised = null;
+            NotifyWindow seen = null;
+            Func<NotifyWindow> make = delegate
+            {
+                NotifyWindow nw = new NotifyWindow(data, "会员晋级", "会员【张三(001)】可晋级");
+                nw.TitleClicked += delegate(object s, EventArgs e) { raised = "title"; seen = (NotifyWindow)s; };
+                nw.TextClicked += delegate(object s, EventArgs e) { raised = "text"; seen = (NotifyWindow)s; };
+                nw.SetDimensions(200, 100);
+                return nw;
+            };
+
+            NotifyWindow w1 = make();
+            Click(w1, 40, 8);
+            Assert.Equal("title", raised);
+            Assert.Same(w1, seen);
+            Assert.Same(data, seen.NotifyData);
+            Assert.Equal("会员晋级", seen.Title);
+
+            raised = null;
+            Click(make(), 40, 60);
+            Assert.Equal("text", raised);
+
+            // The close cross closes the notice without raising either event.
+            raised = null;
+            NotifyWindow w3 = make();
+            Click(w3, 190, 10);
+            Assert.Null(raised);
+        }
+
+        private static DataSet Bills()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("GID", typeof(string));
+            dt.Columns.Add("OperatorName", typeof(string));
+            dt.Columns.Add("ActualPay", typeof(decimal));
+            dt.Rows.Add("g1", "A&B", 12.5m);
+            dt.Rows.Add("g2", "admin", 3m);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(dt);
+            return ds;
+        }
+
+        [Fact]
+        public void FillDataGridViewBuildsColumnsHidesTheKeyAndFindsTheSelectedKey()
+        {
+            using (Form form = new Form())
+            {
+                DataGridViewEx grid = new DataGridViewEx();
+                form.Controls.Add(grid);
+                form.CreateControl();
+                grid.FillDataGridView("GID", new[] { "GID:编号:80", "OperatorName:操作员:100:1", "ActualPay:实付:60" }, Bills(), "OperatorName");
+
+                Assert.Equal(3, grid.Columns.Count);
+                Assert.False(grid.Columns["GID"].Visible);
+                Assert.False(grid.Columns["OperatorName"].ReadOnly);
+                Assert.True(grid.Columns["ActualPay"].ReadOnly);
+                Assert.Equal(100, grid.Columns["OperatorName"].Width);
+                Assert.IsType<ControlLibs.pubs.DataGridViewAutoFilterColumnHeaderCell>(grid.Columns["OperatorName"].HeaderCell);
+                Assert.IsNotType<ControlLibs.pubs.DataGridViewAutoFilterColumnHeaderCell>(grid.Columns["ActualPay"].HeaderCell);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("g1", grid.FindKeyValueFormGridSingle());
+
+                grid.ClearSelection();
+                Assert.Equal("", grid.FindKeyValueFormGridSingle());
+                grid.Rows[1].Selected = true;
+                Assert.Equal("g2", grid.FindKeyValueFormGridSingle());
+            }
+        }
+
+        [Fact]
+        public void ExcelExportWritesVisibleTextColumnsEscaped()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "controllibs-export.xls");
+            using (Form form = new Form())
+            {
+                DataGridViewEx grid = new DataGridViewEx();
+                grid.AllowUserToAddRows = false;
+                form.Controls.Add(grid);
+                form.CreateControl();
+                grid.FillDataGridView("GID", new[] { "GID:编号:80", "OperatorName:操作员:100", "ActualPay:实付:60" }, Bills());
+                Assert.True(grid.CreateExcelFileFromDataGrideView("店营业流水账明细", path));
+            }
+            string xml = File.ReadAllText(path);
+            File.Delete(path);
+            Assert.Contains("<Worksheet ss:Name=\"店营业流水账明细\">", xml);
+            Assert.Contains("ss:ExpandedColumnCount=\"2\" ss:ExpandedRowCount=\"4\"", xml);
+            Assert.Contains("<Cell ss:MergeAcross=\"1\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">店营业流水账明细</Data></Cell>", xml);
+            Assert.Contains("<Data ss:Type=\"String\">操作员</Data></Cell><Cell ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">实付</Data>", xml);
+            Assert.Contains("<Data ss:Type=\"String\">A&amp;B</Data></Cell><Cell ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">12.5</Data>", xml);
+            // The hidden key column is not exported.
+            Assert.DoesNotContain("g1", xml);
+            Assert.DoesNotContain("编号", xml);
+        }
+
+        [Fact]
+        public void RichTextPrintGoesOnPageByPageUntilTheEnd()
+        {
+            using (RichTextBoxPrintEx rtf = new RichTextBoxPrintEx())
+            using (Bitmap page = new Bitmap(300, 200))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                rtf.Text = string.Join("\n", new string('协', 40).ToCharArray().Select((c, i) => "第" + i + "条 本协议的订立、执行和解释均应适用中国法律。").ToArray());
+                int from = 0, pages = 0;
+                while (from < rtf.TextLength && pages < 100)
+                {
+                    PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(10, 10, 280, 180), new Rectangle(0, 0, 300, 200), new PageSettings());
+                    int next = rtf.Print(from, rtf.TextLength, e);
+                    Assert.True(next > from);
+                    from = next;
+                    pages++;
+                }
+                Assert.Equal(rtf.TextLength, from);
+                Assert.True(pages > 1);
+            }
+        }
+    }
+}
