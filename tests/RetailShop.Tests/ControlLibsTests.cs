@@ -107,6 +107,7 @@ namespace RetailShop.Tests
             using (Form form = new Form())
             {
                 DataGridViewEx grid = new DataGridViewEx();
+                grid.AllowUserToAddRows = false;
                 form.Controls.Add(grid);
                 form.CreateControl();
                 grid.FillDataGridView("GID", new[] { "GID:编号:80", "OperatorName:操作员:100:1", "ActualPay:实付:60" }, Bills(), "OperatorName");
