@@ -20,7 +20,7 @@ namespace DataProcess
         {
             DbUtility du = GetDbUtility();
             // CreateTime is left to the table; AccountID always comes from SoftAccountID.
-            int RowCount = du.ExecuteNonQuery("insert into FZ_FinanceBalance(GID,BillCode,Income,Outlay,FinanceType,BalanceType,Payment,MemberID,MemberName,OperatorID,OperatorName,Remark,AccountID) values({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12})",
+            int RowCount = du.ExecuteNonQuery("insert into FZ_FinanceBalance(GID,BillCode,Income,Outlay,FinanceTypeValue,BalanceType,Payment,MemberID,MemberName,OperatorID,OperatorName,Remark,AccountID) values({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12})",
                 fbi.GID, fbi.BillCode, fbi.Income, fbi.Outlay, (int)fbi.FinanceTypeValue, fbi.BalanceType, fbi.Payment, fbi.MemberID, fbi.MemberName, fbi.OperatorID, fbi.OperatorName, fbi.Remark, SoftAccountID);
             if (RowCount > 0)
             {
@@ -70,7 +70,7 @@ namespace DataProcess
                 }
             }
             if (TypeValue >= 0)
-                where += " and FinanceType={3}";
+                where += " and FinanceTypeValue={3}";
             // The combo placeholders "收支类型" and "支付方式" mean no filter.
             if (BalanceType != null && BalanceType != "" && BalanceType != "收支类型")
                 where += " and BalanceType={4}";
@@ -90,7 +90,7 @@ namespace DataProcess
                     fbi.BillCode = (string)dr["BillCode"];
                     fbi.Income = (decimal)dr["Income"];
                     fbi.Outlay = (decimal)dr["Outlay"];
-                    fbi.FinanceTypeValue = (FinanceBalanceInfo.FinanceTypeEnum)(int)dr["FinanceType"];
+                    fbi.FinanceTypeValue = (FinanceBalanceInfo.FinanceTypeEnum)(int)dr["FinanceTypeValue"];
                     fbi.BalanceType = (string)dr["BalanceType"];
                     fbi.Payment = (string)dr["Payment"];
                     fbi.MemberID = (string)dr["MemberID"];
