@@ -150,7 +150,8 @@ namespace DataProcess
 			// fallback.
 			if (result!=DBNull.Value)
 			{
-				dt = (DateTime)result;
+				// max() has no declared column type, so SQLite hands the date back as text
+				dt = Convert.ToDateTime(result);
 			}
 			return dt;
 		}
