@@ -15,9 +15,12 @@ namespace RetailShop.Tests
     /// A fresh shop database built from 004_RetailShop/data/esdata.sql with sqlite3 and seeded
     /// with SoftAccount.InitInfo() the way the first start does; BaseProcess is pointed at it.
     /// </summary>
-    public class ShopDb
+    public class ShopDb : IDisposable
     {
         public const long Account = 1001;
+        static string db;
+
+        public void Dispose() { File.Delete(db); }
 
         public ShopDb()
         {
@@ -33,7 +36,7 @@ namespace RetailShop.Tests
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static void Open(string schema)
         {
-            string db = Path.Combine(Path.GetTempPath(), "esdata-" + Guid.NewGuid().ToString("N") + ".db3");
+            db = Path.Combine(Path.GetTempPath(), "esdata-" + Guid.NewGuid().ToString("N") + ".db3");
             var psi = new ProcessStartInfo("sqlite3", "\"" + db + "\"") { RedirectStandardInput = true, UseShellExecute = false };
             using (var p = Process.Start(psi))
             {
