@@ -374,7 +374,7 @@ namespace RetailShop.Business
                 cboBalanceType.Items.Add("会员退卡");
                 cboBalanceType.Items.Add("会员取款");
                 cboBalanceType.Items.Add("会员还款");
-                cboBalanceType.Items.Add("会员预存款");
+                cboBalanceType.Items.Add("会员存款");
 
                 cboBalanceType.Text = "收支类型";
 
