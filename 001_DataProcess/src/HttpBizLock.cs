@@ -91,6 +91,7 @@ namespace DataProcess
                 {
                     StreamReader sr = new StreamReader(result.GetResponseStream());
                     string respStr = sr.ReadToEnd();
+                    result.Close();
                     return respStr;
                 }
                 else
