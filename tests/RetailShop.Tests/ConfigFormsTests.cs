@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,49 +12,27 @@ using Xunit;
 
 namespace RetailShop.Tests
 {
-    // The parameter forms opened the way their callers open them, on a fresh shop database: the
+    // The parameter forms opened the way their callers open them, on the seeded shop database: the
     // caller's button shows the dialog, the dialog is filled and confirmed, the record is read back.
-    [Collection("Database")]
+    [Collection("ShopDb")]
     public class ConfigFormsTests : IDisposable
     {
-        private readonly string dbFile = Path.Combine(Path.GetTempPath(), "cfg" + Guid.NewGuid().ToString("N") + ".db3");
+        private readonly PublicEntity.SoftAccountInfo account = BaseForm.GBL_SoftAccount;
+        private readonly string operatorName = BaseForm.GBL_OperatorName, operatorID = BaseForm.GBL_OperatorID;
 
         public ConfigFormsTests()
         {
-            string dir = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "004_RetailShop", "data", "esdata.sql")))
-                dir = Path.GetDirectoryName(dir);
-            using (var cn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + dbFile))
-            {
-                cn.Open();
-                using (var cmd = cn.CreateCommand())
-                {
-                    cmd.CommandText = File.ReadAllText(Path.Combine(dir, "004_RetailShop", "data", "esdata.sql"));
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            // The settings file sits beside the program; the test host runs from elsewhere.
-            typeof(Config).GetField("ConfigPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(dir, "004_RetailShop", "config.xml"));
-            typeof(BaseProcess).GetField("DbConnectString", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "Data Source=" + dbFile);
-            UseShop();
-        }
-
-        // Kept apart so that BaseProcess is first initialised after the settings path is set.
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void UseShop()
-        {
-            BaseProcess.SoftAccountID = 1;
-            BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = 1, IsFlagShip = 1 };
+            BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, IsFlagShip = 1 };
             BaseForm.GBL_OperatorName = "admin";
-            BaseForm.GBL_OperatorPowerAll = null;
-            BaseForm.GBL_OperatorPower = null;
         }
 
         public void Dispose()
         {
+            BaseForm.GBL_SoftAccount = account;
+            BaseForm.GBL_OperatorName = operatorName;
+            BaseForm.GBL_OperatorID = operatorID;
             BaseForm.GBL_OperatorPowerAll = null;
             BaseForm.GBL_OperatorPower = null;
-            File.Delete(dbFile);
         }
 
         private static void Sql(string sql, params object[] args)
@@ -78,11 +55,17 @@ namespace RetailShop.Tests
             Ctl<Button>(f, name).PerformClick();
         }
 
-        private static void Select(Control f, string grid, int row)
+        // Selects the grid row of a record, as the user does before a modify or delete.
+        private static void Select(Control f, string grid, string key)
         {
             DataGridView dgv = Ctl<DataGridView>(f, grid);
             dgv.ClearSelection();
-            dgv.Rows[row].Selected = true;
+            dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => key.Equals(c.Value))).Selected = true;
+        }
+
+        private static bool Shows(Control f, string grid, string text)
+        {
+            return Ctl<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value)));
         }
 
         private static T Open<T>(T f) where T : Form
@@ -145,20 +128,22 @@ namespace RetailShop.Tests
         [Fact]
         public void StaffGradeListAddsAndRenamesGradesThroughTheGradeDialog()
         {
+            int before = new StaffGrade().GetList().Length;
             using (var list = Open(new FrmStaffGradeList()))
             {
                 Assert.Contains("请填写等级名称", Modal(() => Click(list, "btnStaffTypeAdd"), Fill("txtGradeName", " ")));
-                Assert.Empty(new StaffGrade().GetList());
-                Modal(() => Click(list, "btnStaffTypeAdd"), Fill("txtGradeName", "技师"));
-                Assert.Equal("技师", new StaffGrade().GetList().Single().GradeName);
+                Assert.Equal(before, new StaffGrade().GetList().Length);
+                Modal(() => Click(list, "btnStaffTypeAdd"), Fill("txtGradeName", "美发师"));
+                StaffGradeInfo g = new StaffGrade().GetList().Single(x => x.GradeName == "美发师");
 
-                Select(list, "dgvStaffGradeList", 0);
+                Select(list, "dgvStaffGradeList", g.GID);
                 Modal(() => Click(list, "btnStaffTypeModify"), f =>
                 {
-                    Assert.Equal("技师", Ctl<Control>(f, "txtGradeName").Text);
-                    Fill("txtGradeName", "高级技师")(f);
+                    Assert.Equal("美发师", Ctl<Control>(f, "txtGradeName").Text);
+                    Fill("txtGradeName", "高级美发师")(f);
                 });
-                Assert.Equal("高级技师", new StaffGrade().GetList().Single().GradeName);
+                Assert.Equal("高级美发师", new StaffGrade().GetItem(g.GID).GradeName);
+                Assert.True(Shows(list, "dgvStaffGradeList", "高级美发师"));
             }
         }
 
@@ -166,64 +151,60 @@ namespace RetailShop.Tests
         public void TypeListsAddTypesThroughTheirDialogs()
         {
             using (var f = Open(new FrmProductTypeList()))
-                Modal(() => Click(f, "btnTypeAdd"), Fill("txtTypeName", "饮料"));
+                Modal(() => Click(f, "btnTypeAdd"), Fill("txtTypeName", "饮料类"));
             using (var f = Open(new FrmProjectTypeList()))
-                Modal(() => Click(f, "btnTypeAdd"), Fill("txtTypeName", "洗浴"));
+                Modal(() => Click(f, "btnTypeAdd"), Fill("txtTypeName", "洗浴类"));
             using (var f = Open(new FrmBrandTypeList()))
-                Modal(() => Click(f, "btnTypeAdd"), Fill("txtTypeName", "男宾"));
-            Assert.Equal("饮料", new ProductType().GetList().Single().TypeName);
-            Assert.Equal("洗浴", new ProjectType().GetList().Single().TypeName);
-            Assert.Equal("男宾", new BrandType().GetList().Single().TypeName);
+                Modal(() => Click(f, "btnTypeAdd"), Fill("txtTypeName", "男宾牌"));
+            Assert.Single(new ProductType().GetList(), t => t.TypeName == "饮料类");
+            Assert.Single(new ProjectType().GetList(), t => t.TypeName == "洗浴类");
+            Assert.Single(new BrandType().GetList(), t => t.TypeName == "男宾牌");
         }
 
         [Fact]
         public void DiscountListsSaveOneRatePerMemberGrade()
         {
-            Sql("insert into FZ_MemberGrade(GID,GradeName,AccountID) values('G1','金卡',1)");
-            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values('T1','饮料',1)");
-            Sql("insert into FZ_Product(GID,ProductName,TypeID,AccountID) values('P1','矿泉水','T1',1)");
-            Sql("insert into FZ_ProjectType(GID,TypeName,AccountID) values('T2','洗浴',1)");
-            Sql("insert into FZ_Project(GID,ProjectName,TypeID,AccountID) values('J1','足浴','T2',1)");
+            Sql("insert into FZ_MemberGrade(GID,GradeName,AccountID) values('CFG-G1','金卡',{0})", ShopDb.Account);
+            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values('CFG-T1','饮料',{0})", ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductName,TypeID,AccountID) values('CFG-P1','矿泉水','CFG-T1',{0})", ShopDb.Account);
+            Sql("insert into FZ_ProjectType(GID,TypeName,AccountID) values('CFG-T2','洗浴',{0})", ShopDb.Account);
+            Sql("insert into FZ_Project(GID,ProjectName,TypeID,AccountID) values('CFG-J1','足浴','CFG-T2',{0})", ShopDb.Account);
 
-            ProductInfo pi = new Product().GetItem("P1");
-            using (var f = Open(new RetailShop.SellProduct.FrmProductDiscountList(pi)))
+            using (var f = Open(new RetailShop.SellProduct.FrmProductDiscountList(new Product().GetItem("CFG-P1"))))
             {
                 Modal(() => Click(f, "btnDiscountAdd"), Fill("txtScale", "0.8"));
                 Assert.Contains("该会员等级的单项打折已经存在！", Modal(() => Click(f, "btnDiscountAdd"), Fill("txtScale", "0.5")));
             }
-            ProductDiscountInfo pd = new ProductDiscount().GetList("P1").Single();
-            Assert.Equal(0.8m, pd.Scale);
-            Assert.Equal("G1", pd.GradeID);
+            Assert.Equal(0.8m, new ProductDiscount().GetList("CFG-P1").Single().Scale);
 
-            ProjectInfo ji = new Project().GetItem("J1");
-            using (var f = Open(new FrmProjectDiscountList(ji)))
+            using (var f = Open(new FrmProjectDiscountList(new Project().GetItem("CFG-J1"))))
             {
                 Modal(() => Click(f, "btnDiscountAdd"), Fill("txtScale", "25"));
-                Select(f, "dgvDiscountList", 0);
+                Select(f, "dgvDiscountList", new ProjectDiscount().GetList("CFG-J1").Single().GID);
                 Modal(() => Click(f, "btnDiscountModify"), Fill("txtScale", "0.9"));
             }
-            Assert.Equal(0.9m, new ProjectDiscount().GetList("J1").Single().Scale);
+            Assert.Equal(0.9m, new ProjectDiscount().GetList("CFG-J1").Single().Scale);
         }
 
         [Fact]
         public void StaffWageListSetsTheBaseWage()
         {
-            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values('SG','技师',1)");
-            Sql("insert into FZ_Staff(GID,StaffName,StaffCode,GradeID,AccountID) values('S1','张三','01','SG',1)");
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values('CFG-SG','技师',{0})", ShopDb.Account);
+            Sql("insert into FZ_Staff(GID,StaffName,StaffCode,GradeID,AccountID) values('CFG-S1','张三','C01','CFG-SG',{0})", ShopDb.Account);
             using (var f = Open(new RetailShop.DeductConfig.FrmStaffWageList()))
             {
-                Select(f, "dgvWageList", 0);
+                Select(f, "dgvWageList", "CFG-S1");
                 Modal(() => Click(f, "btnSetWage"), Fill("txtWage", "3000"));
             }
-            Assert.Equal(3000m, new Staff().GetItem("S1").Wage);
+            Assert.Equal(3000m, new Staff().GetItem("CFG-S1").Wage);
         }
 
         [Fact]
         public void MyPasswordChecksTheOldPasswordAndStoresTheNewOne()
         {
-            Sql("insert into FZ_PowerGroup(GID,GroupName,AccountID) values('PG','管理员',1)");
-            Sql("insert into FZ_Operator(GID,AccountName,AccountPass,GroupID,IsRoot,AccountID) values('O1','admin',{0},'PG',1,1)", Utils.MD5("123456"));
-            BaseForm.GBL_OperatorID = "O1";
+            Sql("insert into FZ_PowerGroup(GID,GroupName,AccountID) values('CFG-PG','收银',{0})", ShopDb.Account);
+            Sql("insert into FZ_Operator(GID,AccountName,AccountPass,GroupID,AccountID) values('CFG-O1','cashier',{0},'CFG-PG',{1})", Utils.MD5("123456"), ShopDb.Account);
+            BaseForm.GBL_OperatorID = "CFG-O1";
             using (var f = Open(new FrmMyPassword()))
             {
                 Set(f, "txtOldPass", "654321");
@@ -233,11 +214,11 @@ namespace RetailShop.Tests
                 Set(f, "txtOldPass", "123456");
                 Set(f, "txtNewPassRe", "abcdeg");
                 Assert.Contains("两次输入密码不相同！", Modal(() => Click(f, "btnSave")));
-                Assert.Equal(Utils.MD5("123456"), new Operator().GetItem("O1").AccountPass);
+                Assert.Equal(Utils.MD5("123456"), new Operator().GetItem("CFG-O1").AccountPass);
                 Set(f, "txtNewPassRe", "abcdef");
                 Assert.Contains("密码修改成功！", Modal(() => Click(f, "btnSave")));
             }
-            Assert.Equal(Utils.MD5("abcdef"), new Operator().GetItem("O1").AccountPass);
+            Assert.Equal(Utils.MD5("abcdef"), new Operator().GetItem("CFG-O1").AccountPass);
         }
 
         [Fact]
@@ -247,18 +228,18 @@ namespace RetailShop.Tests
             {
                 Modal(() => Click(f, "btnAdd"), d =>
                 {
-                    Set(d, "txtCardNumber", "80000001");
-                    Set(d, "txtCardID", "12345");
+                    Set(d, "txtCardNumber", "89990001");
+                    Set(d, "txtCardID", "8999000123");
                     Save(d);
                 });
-                MemberCardInfo card = new MemberCard().Search("").Single();
-                Assert.Equal("80000001", card.CardNumber);
-                Assert.Equal(1, Ctl<DataGridView>(f, "dgvCardList").Rows.Count);
+                MemberCardInfo card = new MemberCard().GetItemByCardNumber("89990001");
+                Assert.Equal("8999000123", card.CardCode);
+                Assert.True(Shows(f, "dgvCardList", "89990001"));
 
-                Select(f, "dgvCardList", 0);
+                Select(f, "dgvCardList", card.GID);
                 Modal(() => Click(f, "btnDelete"));
-                Assert.Empty(new MemberCard().Search(""));
-                Assert.Equal(0, Ctl<DataGridView>(f, "dgvCardList").Rows.Count);
+                Assert.Empty(new MemberCard().Search("89990001"));
+                Assert.False(Shows(f, "dgvCardList", "89990001"));
 
                 int rows = -1;
                 Modal(() => Click(f, "btnAddBatch"), import =>
@@ -278,29 +259,29 @@ namespace RetailShop.Tests
         [Fact]
         public void ConfigHubAddsAndDeletesMemberGradesAndKeepsTheRootOperator()
         {
-            Sql("insert into FZ_PowerGroup(GID,GroupName,AccountID) values('PG','管理员',1)");
-            Sql("insert into FZ_Operator(GID,AccountName,GroupID,IsRoot,AccountID) values('O1','admin','PG',1,1)");
             using (var f = Open(new FrmConfig()))
             {
                 TabControl tc = Ctl<TabControl>(f, "tcConfig");
                 tc.SelectedTab = tc.TabPages["tpMember"];
                 Modal(() => Click(f, "btnMemberGradeAdd"), d =>
                 {
-                    Set(d, "txtGradeName", "银卡");
+                    Set(d, "txtGradeName", "银卡会员");
                     Set(d, "txtCardFee", "20");
                     Save(d);
                 });
-                Assert.Equal(20m, new MemberGrade().GetList().Single().CardFee);
-                Assert.Equal(1, Ctl<DataGridView>(f, "dgvMemberGrade").Rows.Count);
+                MemberGradeInfo grade = new MemberGrade().GetList().Single(g => g.GradeName == "银卡会员");
+                Assert.Equal(20m, grade.CardFee);
+                Assert.True(Shows(f, "dgvMemberGrade", "银卡会员"));
 
-                Select(f, "dgvMemberGrade", 0);
+                Select(f, "dgvMemberGrade", grade.GID);
                 Modal(() => Click(f, "btnDeleteMemberGrade"));
-                Assert.Empty(new MemberGrade().GetList());
+                Assert.DoesNotContain(new MemberGrade().GetList(), g => g.GID == grade.GID);
 
+                OperatorInfo root = new Operator().GetList().First(o => o.IsRoot == (int)BaseEnum.FILT_IS_ROOT.ISROOT_ROOT);
                 tc.SelectedTab = tc.TabPages["tpManger"];
-                Select(f, "dgvOperator", 0);
+                Select(f, "dgvOperator", root.GID);
                 Assert.Contains("不允许删除超级管理员！", Modal(() => Click(f, "btnOperatorDelete")));
-                Assert.Single(new Operator().GetList());
+                Assert.Equal("admin", new Operator().GetItem(root.GID).AccountName);
             }
         }
 
