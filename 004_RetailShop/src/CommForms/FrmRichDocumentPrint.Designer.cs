@@ -98,8 +98,8 @@ namespace RetailShop.CommForms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "单据打印";
-            this.ResumeLayout(false);
             this.panelEx1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion

@@ -77,13 +77,13 @@ namespace RetailShop.ProductDepot
             this.labelEx2.AutoSize = true;
             this.labelEx2.Location = new System.Drawing.Point(176, 10);
             this.labelEx2.Name = "labelEx2";
-            this.labelEx2.Size = new System.Drawing.Size(137, 12);
+            this.labelEx2.Size = new System.Drawing.Size(77, 12);
             this.labelEx2.TabIndex = 2;
-            this.labelEx2.Text = "商品名称/条码/拼音：";
+            this.labelEx2.Text = "条码/拼音：";
             // 
             // txtSearchKey
             // 
-            this.txtSearchKey.Location = new System.Drawing.Point(312, 6);
+            this.txtSearchKey.Location = new System.Drawing.Point(250, 6);
             this.txtSearchKey.Name = "txtSearchKey";
             this.txtSearchKey.Size = new System.Drawing.Size(140, 21);
             this.txtSearchKey.TabIndex = 3;
@@ -91,7 +91,7 @@ namespace RetailShop.ProductDepot
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(460, 5);
+            this.btnSearch.Location = new System.Drawing.Point(398, 5);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(75, 23);
             this.btnSearch.TabIndex = 4;
@@ -102,7 +102,7 @@ namespace RetailShop.ProductDepot
             // btnClose
             // 
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(541, 5);
+            this.btnClose.Location = new System.Drawing.Point(479, 5);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 5;
@@ -114,7 +114,7 @@ namespace RetailShop.ProductDepot
             // 
             this.lblCount.AutoSize = true;
             this.lblCount.ForeColor = System.Drawing.Color.Red;
-            this.lblCount.Location = new System.Drawing.Point(624, 10);
+            this.lblCount.Location = new System.Drawing.Point(562, 10);
             this.lblCount.Name = "lblCount";
             this.lblCount.Size = new System.Drawing.Size(0, 12);
             this.lblCount.TabIndex = 6;

@@ -49,6 +49,14 @@ namespace RetailShop.ProductDepot
             lblCount.Text = "共 " + list.Length.ToString() + " 项商品库存不足";
         }
 
+        private void txtSearchKey_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                btnSearch_Click(null, null);
+            }
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
