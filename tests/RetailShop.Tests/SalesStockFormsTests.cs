@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DataProcess;
 using Xunit;
@@ -30,6 +31,14 @@ namespace RetailShop.Tests
                     cmd.ExecuteNonQuery();
                 }
             }
+            // BaseProcess reads config.xml beside the program when it is first touched.
+            typeof(Config).GetField("ConfigPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(dir, "004_RetailShop", "config.xml"));
+            UseDatabase();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UseDatabase()
+        {
             typeof(BaseProcess).GetField("DbConnectString", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "Data Source=" + dbFile);
             BaseProcess.SoftAccountID = 1;
             ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = 1 };
@@ -84,7 +93,11 @@ namespace RetailShop.Tests
                         f.DialogResult = DialogResult.OK;
                     }
                     else if (queue.Count > 0)
-                        queue.Dequeue()(f);
+                    {
+                        // Run outside the tick, so message boxes the handler raises get answered too.
+                        Action<Form> handle = queue.Dequeue();
+                        f.BeginInvoke(new Action(() => handle(f)));
+                    }
                     else
                         f.DialogResult = DialogResult.Cancel;
                 }
