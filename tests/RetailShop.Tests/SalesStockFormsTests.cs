@@ -112,7 +112,7 @@ namespace RetailShop.Tests
         {
             Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},{1},1,1)", "D1", "主仓库");
             Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},{1},1)", "T1", "饮料");
-            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,AlertThreshold,AccountID) values({0},{1},{2},{3},{4},{5},{6},1)", "P1", "6901", "矿泉水", "KQS", "T1", "瓶", alert);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,AlertThreshold,CanSale,AccountID) values({0},{1},{2},{3},{4},{5},{6},1,1)", "P1", "6901", "矿泉水", "KQS", "T1", "瓶", alert);
             Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},{3},{4},1)", "B1", "P1", "D1", balance, 1.5m);
         }
 
@@ -249,17 +249,21 @@ namespace RetailShop.Tests
         {
             SeedDepotAndProduct(0, 0);
             Sql("insert into FZ_ProductProvider(GID,ProviderName,AccountID) values({0},{1},1)", "V1", "供货商");
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},{1},1)", "G1", "店员");
+            Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},{1},{2},1)", "E1", "张三", "G1");
             using (var f = new RetailShop.ProductDepot.FrmProductIn())
             {
                 f.Show();
+                Field<ComboBox>(f, "cboStaff").SelectedIndex = 1;
                 Field<DataGridView>(f, "dgvItemList").Rows.Add("P1", "6901", 0, "矿泉水", "瓶", "", "", 10m, 10m, 100m);
                 Field<TextBox>(f, "txtShouldPay").Text = "100";
                 Field<TextBox>(f, "txtHasPay").Text = "80";
-                Modal(() => Click(f, "btnSave"), d =>
+                var texts = Modal(() => Click(f, "btnSave"), d =>
                 {
                     Assert.Contains("20", Field<Label>(d, "lblDiffAmt").Text);
                     Click(d, "btnConfirm");
                 });
+                Assert.Contains("入库制单成功", string.Join("|", texts));
             }
             Assert.Equal(20m, Convert.ToDecimal(Scalar("select OwnAmt from FZ_ProductTransferBill")));
             Assert.Equal(20m, Convert.ToDecimal(Scalar("select OwnAmt from FZ_ProductProvider where GID={0}", "V1")));
@@ -286,22 +290,30 @@ namespace RetailShop.Tests
         }
 
         [Fact]
-        public void SlipPrintPrintsTheWholeSlipItIsHanded()
+        public void SlipPrintFromProductInPrintsTheWholeSlip()
         {
-            string rtf = "{\\rtf1\\ansi\\ansicpg936{\\fonttbl{\\f0\\fnil\\fcharset134 SimSun;}}\\f0\\fs20 "
-                + FuncUtility.Utils.GetRichTextBoxString("采购进货单") + "\\par}";
-            using (var f = new RetailShop.CommForms.FrmRichDocumentPrint(rtf))
+            SeedDepotAndProduct(0, 0);
+            Sql("insert into FZ_ProductProvider(GID,ProviderName,AccountID) values({0},{1},1)", "V1", "供货商");
+            string text = null;
+            int length = -1, printed = -2;
+            var preview = new PreviewPrintController();
+            using (var f = new RetailShop.ProductDepot.FrmProductIn())
             {
                 f.Show();
-                var rtb = Field<RichTextBox>(f, "rtbDocument");
-                Assert.Contains("采购进货单", rtb.Text);
-                var doc = Field<PrintDocument>(f, "printDoc");
-                var preview = new PreviewPrintController();
-                doc.PrintController = preview;
-                Modal(() => Click(f, "btnPrint"), d => d.AcceptButton.PerformClick());
-                Assert.NotEmpty(preview.GetPreviewPageInfo());
-                Assert.Equal(rtb.TextLength, Field<int>(f, "checkPrint"));
+                Modal(() => Click(f, "btnPrint"), d =>
+                {
+                    var rtb = Field<RichTextBox>(d, "rtbDocument");
+                    text = rtb.Text;
+                    length = rtb.TextLength;
+                    Field<PrintDocument>(d, "printDoc").PrintController = preview;
+                    Click(d, "btnPrint");
+                    printed = Field<int>(d, "checkPrint");
+                    Click(d, "btnClose");
+                }, print => print.AcceptButton.PerformClick());
+                Assert.Contains(Field<TextBox>(f, "txtBillCode").Text, text);
             }
+            Assert.NotEmpty(preview.GetPreviewPageInfo());
+            Assert.Equal(length, printed);
         }
     }
 }

@@ -51,6 +51,8 @@ namespace RetailShop.Business
             FrmCustBalanceAdd frm = new FrmCustBalanceAdd();
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
+                // The new entry is stamped now, so the range is carried up to now to show it.
+                dtpEndTime.Value = DateTime.Now;
                 btnSearch_Click(null, null);
             }
         }
