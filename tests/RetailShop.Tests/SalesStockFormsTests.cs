@@ -4,50 +4,20 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DataProcess;
 using Xunit;
 
 namespace RetailShop.Tests
 {
-    // Opens the sales and stock dialogs the way their callers do, against a fresh shop database.
-    [Collection("Database")]
-    public class SalesStockFormsTests : IDisposable
+    // Opens the sales and stock dialogs the way their callers do, on the shared shop database.
+    [Collection("ShopDb")]
+    public class SalesStockFormsTests
     {
-        private readonly string dbFile = Path.Combine(Path.GetTempPath(), "ssf" + Guid.NewGuid().ToString("N") + ".db3");
-
         public SalesStockFormsTests()
         {
-            string dir = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "004_RetailShop", "data", "esdata.sql")))
-                dir = Path.GetDirectoryName(dir);
-            using (var cn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + dbFile))
-            {
-                cn.Open();
-                using (var cmd = cn.CreateCommand())
-                {
-                    cmd.CommandText = File.ReadAllText(Path.Combine(dir, "004_RetailShop", "data", "esdata.sql"));
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            // BaseProcess reads config.xml beside the program when it is first touched.
-            typeof(Config).GetField("ConfigPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(dir, "004_RetailShop", "config.xml"));
-            UseDatabase();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UseDatabase()
-        {
-            typeof(BaseProcess).GetField("DbConnectString", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "Data Source=" + dbFile);
-            BaseProcess.SoftAccountID = 1;
-            ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = 1 };
+            ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account };
             ControlLibs.BaseForm.GBL_OperatorName = "admin";
-        }
-
-        public void Dispose()
-        {
-            File.Delete(dbFile);
         }
 
         private static void Sql(string sql, params object[] args)
@@ -108,12 +78,34 @@ namespace RetailShop.Tests
             return texts;
         }
 
-        private static void SeedDepotAndProduct(decimal balance, int alert)
+        private static void Select(ComboBox box, string gid)
         {
-            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},{1},1,1)", "D1", "主仓库");
-            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},{1},1)", "T1", "饮料");
-            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,AlertThreshold,CanSale,AccountID) values({0},{1},{2},{3},{4},{5},{6},1,1)", "P1", "6901", "矿泉水", "KQS", "T1", "瓶", alert);
-            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},{3},{4},1)", "B1", "P1", "D1", balance, 1.5m);
+            box.SelectedItem = box.Items.Cast<object>().First(i => (string)i.GetType().GetProperty("GID").GetValue(i, null) == gid);
+        }
+
+        private static DataGridViewRow Row(DataGridView grid, string column, object value)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells[column].Value, value));
+        }
+
+        // A default depot holding one saleable product; returns the depot's GID.
+        private static string SeedDepotAndProduct(string code, decimal balance, int alert)
+        {
+            string depot = FuncUtility.Utils.GID, type = FuncUtility.Utils.GID, product = FuncUtility.Utils.GID;
+            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},{1},1,{2})", depot, "仓库" + code, ShopDb.Account);
+            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},{1},{2})", type, "饮料", ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,AlertThreshold,CanSale,AccountID) values({0},{1},{2},{3},{4},{5},{6},1,{7})", product, code, "矿泉水" + code, "KQS", type, "瓶", alert, ShopDb.Account);
+            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},{3},{4},{5})", FuncUtility.Utils.GID, product, depot, balance, 1.5m, ShopDb.Account);
+            return depot;
+        }
+
+        private static string SeedProviderAndStaff()
+        {
+            string provider = FuncUtility.Utils.GID, grade = FuncUtility.Utils.GID;
+            Sql("insert into FZ_ProductProvider(GID,ProviderName,AccountID) values({0},{1},{2})", provider, "供货商", ShopDb.Account);
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},{1},{2})", grade, "店员", ShopDb.Account);
+            Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},{1},{2},{3})", FuncUtility.Utils.GID, "张三", grade, ShopDb.Account);
+            return provider;
         }
 
         [Fact]
@@ -126,25 +118,24 @@ namespace RetailShop.Tests
                 Assert.True(Field<Control>(frm, "gbType").Visible);
                 Field<TextBox>(frm, "txtTypeName").Text = "房租";
                 Click(frm, "btnTypeAdd");
-                Assert.Equal("房租", new FinanceCustom().GetList().Single().TypeName);
+                Assert.Contains(new FinanceCustom().GetList(), t => t.TypeName == "房租");
                 Assert.Contains("杂项条目已经存在", Modal(() => Click(frm, "btnTypeAdd")));
 
                 var texts = Modal(() => Click(frm, "btnAdd"), add =>
                 {
-                    Field<ComboBox>(add, "cboType").SelectedIndex = 1;
+                    ComboBox type = Field<ComboBox>(add, "cboType");
+                    type.SelectedItem = type.Items.Cast<Entity.FinanceCustomInfo>().First(t => t.TypeName == "房租");
                     Field<TextBox>(add, "txtOutLay").Text = "800";
                     Click(add, "btnSave");
                 });
                 Assert.Contains("录入成功", texts);
-                DataGridView grid = Field<DataGridView>(frm, "dgvBalanceList");
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal("房租", grid.Rows[0].Cells["BalanceType"].Value);
-                Assert.Equal(800m, Convert.ToDecimal(grid.Rows[0].Cells["Outlay"].Value));
+                DataGridViewRow row = Row(Field<DataGridView>(frm, "dgvBalanceList"), "BalanceType", "房租");
+                Assert.Equal(800m, Convert.ToDecimal(row.Cells["Outlay"].Value));
             }
         }
 
         [Fact]
-        public void NumberChangeReturnsTheRoundedNumberOnlyOnConfirm()
+        public void NumberChangeReturnsTheRoundedNumberOnConfirm()
         {
             using (var f = new RetailShop.Business.FrmNumberChange(2, 3m, "修改数量"))
             {
@@ -161,24 +152,27 @@ namespace RetailShop.Tests
         [Fact]
         public void BillPickersReturnTheChosenCheckedOutOrHeldBill()
         {
-            Sql("insert into FZ_BillMain(GID,BillCode,Status,AccountID,InputTime) values({0},{1},1,1,{2})", "BC", "XS-1", DateTime.Now.AddMinutes(-5));
-            Sql("insert into FZ_BillMain(GID,BillCode,Status,AccountID) values({0},{1},0,1)", "BH", "XS-2");
+            string done = FuncUtility.Utils.GID, held = FuncUtility.Utils.GID;
+            Sql("insert into FZ_BillMain(GID,BillCode,Status,AccountID,InputTime) values({0},{1},1,{2},{3})", done, "XS-" + done, ShopDb.Account, DateTime.Now.AddMinutes(-5));
+            Sql("insert into FZ_BillMain(GID,BillCode,Status,AccountID) values({0},{1},0,{2})", held, "XS-" + held, ShopDb.Account);
             using (var open = new RetailShop.Business.FrmProductSaleBill())
-            using (var held = new RetailShop.Business.FrmProductSaleBillUnCheckout())
+            using (var hold = new RetailShop.Business.FrmProductSaleBillUnCheckout())
             {
-                foreach (Form f in new Form[] { open, held })
+                foreach (var pick in new[] { new { Form = (Form)open, Gid = done, Other = held }, new { Form = (Form)hold, Gid = held, Other = done } })
                 {
-                    Modal(() => f.ShowDialog(), d =>
+                    DataGridViewRow other = null;
+                    Modal(() => pick.Form.ShowDialog(), d =>
                     {
                         DataGridView grid = Field<DataGridView>(d, "dgvBillList");
-                        Assert.Equal(1, grid.Rows.Count);
-                        grid.Rows[0].Selected = true;
+                        other = Row(grid, "GID", pick.Other);
+                        Row(grid, "GID", pick.Gid).Selected = true;
                         Click(d, "btnOpen");
                     });
-                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                    Assert.Null(other);
+                    Assert.Equal(DialogResult.OK, pick.Form.DialogResult);
                 }
-                Assert.Equal("BC", open.BillID);
-                Assert.Equal("BH", held.BillID);
+                Assert.Equal(done, open.BillID);
+                Assert.Equal(held, hold.BillID);
             }
         }
 
@@ -189,13 +183,16 @@ namespace RetailShop.Tests
             try { throw new InvalidOperationException("库存表损坏"); } catch (Exception e) { ex = e; }
             using (var f = new RetailShop.FrmSystemError(ex, 1234))
             {
+                string detail = null, message = null;
                 Modal(() => f.ShowDialog(), d =>
                 {
-                    Assert.Contains("1234", Field<TextBox>(d, "txtDetail").Text);
-                    Assert.Contains("InvalidOperationException", Field<TextBox>(d, "txtDetail").Text);
-                    Assert.Equal("库存表损坏", Field<Label>(d, "lblMessage").Text);
+                    detail = Field<TextBox>(d, "txtDetail").Text;
+                    message = Field<Label>(d, "lblMessage").Text;
                     Click(d, "btnClose");
                 });
+                Assert.Contains("1234", detail);
+                Assert.Contains("InvalidOperationException", detail);
+                Assert.Equal("库存表损坏", message);
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }
         }
@@ -203,9 +200,10 @@ namespace RetailShop.Tests
         [Fact]
         public void CountSuitPrelongMovesTheExpiryByTheDaysGiven()
         {
+            string gid = FuncUtility.Utils.GID;
             DateTime expiry = new DateTime(2030, 1, 1);
-            Sql("insert into FZ_MemberCountSuit(GID,BillCode,ExpiredTime,AccountID) values({0},{1},{2},1)", "S1", "TC-1", expiry);
-            var info = new MemberCountSuit().GetItem("S1");
+            Sql("insert into FZ_MemberCountSuit(GID,BillCode,ExpiredTime,AccountID) values({0},{1},{2},{3})", gid, "TC-" + gid, expiry, ShopDb.Account);
+            var info = new MemberCountSuit().GetItem(gid);
             using (var f = new RetailShop.ActSuit.FrmCountSuitPrelong(info))
             {
                 var texts = Modal(() => f.ShowDialog(), d =>
@@ -217,73 +215,84 @@ namespace RetailShop.Tests
                 Assert.Equal("请填写需要延长的天数", texts[0]);
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }
-            Assert.Equal(expiry.AddDays(30), new MemberCountSuit().GetItem("S1").ExpiredTime);
+            Assert.Equal(expiry.AddDays(30), new MemberCountSuit().GetItem(gid).ExpiredTime);
         }
 
         [Fact]
         public void StockQueryAndAlertListTheDepotsStock()
         {
-            SeedDepotAndProduct(3, 5);
+            string depot = SeedDepotAndProduct("6901", 3, 5);
             using (var q = new RetailShop.ProductDepot.FrmProductBalance())
             {
                 q.Show();
+                Select(Field<ComboBox>(q, "cboDepot"), depot);
+                Click(q, "btnSearch");
                 DataGridView grid = Field<DataGridView>(q, "dgvBalanceList");
                 Assert.Equal(3m, Convert.ToDecimal(grid.Rows.Cast<DataGridViewRow>().Single().Cells["Balance"].Value));
                 Field<TextBox>(q, "txtSearchKey").Text = "可乐";
                 Click(q, "btnSearch");
                 Assert.Equal(0, grid.Rows.Count);
             }
-            Assert.Equal(1, new ProductBalance().CountAlertItem("", ""));
             using (var a = new RetailShop.ProductDepot.FrmBalanceAlert())
             {
+                int rows = -1;
+                DataGridViewRow mine = null;
                 Modal(() => a.ShowDialog(), d =>
                 {
-                    Assert.Equal("矿泉水", Field<DataGridView>(d, "dgvBalanceList").Rows[0].Cells["ProductName"].Value);
+                    DataGridView grid = Field<DataGridView>(d, "dgvBalanceList");
+                    rows = grid.Rows.Count;
+                    mine = Row(grid, "ProductCode", "6901");
                     Click(d, "btnClose");
                 });
+                Assert.NotNull(mine);
+                Assert.Equal(new ProductBalance().CountAlertItem("", ""), rows);
             }
         }
 
         [Fact]
         public void ProductInBooksAShortfallAsSupplierDebtWhenChosen()
         {
-            SeedDepotAndProduct(0, 0);
-            Sql("insert into FZ_ProductProvider(GID,ProviderName,AccountID) values({0},{1},1)", "V1", "供货商");
-            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},{1},1)", "G1", "店员");
-            Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},{1},{2},1)", "E1", "张三", "G1");
+            SeedDepotAndProduct("6902", 0, 0);
+            string provider = SeedProviderAndStaff();
+            string code;
             using (var f = new RetailShop.ProductDepot.FrmProductIn())
             {
                 f.Show();
+                code = Field<TextBox>(f, "txtBillCode").Text;
+                Select(Field<ComboBox>(f, "cboProvider"), provider);
                 Field<ComboBox>(f, "cboStaff").SelectedIndex = 1;
-                Field<DataGridView>(f, "dgvItemList").Rows.Add("P1", "6901", 0, "矿泉水", "瓶", "", "", 10m, 10m, 100m);
+                Field<DataGridView>(f, "dgvItemList").Rows.Add("P", "6902", 0, "矿泉水", "瓶", "", "", 10m, 10m, 100m);
                 Field<TextBox>(f, "txtShouldPay").Text = "100";
                 Field<TextBox>(f, "txtHasPay").Text = "80";
+                string diff = null;
                 var texts = Modal(() => Click(f, "btnSave"), d =>
                 {
-                    Assert.Contains("20", Field<Label>(d, "lblDiffAmt").Text);
+                    diff = Field<Label>(d, "lblDiffAmt").Text;
                     Click(d, "btnConfirm");
                 });
+                Assert.Contains("20", diff);
                 Assert.Contains("入库制单成功", string.Join("|", texts));
             }
-            Assert.Equal(20m, Convert.ToDecimal(Scalar("select OwnAmt from FZ_ProductTransferBill")));
-            Assert.Equal(20m, Convert.ToDecimal(Scalar("select OwnAmt from FZ_ProductProvider where GID={0}", "V1")));
+            Assert.Equal(20m, Convert.ToDecimal(Scalar("select OwnAmt from FZ_ProductTransferBill where BillCode={0}", code)));
+            Assert.Equal(20m, Convert.ToDecimal(Scalar("select OwnAmt from FZ_ProductProvider where GID={0}", provider)));
         }
 
         [Fact]
         public void SplitTakesTheSourceProductAndAmountFromThePicker()
         {
-            SeedDepotAndProduct(6, 0);
+            string depot = SeedDepotAndProduct("6903", 6, 0);
             using (var f = new RetailShop.ProductDepot.FrmProductSplit())
             {
                 f.Show();
+                Select(Field<ComboBox>(f, "cboOutStore"), depot);
                 Modal(() => Click(f, "btnSelectProduct"), d =>
                 {
                     DataGridView grid = Field<DataGridView>(d, "dgvProductList");
-                    grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                    grid.CurrentCell = Row(grid, "ProductCode", "6903").Cells["ProductCode"];
                     Field<TextBox>(d, "txtAmt").Text = "2";
                     Click(d, "btnConfirm");
                 });
-                Assert.Equal("6901", Field<TextBox>(f, "txtProdcutCode").Text);
+                Assert.Equal("6903", Field<TextBox>(f, "txtProdcutCode").Text);
                 Assert.Equal("2", Field<TextBox>(f, "txtSplitAmt").Text);
                 Assert.Equal("6", Field<Label>(f, "lblCurrentBalance").Text);
             }
@@ -292,8 +301,8 @@ namespace RetailShop.Tests
         [Fact]
         public void SlipPrintFromProductInPrintsTheWholeSlip()
         {
-            SeedDepotAndProduct(0, 0);
-            Sql("insert into FZ_ProductProvider(GID,ProviderName,AccountID) values({0},{1},1)", "V1", "供货商");
+            SeedDepotAndProduct("6904", 0, 0);
+            SeedProviderAndStaff();
             string text = null;
             int length = -1, printed = -2;
             var preview = new PreviewPrintController();
