@@ -336,7 +336,7 @@ namespace DataProcess
             // Setting DataSource to 0 detaches the previous binding before columns are rebuilt.
             // AutoGenerateColumns is then switched off so binding adds no columns beyond
             // ColumnList.
-            dgvTarget.DataSource = 0;
+            dgvTarget.DataSource = null;
             dgvTarget.AutoGenerateColumns = false;
             //将表头加上
             dgvTarget.IsFixed = true;
@@ -383,7 +383,7 @@ namespace DataProcess
         {
             //清空该对象的控件和数据
             dgvTarget.Columns.Clear();
-            dgvTarget.DataSource = 0;
+            dgvTarget.DataSource = null;
             dgvTarget.AutoGenerateColumns = false;
             //将表头加上
             dgvTarget.IsFixed = true;
@@ -439,7 +439,7 @@ namespace DataProcess
         {
             //清空该对象的控件和数据
             dgvTarget.Columns.Clear();
-            dgvTarget.DataSource = 0;
+            dgvTarget.DataSource = null;
             dgvTarget.AutoGenerateColumns = false;
             //将表头加上
             dgvTarget.IsFixed = true;
@@ -478,7 +478,7 @@ namespace DataProcess
         {
             //清空该对象的控件和数据
             dgvTarget.Columns.Clear();
-            dgvTarget.DataSource = 0;
+            dgvTarget.DataSource = null;
             dgvTarget.AutoGenerateColumns = false;
             //将表头加上
             dgvTarget.IsFixed = true;

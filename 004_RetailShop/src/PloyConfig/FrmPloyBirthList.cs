@@ -40,7 +40,7 @@ namespace RetailShop.PloyConfig
 
         private void dgvPloyList_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvPloyList.CurrentRow != null)
+            if (dgvPloyList.CurrentRow != null && dgvPloyList.Columns.Contains("IsEnabledName"))
             {
                 if (dgvPloyList.CurrentRow.Cells["IsEnabledName"].Value.ToString() == "启用")
                     btnPloySwitch.Text = "停用策略";

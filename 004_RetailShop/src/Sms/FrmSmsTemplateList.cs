@@ -41,7 +41,7 @@ namespace RetailShop.Sms
 
         private void dgvTemplateList_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvTemplateList.CurrentRow != null)
+            if (dgvTemplateList.CurrentRow != null && dgvTemplateList.Columns.Contains("EnabledName"))
             {
                 if (dgvTemplateList.CurrentRow.Cells["EnabledName"].Value.ToString() == "启用")
                     btnSwitch.Text = "停用模板";
