@@ -42,7 +42,8 @@ namespace RetailShop.Tests
                 {
                     if (!f.Visible || !seen.Add(f)) continue;
                     if (f.GetType().Name == "MessageBoxForm") { messages.Add(FindMessage(f)); f.Close(); }
-                    else if (f.Modal && onDialog != null) onDialog(f);
+                    // posted, so that this tick ends and the next ones can answer the dialog's own message boxes
+                    else if (f.Modal && onDialog != null) f.BeginInvoke(onDialog, f);
                 }
             };
             timer.Start();
@@ -166,6 +167,10 @@ namespace RetailShop.Tests
         [Fact]
         public void TemplateAddedFromTheListShowsInIt()
         {
+            // the first start seeds one template of each type, and a type is added only once
+            SmsTemplate templates = new SmsTemplate();
+            foreach (SmsTemplateInfo t in templates.GetList())
+                if (t.TypeName == "会员存款") Assert.True(templates.Delete(t.GID));
             List<string> messages = new List<string>();
             Sta(() =>
             {
@@ -177,6 +182,7 @@ namespace RetailShop.Tests
                         Find<ComboBox>(dlg, "cboTypeName").Text = "会员存款";
                         Find<TextBox>(dlg, "txtTempContent").Text = "{姓名}您好，本次存款{存款金额}元";
                         Find<Button>(dlg, "btnSave").PerformClick();
+                        if (dlg.Visible) dlg.Close();
                     });
                     Find<Button>(frm, "btnAdd").PerformClick();
                     timer.Stop();
