@@ -333,7 +333,7 @@ namespace DataProcess
         {
             //清空该对象的控件和数据
             dgvTarget.Columns.Clear();
-            // Setting DataSource to 0 detaches the previous binding before columns are rebuilt.
+            // Clearing DataSource detaches the previous binding before columns are rebuilt.
             // AutoGenerateColumns is then switched off so binding adds no columns beyond
             // ColumnList.
             dgvTarget.DataSource = null;
