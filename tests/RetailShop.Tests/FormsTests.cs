@@ -1,4 +1,3 @@
-extern alias RetailShopExe;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,7 +33,7 @@ namespace RetailShop.Tests
             // slips after the shop account.
             ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, ShopName = "本店" };
             List<string> failures = new List<string>();
-            Type[] forms = typeof(RetailShopExe::RetailShop.FrmMain).Assembly.GetTypes()
+            Type[] forms = typeof(RetailShop.FrmMain).Assembly.GetTypes()
                 .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract).ToArray();
             Thread thread = new Thread(() =>
             {

@@ -89,8 +89,8 @@ namespace RetailShop.Tests
             MemberGradeInfo grade = ShopDb.Blank(new MemberGradeInfo { GID = Utils.GID, GradeName = "报表" + card, ProductDiscount = 1, ProjectDiscount = 1 });
             Assert.True(new MemberGrade().Add(grade));
             MemberInfo m = ShopDb.Blank(new MemberInfo { GID = Utils.GID, GradeID = grade.GID, MemberName = "会员" + card, CardNumber = card, CardCode = card, Status = "正常", ExpireTime = DateTime.Now.AddYears(1) });
-            Assert.True(new Member().Add(m));
-            return new Member().GetItem(m.GID);
+            Assert.True(new DataProcess.Member().Add(m));
+            return new DataProcess.Member().GetItem(m.GID);
         }
 
         /// <summary>A checked-out bill with one product line, for a member or (null) a walk-in customer.</summary>
@@ -110,8 +110,8 @@ namespace RetailShop.Tests
             MemberInfo m = NewMember("R" + Utils.GID.Substring(0, 8));
             string memberBill = NewBill(m, "会员洗发水");
             string walkInBill = NewBill(null, "散客牙膏");
-            Assert.True(new Member().Store(m, "CZ-R1", "会员存款", 100, 0, 0, "op", "admin"));
-            Assert.True(new Member().OverdraftPay(new Member().GetItem(m.GID), 12, "欠款消费", "QK-R1", "op", "admin"));
+            Assert.True(new DataProcess.Member().Store(m, "CZ-R1", "会员存款", 100, 0, 0, "op", "admin"));
+            Assert.True(new DataProcess.Member().OverdraftPay(new DataProcess.Member().GetItem(m.GID), 12, "欠款消费", "QK-R1", "op", "admin"));
             Assert.True(new MemberLog().Add(ShopDb.Blank(new MemberLogInfo { GID = Utils.GID, MemberID = m.GID, MemberName = m.MemberName, CardNumber = m.CardNumber, LogType = "会员消费", LogContent = "报表日志" })));
             OpenAsShop();
             Sta(() =>
