@@ -24,6 +24,8 @@ namespace RetailShop.Tests
         {
             BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, IsFlagShip = 1 };
             BaseForm.GBL_OperatorName = "admin";
+            BaseForm.GBL_OperatorPowerAll = null;
+            BaseForm.GBL_OperatorPower = null;
         }
 
         public void Dispose()
