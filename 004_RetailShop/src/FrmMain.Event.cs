@@ -153,24 +153,48 @@ namespace RetailShop
         private void rbHelp_Click(object sender, EventArgs e)
         {
             // Process.Start with an address hands it to the shell, which opens the default
-            // browser. It throws if no handler is registered for the scheme.
-            Process.Start("http://www.vendor.example/help/?a=3");
+            // browser. With no handler for the scheme nothing opens.
+            try
+            {
+                Process.Start("http://www.vendor.example/help/?a=3");
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
 
         private void rbCalc_Click(object sender, EventArgs e)
         {
             // Started by file name alone, so calc.exe is located through the system search path.
-            Process.Start("calc.exe");
+            try
+            {
+                Process.Start("calc.exe");
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
 
         private void rbService_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example/Channel-Service.aspx");
+            try
+            {
+                Process.Start("http://www.vendor.example/Channel-Service.aspx");
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
 
         private void rbVisitSite_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example/");
+            try
+            {
+                Process.Start("http://www.vendor.example/");
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
 
         private void rbAbout_Click(object sender, EventArgs e)

@@ -281,7 +281,7 @@ namespace RetailShop.CommForms
                 System.Drawing.Brushes.Black,
                 PageMargin, PageMarginTop);
 
-            g.Dispose();
+            // The page's Graphics belongs to the print controller, which ends the page with it.
             UpdateReport("打印完成");
 
             // With ShouldClose set, the dialog closes as OK once the page has been drawn.

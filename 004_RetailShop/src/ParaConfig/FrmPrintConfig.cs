@@ -308,6 +308,11 @@ namespace RetailShop.ParaConfig
             }
             catch
             {
+                // Without WMI (e.g. under Mono) the first printer the print system lists is taken.
+                foreach (string printerName in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+                {
+                    return printerName;
+                }
                 return "";
             }
         }
