@@ -86,8 +86,9 @@ namespace RetailShop.CommForms
                 return;
             }
             // Photos go under MemberPhoto in the current working directory, which is created on
-            // the first capture.
-            string photoDir = Environment.CurrentDirectory + "\\MemberPhoto\\";
+            // the first capture. The image calls below open files natively, so the path takes the
+            // system's own separator.
+            string photoDir = (Environment.CurrentDirectory + "\\MemberPhoto\\").Replace('\\', Path.DirectorySeparatorChar);
             if (!Directory.Exists(photoDir))
             {
                 Directory.CreateDirectory(photoDir);

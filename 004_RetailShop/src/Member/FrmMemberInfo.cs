@@ -1585,7 +1585,7 @@ namespace RetailShop.Member
                 string newFileName = Application.StartupPath + ImagePath;
                 if (System.IO.File.Exists(newFileName))
                 {
-                    System.Drawing.Image Image1 = System.Drawing.Image.FromFile(Application.StartupPath + ImagePath);
+                    System.Drawing.Image Image1 = System.Drawing.Image.FromFile((Application.StartupPath + ImagePath).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     // The photo is rescaled to the picture box's current size, so the bitmap
                     // matches the box and not the file's own dimensions.
                     System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(Image1, this.pbMemberImage.Width, this.pbMemberImage.Height);

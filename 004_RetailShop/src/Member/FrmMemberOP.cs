@@ -759,7 +759,7 @@ namespace RetailShop.Member
                 string fileFullPath = Application.StartupPath + ImagePath;
                 if (File.Exists(fileFullPath))
                 {
-                    System.Drawing.Image myImage = System.Drawing.Image.FromFile(Application.StartupPath + ImagePath);
+                    System.Drawing.Image myImage = System.Drawing.Image.FromFile((Application.StartupPath + ImagePath).Replace('\\', Path.DirectorySeparatorChar));
                     // The photo is scaled to the picture box size. It is not cropped.
                     Bitmap modifribitmap = new Bitmap(myImage, pbMemberImage.Width, pbMemberImage.Height);
                     pbMemberImage.Image = modifribitmap;
@@ -824,7 +824,7 @@ namespace RetailShop.Member
                     MemberImagePath = FilePath + FileName;
                     // The scaled copy is written to disk right away, before Save, and stays there
                     // if the form is cancelled.
-                    modifribitmap.Save(Application.StartupPath + FilePath + FileName, ImageFormat.Jpeg);
+                    modifribitmap.Save((Application.StartupPath + FilePath + FileName).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
 
                 }
             }
