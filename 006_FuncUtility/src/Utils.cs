@@ -186,7 +186,7 @@ namespace FuncUtility
         }
 
         /// <summary>
-        /// 转为RTF正文（代码页936），转义控制符，汉字写成 \'hh
+        /// 转为RTF正文，转义控制符，汉字写成 \uN?（Mono 的 RichTextBox 只认这种写法）
         /// </summary>
         public static string GetRichTextBoxString(string s)
         {
@@ -194,7 +194,6 @@ namespace FuncUtility
             {
                 return "";
             }
-            Encoding gbk = Encoding.GetEncoding(936);
             StringBuilder sb = new StringBuilder();
             foreach (char c in s)
             {
@@ -219,18 +218,7 @@ namespace FuncUtility
                 }
                 else
                 {
-                    byte[] bytes = gbk.GetBytes(c.ToString());
-                    if (bytes.Length == 1 && bytes[0] == (byte)'?')
-                    {
-                        sb.Append("\\u").Append((int)(short)c).Append('?');
-                    }
-                    else
-                    {
-                        foreach (byte b in bytes)
-                        {
-                            sb.Append("\\'").Append(b.ToString("x2"));
-                        }
-                    }
+                    sb.Append("\\u").Append((int)(short)c).Append('?');
                 }
             }
             return sb.ToString();

@@ -78,7 +78,7 @@ namespace RetailShop.Tests
         public void TextEscapingForExcelAndRtf()
         {
             Assert.Equal("a&amp;b &lt;c&gt; &quot;d&quot; &apos;e&apos;&#10;f", Utils.FormatExcelCellValue("a&b <c> \"d\" 'e'\r\nf"));
-            Assert.Equal(@"\'cf\'b2\{x\}\\\par ok", Utils.GetRichTextBoxString("喜{x}\\\r\nok"));
+            Assert.Equal(@"\u21916?\{x\}\\\par ok", Utils.GetRichTextBoxString("喜{x}\\\r\nok"));
         }
 
         [Fact]
