@@ -1,4 +1,3 @@
-extern alias RetailShopExe;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -54,11 +53,11 @@ namespace RetailShop.Tests
             PrintItemInfo[] body = { Line("小票类型: 消费小票"), Line("业务单号: XS20261213001"), Line("名称    数量    金额"), Line("可乐  2  ¥6.00"), Line("应付总额: ¥6.00") };
             PrintItemInfo[] pii = DataProcess.SoftConfig.AppendPrintFooter(DataProcess.SoftConfig.AppentPrintHeader(body, sci), sci, "admin");
 
-            using (var frm = new RetailShopExe::RetailShop.CommForms.FrmPrint(pii, 1, "XS20261213001", true))
+            using (var frm = new RetailShop.CommForms.FrmPrint(pii, 1, "XS20261213001", true))
             using (var page = new Bitmap(400, 700))
             {
-                typeof(RetailShopExe::RetailShop.CommForms.FrmPrint).GetField("sci", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sci);
-                var doc = (PrintDocument)typeof(RetailShopExe::RetailShop.CommForms.FrmPrint).GetField("PrintDoc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                typeof(RetailShop.CommForms.FrmPrint).GetField("sci", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sci);
+                var doc = (PrintDocument)typeof(RetailShop.CommForms.FrmPrint).GetField("PrintDoc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
                 using (Graphics g = Graphics.FromImage(page))
                 {
                     g.Clear(Color.White);
