@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DataProcess;
+using Entity;
+using Xunit;
+
+namespace RetailShop.Tests
+{
+    using MemberInfo = Entity.MemberInfo;
+    // The everyday and member jobs run through their forms on the shared shop database, on an
+    // STA thread; each dialog a job opens is answered in turn and its message boxes collected.
+    [Collection("ShopDb")]
+    public class MemberJobsTests
+    {
+        public MemberJobsTests()
+        {
+            ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, ShopName = "本店" };
+            ControlLibs.BaseForm.GBL_OperatorName = "admin";
+        }
+
+        static object Scalar(string sql, params object[] args) { return BaseProcess.GetDbUtility().ExecuteScalar(sql, args); }
+
+        static T F<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Click(object form, string button) { F<Button>(form, button).PerformClick(); }
+
+        static void Set(object form, string box, string text) { F<Control>(form, box).Text = text; }
+
+        // Types a value into the form's card box and presses Enter, searching by card number.
+        static void Swipe(object form, string card)
+        {
+            F<ComboBox>(form, "cboSearchType").Text = "会员卡号";
+            F<Control>(form, "txtCardCode").Text = card;
+            form.GetType().GetMethod("txtCardCode_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyPressEventArgs('\r') });
+        }
+
+        // Pays the amount the payment dialog asks for in cash.
+        static void Cash(Form pay) { Click(pay, "btnSave"); }
+
+        // Runs act on an STA thread; each modal window it opens goes to the next handler in turn,
+        // message boxes are answered OK and their texts returned.
+        static List<string> Run(Action act, params Action<Form>[] dialogs)
+        {
+            var texts = new List<string>();
+            Exception error = null;
+            var th = new Thread(() =>
+            {
+                var queue = new Queue<Action<Form>>(dialogs);
+                var seen = new HashSet<Form>();
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null) { texts.Add((string)text.GetValue(f)); f.DialogResult = DialogResult.OK; }
+                        else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); f.BeginInvoke(new Action(() => h(f))); }
+                        else f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                try { act(); }
+                catch (Exception ex) { error = ex; }
+                finally { timer.Stop(); timer.Dispose(); }
+            });
+            th.SetApartmentState(ApartmentState.STA);
+            th.Start();
+            th.Join();
+            if (error != null) throw new Exception(error.ToString());
+            return texts;
+        }
+
+        static string NewGrade(string name)
+        {
+            var g = ShopDb.Blank(new MemberGradeInfo { GID = FuncUtility.Utils.GID, GradeName = name, CardFee = 10, ProductDiscount = 1, ProjectDiscount = 1, ExpiredDay = 365 });
+            Assert.True(new MemberGrade().Add(g));
+            return g.GID;
+        }
+
+        static MemberInfo NewMember(string card, decimal balance, decimal overdraft = 0)
+        {
+            var m = ShopDb.Blank(new MemberInfo { GID = FuncUtility.Utils.GID, GradeID = NewGrade("卡" + card), MemberName = "会员" + card, MemberCode = card, CardNumber = card, CardCode = card, MobilePhone = "139" + card.PadLeft(8, '0'), Balance = balance, Overdraft = overdraft, Status = "正常", ExpireTime = DateTime.Now.AddYears(1) });
+            Assert.True(new DataProcess.Member().Add(m));
+            return new DataProcess.Member().GetItem(m.GID);
+        }
+
+        static decimal Income(string member, string type)
+        {
+            return Convert.ToDecimal(Scalar("select ifnull(sum(Income)-sum(Outlay),0) from FZ_FinanceBalance where MemberID={0} and BalanceType={1}", member, type));
+        }
+
+        // 会员办卡: a name and a stock card are required; the card fee is paid and the member,
+        // log and income row are written; the same card is then refused.
+        [Fact]
+        public void SignUpTakesAStockCardAndTheCardFee()
+        {
+            string grade = NewGrade("银卡");
+            Assert.True(new MemberCard().Add(new MemberCardInfo { GID = FuncUtility.Utils.GID, CardNumber = "91001", CardCode = "91001", HexCode = FuncUtility.Utils.GetHexCode("91001") }));
+            Func<string, List<string>> signUp = name => Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmMemberOP())
+                {
+                    frm.Show();
+                    Set(frm, "txtMemberName", name);
+                    F<ComboBox>(frm, "cboGender").SelectedIndex = 0;
+                    var cbo = F<ComboBox>(frm, "cboGrade");
+                    cbo.SelectedItem = cbo.Items.Cast<MemberGradeInfo>().First(g => g.GID == grade);
+                    Set(frm, "txtCardFee", "10");
+                    Set(frm, "txtCardCode", "91001");
+                    frm.GetType().GetMethod("txtCardCode_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, new KeyPressEventArgs('\r') });
+                    Set(frm, "txtStaffList", "店员");
+                    F<CheckBox>(frm, "chkPrint").Checked = false;
+                    Click(frm, "btnSave");
+                }
+            }, Cash);
+            Assert.Contains("请填写会员姓名", signUp(" "));
+            Assert.Contains("保存成功！", signUp("王五"));
+            MemberInfo m = new DataProcess.Member().GetItemByCardNumber("91001");
+            Assert.Equal("王五", m.MemberName);
+            Assert.Equal(10m, Income(m.GID, "会员卡费"));
+            Assert.Equal(1L, Scalar("select count(*) from FZ_MemberLog where MemberID={0} and LogType='会员开户'", m.GID));
+            Assert.Contains("此卡已经被其他会员占用，请换新卡", signUp("赵六"));
+        }
+
+        // 会员存款 with the deposit bonus policy, 会员取款 and 会员还款 on found members.
+        [Fact]
+        public void DepositWithdrawAndRepayMoveBalanceDebtAndLedger()
+        {
+            MemberInfo m = NewMember("92001", 0);
+            Assert.True(new PloyStore().Add(ShopDb.Blank(new PloyStoreInfo { GID = FuncUtility.Utils.GID, PloyName = "存百送十", EffectGradeID = m.GradeID, MinStore = 100, MaxStore = 1000, OfferScale = 0.1m, IsEnabled = 1 })));
+            Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmStoreMoney())
+                {
+                    frm.Show();
+                    Swipe(frm, "92001");
+                    Set(frm, "txtTruePay", "200");
+                    Set(frm, "txtPrintAmt", "0");
+                    Click(frm, "btnSave");
+                }
+            }, Cash);
+            Assert.Equal(220m, new DataProcess.Member().GetItem(m.GID).Balance);
+            Assert.Equal(200m, Income(m.GID, "会员存款"));
+
+            Assert.Contains("取款成功", Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmMoneyBack())
+                {
+                    frm.Show();
+                    Swipe(frm, "92001");
+                    Set(frm, "txtBackAmt", "20");
+                    Set(frm, "txtPrintAmt", "0");
+                    Click(frm, "btnSave");
+                }
+            }));
+            // the bonus part of the balance is not paid out: 20 in cash takes 20 / (200 / 220)
+            Assert.Equal(198m, new DataProcess.Member().GetItem(m.GID).Balance);
+            Assert.Equal(-22m, Income(m.GID, "会员取款"));
+
+            MemberInfo d = NewMember("92002", 0, 50);
+            Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmRepay())
+                {
+                    frm.Show();
+                    Swipe(frm, "92002");
+                    Set(frm, "txtRepayAmt", "30");
+                    Set(frm, "txtPrintAmt", "0");
+                    Click(frm, "btnSave");
+                }
+            }, Cash);
+            Assert.Equal(20m, new DataProcess.Member().GetItem(d.GID).Overdraft);
+            Assert.Equal(30m, Income(d.GID, "会员还款"));
+        }
+    }
+}
