@@ -59,15 +59,18 @@ namespace RetailShop.Tests
             {
                 var queue = new Queue<Action<Form>>(dialogs);
                 var seen = new HashSet<Form>();
+                DateTime until = DateTime.Now.AddSeconds(30);
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     {
-                        if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
+                        if (!f.Modal || !f.Visible) continue;
+                        if (DateTime.Now > until) { texts.Add("timeout: " + f.Name); f.DialogResult = DialogResult.Cancel; continue; }
+                        if (!seen.Add(f)) continue;
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         if (text != null) { texts.Add((string)text.GetValue(f)); f.DialogResult = DialogResult.OK; }
-                        else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); f.BeginInvoke(new Action(() => h(f))); }
+                        else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); texts.Add("open: " + f.GetType().Name); f.BeginInvoke(new Action(() => { try { h(f); } catch (Exception ex) { texts.Add(ex.ToString()); } })); }
                         else f.DialogResult = DialogResult.Cancel;
                     }
                 };
@@ -184,6 +187,69 @@ namespace RetailShop.Tests
             }, Cash);
             Assert.Equal(20m, new DataProcess.Member().GetItem(d.GID).Overdraft);
             Assert.Equal(30m, Income(d.GID, "会员还款"));
+        }
+            static Action<Form> Fill(string[] boxes, string button)
+        {
+            return f =>
+            {
+                for (int i = 0; i + 1 < boxes.Length; i += 2) Set(f, boxes[i], boxes[i + 1]);
+                Click(f, button);
+            };
+        }
+
+        // 会员档案: search, then on the chosen member loss and unloss, password change and clear,
+        // card exchange and renewal, grade change, cancel and reinstate, return with refund.
+        [Fact]
+        public void MemberFileRunsTheCardJobsOnTheChosenMember()
+        {
+            MemberInfo m = NewMember("93001", 100);
+            string gold = NewGrade("金卡93001");
+            Assert.True(new MemberCard().Add(new MemberCardInfo { GID = FuncUtility.Utils.GID, CardNumber = "93002", CardCode = "93002", HexCode = FuncUtility.Utils.GetHexCode("93002") }));
+            Func<string> status = () => new DataProcess.Member().GetItem(m.GID).Status;
+            var seen = new List<string>();
+            List<string> texts = Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmMemberList())
+                {
+                    frm.Show();
+                    var grid = F<DataGridView>(frm, "dgvMemberList");
+                    Action<string> find = card =>
+                    {
+                        Set(frm, "txtSearchKey", card);
+                        Click(frm, "btnSearch");
+                        Assert.Equal(1, grid.Rows.Count);
+                        grid.Rows[0].Selected = true;
+                    };
+                    find("93001");
+                    Click(frm, "btnCardMiss"); seen.Add(status());
+                    Click(frm, "btnCardMiss"); seen.Add(status());
+                    Click(frm, "btnModifyPass"); seen.Add(new DataProcess.Member().GetItem(m.GID).MemberPass);
+                    Click(frm, "btnClearPass"); seen.Add(new DataProcess.Member().GetItem(m.GID).MemberPass);
+                    Click(frm, "btnExchangeCard"); seen.Add(new DataProcess.Member().GetItem(m.GID).CardNumber);
+                    find("93002");
+                    DateTime expire = new DataProcess.Member().GetItem(m.GID).ExpireTime;
+                    Click(frm, "btnRenewCard"); seen.Add((new DataProcess.Member().GetItem(m.GID).ExpireTime - expire).Days.ToString());
+                    Click(frm, "btnChangeGrade"); seen.Add(new DataProcess.Member().GetItem(m.GID).GradeID == gold ? "金卡" : "");
+                    Click(frm, "btnSignoutMember"); seen.Add(status());
+                    Click(frm, "btnSignoutMember"); seen.Add(status());
+                    Click(frm, "btnCardBack");
+                }
+            },
+                Fill(new[] { "txtOldPass", "", "txtNewPass", "8888", "txtPassConfirm", "8888" }, "btnSave"),
+                Fill(new[] { "txtCardCode", "93002", "txtCardFee", "0", "txtPrintAmt", "0" }, "btnSave"),
+                Fill(new[] { "txtCardFee", "5", "txtPrintAmt", "0" }, "btnSave"), Cash,
+                f =>
+                {
+                    var cbo = F<ComboBox>(f, "cboTargetGrade");
+                    cbo.SelectedItem = cbo.Items.Cast<MemberGradeInfo>().First(g => g.GID == gold);
+                    Click(f, "btnSave");
+                },
+                Fill(new[] { "txtBackAmt", "100", "txtPrintAmt", "0" }, "btnSave"));
+            Assert.Equal(new[] { "挂失", "正常", "8888", "", "93002", "182", "金卡", "注销", "正常" }, seen);
+            MemberInfo back = new DataProcess.Member().GetItem(m.GID);
+            Assert.Equal(0m, back.Balance);
+            Assert.Equal(-100m, Income(m.GID, "会员退卡"));
+            Assert.DoesNotContain(texts, t => t.Contains("错误"));
         }
     }
 }

@@ -105,7 +105,7 @@ namespace RetailShop.Member
 			}
 
 			// Picking the member's current grade is not a change.
-			if(mgi.GID == this.mi.GID)
+			if(mgi.GID == this.mi.GradeID)
 			{
 				BaseProcess.Msg("等级选择无效！请重新选择");
 				this.cboTargetGrade.Focus();

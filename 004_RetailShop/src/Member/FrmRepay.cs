@@ -190,7 +190,7 @@ namespace RetailShop.Member
                                 fbi.GID = FuncUtility.Utils.GID;
                                 fbi.BillCode = BillCode;
                                 fbi.Income = payments[i].PayAmt;
-                                fbi.Outlay = payments[i].PayAmt;
+                                fbi.Outlay = 0;
                                 fbi.Payment = payments[i].PayName;
                                 fbi.FinanceTypeValue = FinanceBalanceInfo.FinanceTypeEnum.支出;
                                 fbi.BalanceType = "会员还款";
