@@ -251,5 +251,45 @@ namespace RetailShop.Tests
             Assert.Equal(-100m, Income(m.GID, "会员退卡"));
             Assert.DoesNotContain(texts, t => t.Contains("错误"));
         }
+            // 会员晋级 by the upgrade rule the member meets (its own grade is refused), and the manual
+        // points change with its reason.
+        [Fact]
+        public void UpgradeByRuleAndPointsChange()
+        {
+            MemberInfo m = NewMember("94001", 0);
+            string gold = NewGrade("金卡94001");
+            Assert.True(new PloyUpdateGrade().Add(ShopDb.Blank(new PloyUpdateGradeInfo { GID = FuncUtility.Utils.GID, PloyName = "存满升金", DefineGradeID = m.GradeID, TargetGradeIDS = "," + m.GradeID + "," + gold + ",", StoreRequire = 100 })));
+            Assert.True(new DataProcess.Member().Store(m, "CK-94001", "会员存款", 100, 0, 0, "op", "admin"));
+            Action<string> upgrade = grade => Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmMemberUpgradeOP())
+                {
+                    frm.Show();
+                    Swipe(frm, "94001");
+                    var cbo = F<ComboBox>(frm, "cboTargetGrade");
+                    cbo.SelectedItem = cbo.Items.Cast<MemberGradeInfo>().First(g => g.GID == grade);
+                    Click(frm, "btnSave");
+                }
+            });
+            upgrade(m.GradeID);
+            Assert.Equal(m.GradeID, new DataProcess.Member().GetItem(m.GID).GradeID);
+            upgrade(gold);
+            Assert.Equal(gold, new DataProcess.Member().GetItem(m.GID).GradeID);
+            Assert.Equal(1L, Scalar("select count(*) from FZ_MemberLog where MemberID={0} and LogType='会员晋级'", m.GID));
+
+            Assert.Contains("请填写变更原因", Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmMemberScoreChange())
+                {
+                    frm.Show();
+                    Swipe(frm, "94001");
+                    Set(frm, "txtScoreBalance", "50");
+                    Click(frm, "btnSave");
+                    Set(frm, "txtBizReason", "活动奖励");
+                    Click(frm, "btnSave");
+                }
+            }));
+            Assert.Equal(50, new DataProcess.Member().GetItem(m.GID).BalanceScore);
+        }
     }
 }

@@ -109,7 +109,7 @@ namespace RetailShop.Member
                 return;
             }
             // Picking the member's current grade would change nothing, so it is refused.
-            if (target_mgi.GID == this.mi.GID)//晋级等级与原来相同
+            if (target_mgi.GID == this.mi.GradeID)//晋级等级与原来相同
             {
                 BaseProcess.Msg("晋级等级选择无效！请重新选择");
                 this.cboTargetGrade.Focus();
