@@ -291,5 +291,115 @@ namespace RetailShop.Tests
             }));
             Assert.Equal(50, new DataProcess.Member().GetItem(m.GID).BalanceScore);
         }
+            static void Sql(string sql, params object[] args) { BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args); }
+
+        static List<string> Column(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+        }
+
+        // 营业单据: a member's checked-out bill paid partly by card is undone: card balance and
+        // points, debt, ledger, commission and stock go back and the bill is open again.
+        [Fact]
+        public void UndoCheckoutReversesTheBillsEffects()
+        {
+            BaseProcess.IsProductSaleModel = true;
+            MemberInfo m = NewMember("95001", 100, 0);
+            string depot = FuncUtility.Utils.GID, product = FuncUtility.Utils.GID, code = FuncUtility.Utils.CreateSNNumber("KD-" + ShopDb.Account);
+            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},{1},0,{2})", depot, "仓库95001", ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},{1},{2},{3},{4},{5},1,{6})", product, "95001", "茶叶", "CY", "", "盒", ShopDb.Account);
+            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},{3},{4},{5})", FuncUtility.Utils.GID, product, depot, 8m, 10m, ShopDb.Account);
+            var bill = ShopDb.Blank(new BillMainInfo { GID = FuncUtility.Utils.GID, BillCode = code, MemberID = m.GID, MemberName = m.MemberName, DepotID = depot, ShouldPay = 50, InputTime = DateTime.Now, CreateTime = DateTime.Now });
+            Assert.True(new BillMain().Add(bill));
+            Assert.True(new BillItem().Add(ShopDb.Blank(new BillItemInfo { GID = FuncUtility.Utils.GID, BillID = bill.GID, ItemID = product, ItemName = "茶叶", ItemType = 1, UsageAmt = 2, TotalFee = 50 })));
+            bill.ActualPay = 50; bill.MemberCardPay = 30; bill.OverdraftPay = 20; bill.ConsumeScore = 5;
+            Assert.True(new BillMain().CheckOut(bill));
+            Assert.True(new DataProcess.Member().Consume(m, code, "消费", 30, 5, "op", "admin"));
+            Assert.True(new DataProcess.Member().OverdraftPay(new DataProcess.Member().GetItem(m.GID), 20, "消费", code, "op", "admin"));
+            Assert.True(new FinanceBalance().Add(ShopDb.Blank(new FinanceBalanceInfo { GID = FuncUtility.Utils.GID, BillCode = code, Income = 30, Payment = "会员卡", BalanceType = "会员消费", MemberID = m.GID })));
+            Assert.True(new StaffDeduct().Add(ShopDb.Blank(new StaffDeductInfo { GID = FuncUtility.Utils.GID, BillCode = code, StaffID = "s1", StaffName = "李四", DeductAmt = 5 })));
+            Assert.True(new ProductBalance().SaleProduct(product, "茶叶", 2, 25, code, DateTime.Now, "", "op", "admin", depot));
+
+            List<string> texts = Run(() =>
+            {
+                using (var frm = new RetailShop.Business.FrmBillList())
+                {
+                    frm.Show();
+                    Set(frm, "txtBillCode", code);
+                    Click(frm, "btnSearch");
+                    var grid = F<DataGridView>(frm, "dgvBillList");
+                    Assert.Equal(new[] { code }, Column(grid, "BillCode"));
+                    grid.Rows[0].Selected = true;
+                    Click(frm, "btnCancelBill");
+                    Assert.Empty(Column(grid, "BillCode"));
+                }
+            });
+            Assert.Contains("撤销结账成功", texts);
+            MemberInfo after = new DataProcess.Member().GetItem(m.GID);
+            Assert.Equal(new[] { 100m, 0m }, new[] { after.Balance, after.Overdraft });
+            Assert.Equal(0, after.BalanceScore);
+            Assert.Equal(0, new BillMain().GetItemByBillCode(code).Status);
+            Assert.Equal(0L, Scalar("select count(*) from FZ_FinanceBalance where BillCode={0}", code));
+            Assert.Equal(0L, Scalar("select count(*) from FZ_StaffDeduct where BillCode={0}", code));
+            Assert.Equal(8m, new ProductBalance().GetBalance(depot, product));
+        }
+
+        // 会员查询 by card number and mobile, 会员业务记录 and 收支明细表 after a deposit, and the
+        // 短信平台 list deleting a queued message.
+        [Fact]
+        public void LookupAndListsShowWhatTheMoneyJobsWrote()
+        {
+            MemberInfo m = NewMember("96001", 0);
+            Assert.True(new DataProcess.Member().Store(m, "CK-96001", "会员存款", 80, 0, 0, "op", "admin"));
+            Assert.True(new FinanceBalance().Add(ShopDb.Blank(new FinanceBalanceInfo { GID = FuncUtility.Utils.GID, BillCode = "CK-96001", Income = 80, Payment = "现金", BalanceType = "会员存款", FinanceTypeValue = FinanceBalanceInfo.FinanceTypeEnum.CashOrCardIO, MemberID = m.GID, MemberName = m.MemberName })));
+            var sms = ShopDb.Blank(new SmsContentInfo { GID = FuncUtility.Utils.GID, MemberID = m.GID, TargetNumber = m.MobilePhone, SmsContent = "存款到账96001", PlatSendTime = DateTime.Now });
+            Assert.True(new SmsContent().Add(sms));
+            var shown = new List<string>();
+            List<string> texts = Run(() =>
+            {
+                using (var frm = new RetailShop.Member.FrmMemberInfo())
+                {
+                    frm.Show();
+                    Swipe(frm, "96001");
+                    shown.Add(F<Control>(frm, "txtMemberName").Text);
+                    F<ComboBox>(frm, "cboSearchType").Text = "手机号码";
+                    F<Control>(frm, "txtCardCode").Text = m.MobilePhone;
+                    frm.GetType().GetMethod("txtCardCode_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, new KeyPressEventArgs('\r') });
+                    shown.Add(F<Control>(frm, "txtTotalStore").Text);
+                    shown.AddRange(Column(F<DataGridView>(frm, "dgvBizLog"), "BillCode"));
+                }
+                using (var frm = new RetailShop.Business.FrmMemberBusinessList())
+                {
+                    frm.Show();
+                    Set(frm, "txtCardNumber", "96001");
+                    Click(frm, "btnSearch");
+                    shown.AddRange(Column(F<DataGridView>(frm, "dgvBizList"), "BizType"));
+                }
+                using (var frm = new RetailShop.Business.FrmFinanceBalanceList())
+                {
+                    frm.Show();
+                    Click(frm, "btnSearch");
+                    var grid = F<DataGridView>(frm, "dgvBalanceList");
+                    shown.Add(Convert.ToString(grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["BillCode"].Value, "CK-96001")).Cells["Income"].Value));
+                }
+                using (var frm = new RetailShop.Sms.FrmSmsList())
+                {
+                    frm.Show();
+                    Click(frm, "btnSearch");
+                    var grid = F<DataGridView>(frm, "dgvSmsList");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SmsContent"].Value, "存款到账96001"));
+                    grid.ClearSelection();
+                    row.Selected = true;
+                    Click(frm, "btnSmsDelete");
+                }
+            });
+            Assert.Equal("会员96001", shown[0]);
+            Assert.Contains("80", shown[1]);
+            Assert.Contains("CK-96001", shown);
+            Assert.Contains("存款", shown);
+            Assert.Equal(80m, Convert.ToDecimal(shown.Last()));
+            Assert.Contains("删除成功", texts);
+            Assert.Null(new SmsContent().GetItem(sms.GID).TargetNumber);
+        }
     }
 }
