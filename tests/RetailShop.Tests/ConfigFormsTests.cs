@@ -37,40 +37,40 @@ namespace RetailShop.Tests
             BaseForm.GBL_OperatorPower = null;
         }
 
-        private static void Sql(string sql, params object[] args)
+        internal static void Sql(string sql, params object[] args)
         {
             BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args);
         }
 
-        private static T Ctl<T>(Control f, string name) where T : Control
+        internal static T Ctl<T>(Control f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true).Single();
         }
 
-        private static void Set(Control f, string name, string text)
+        internal static void Set(Control f, string name, string text)
         {
             Ctl<Control>(f, name).Text = text;
         }
 
-        private static void Click(Control f, string name)
+        internal static void Click(Control f, string name)
         {
             Ctl<Button>(f, name).PerformClick();
         }
 
         // Selects the grid row of a record, as the user does before a modify or delete.
-        private static void Select(Control f, string grid, string key)
+        internal static void Select(Control f, string grid, string key)
         {
             DataGridView dgv = Ctl<DataGridView>(f, grid);
             dgv.ClearSelection();
             dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => key.Equals(c.Value))).Selected = true;
         }
 
-        private static bool Shows(Control f, string grid, string text)
+        internal static bool Shows(Control f, string grid, string text)
         {
             return Ctl<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value)));
         }
 
-        private static T Open<T>(T f) where T : Form
+        internal static T Open<T>(T f) where T : Form
         {
             f.Show();
             Application.DoEvents();
@@ -79,7 +79,7 @@ namespace RetailShop.Tests
 
         // Runs act; each modal window it opens goes to the next handler in turn, message boxes are
         // answered OK and their texts returned; a window left open past 30 s is cancelled.
-        private static List<string> Modal(Action act, params Action<Form>[] dialogs)
+        internal static List<string> Modal(Action act, params Action<Form>[] dialogs)
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(dialogs);
@@ -115,13 +115,13 @@ namespace RetailShop.Tests
             return texts;
         }
 
-        private static Action<Form> Fill(string box, string text)
+        internal static Action<Form> Fill(string box, string text)
         {
             return f => { Set(f, box, text); Save(f); };
         }
 
         // Confirms a dialog; one that refuses the input and stays open is then cancelled.
-        private static void Save(Form f)
+        internal static void Save(Form f)
         {
             Click(f, "btnSave");
             if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;

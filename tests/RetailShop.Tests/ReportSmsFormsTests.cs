@@ -84,7 +84,7 @@ namespace RetailShop.Tests
             BaseForm.GBL_SoftAccount = new SoftAccountInfo { ID = ShopDb.Account, ShopName = "测试店", IsFlagShip = 1 };
         }
 
-        static MemberInfo NewMember(string card)
+        internal static MemberInfo NewMember(string card)
         {
             MemberGradeInfo grade = ShopDb.Blank(new MemberGradeInfo { GID = Utils.GID, GradeName = "报表" + card, ProductDiscount = 1, ProjectDiscount = 1 });
             Assert.True(new MemberGrade().Add(grade));
@@ -94,7 +94,7 @@ namespace RetailShop.Tests
         }
 
         /// <summary>A checked-out bill with one product line, for a member or (null) a walk-in customer.</summary>
-        static string NewBill(MemberInfo m, string item)
+        internal static string NewBill(MemberInfo m, string item)
         {
             BillMainInfo bill = ShopDb.Blank(new BillMainInfo { GID = Utils.GID, BillCode = Utils.CreateSNNumber("KD-" + ShopDb.Account), ShouldPay = 30, ActualPay = 30, CashPay = 30, CustNum = 1, InputTime = DateTime.Now.AddMinutes(-1), CreateTime = DateTime.Now.AddMinutes(-1) });
             if (m != null) { bill.MemberID = m.GID; bill.MemberName = m.MemberName; }

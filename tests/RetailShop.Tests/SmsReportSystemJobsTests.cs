@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using ControlLibs;
+using DataProcess;
+using Entity;
+using FuncUtility;
+using Xunit;
+using static RetailShop.Tests.ConfigFormsTests;
+
+namespace RetailShop.Tests
+{
+    // The jobs of the SMS, report and system tabs, each run through the form its ribbon button opens,
+    // on the seeded shop database; message boxes are answered and their texts kept.
+    [Collection("ShopDb")]
+    public class SmsReportSystemJobsTests : IDisposable
+    {
+        private readonly PublicEntity.SoftAccountInfo account = BaseForm.GBL_SoftAccount;
+
+        public SmsReportSystemJobsTests()
+        {
+            BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, ShopName = "测试店", IsFlagShip = 1 };
+            BaseForm.GBL_OperatorName = "admin";
+            BaseForm.GBL_OperatorPowerAll = null;
+            BaseForm.GBL_OperatorPower = null;
+        }
+
+        public void Dispose()
+        {
+            BaseForm.GBL_SoftAccount = account;
+            BaseForm.GBL_IsSmsConnected = false;
+            BaseForm.GBL_SmsAccount = null;
+        }
+
+        private static List<string> Grid(Control f, string grid, int column)
+        {
+            return Ctl<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+        }
+
+        private static List<SmsContentInfo> Queued(string number)
+        {
+            var list = new List<SmsContentInfo>();
+            using (var dr = BaseProcess.GetDbUtility().ExecuteReader("select GID from FZ_SmsContent where TargetNumber={0} and Status=0", number))
+                while (dr.Read()) list.Add(new SmsContent().GetItem(dr.GetString(0)));
+            return list;
+        }
+
+        [Fact]
+        public void SmsAccountBoundOnTheStandInQueuesSentSingleBatchAndImportedMessages()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sms-" + Guid.NewGuid().ToString("N"));
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            Directory.CreateDirectory(dir);
+            var server = new CenterServer.Server(port, dir);
+            server.Start();
+            string url = BaseProcess.ServerURL;
+            BaseProcess.ServerURL = "http://127.0.0.1:" + port + "/Process.ashx";
+            try
+            {
+                // 绑定账户: the stand-in's demo account is checked and stored
+                BaseForm.GBL_IsConntectServer = true;
+                using (var f = Open(new RetailShop.Sms.FrmSmsAccountBind()))
+                {
+                    Set(f, "txtSmsAccountName", "demo");
+                    Set(f, "txtSmsAccountPass", "123456");
+                    DateTime until = DateTime.Now.AddSeconds(20);
+                    Modal(() => { Click(f, "btnBind"); while (new SmsAccount().GetItem().AccountName != "demo" && DateTime.Now < until) Application.DoEvents(); });
+                }
+                Assert.True(BaseForm.GBL_IsSmsConnected);
+                Assert.Equal("demo", new SmsAccount().GetItem().AccountName);
+                // 账户余额 shows the balance the check brought back
+                using (var f = Open(new RetailShop.Sms.FrmSmsAccountInfo()))
+                    Assert.Equal("100条", Ctl<Control>(f, "lblBalance").Text);
+            }
+            finally
+            {
+                BaseForm.GBL_IsConntectServer = false;
+                BaseProcess.ServerURL = url;
+                server.Stop();
+                Directory.Delete(dir, true);
+            }
+
+            // 短信发送: one message queued for the desktop's SMS thread
+            using (var f = Open(new RetailShop.Sms.FrmSmsOP()))
+            {
+                Set(f, "txtTargetNumber", "13900000001");
+                Set(f, "txtSmsContent", "店庆八折");
+                Assert.Contains("短信保存成功", Modal(() => Click(f, "btnSave")));
+            }
+            Assert.Equal("店庆八折", Assert.Single(Queued("13900000001")).SmsContent);
+
+            // 短信群发: one message for each member of the grade with a valid mobile
+            MemberInfo m = ReportSmsFormsTests.NewMember("S" + Utils.GID.Substring(0, 8));
+            Sql("update FZ_Member set MobilePhone='13900000002' where GID={0}", m.GID);
+            ReportSmsFormsTests.NewMember("S" + Utils.GID.Substring(0, 8));
+            using (var f = Open(new RetailShop.Sms.FrmSmsBatchSend()))
+            {
+                ComboBox grades = Ctl<ComboBox>(f, "cboMemberGrade");
+                grades.SelectedItem = grades.Items.Cast<MemberGradeInfo>().Single(g => g.GID == m.GradeID);
+                Set(f, "txtSmsContent", "会员日");
+                DateTime until = DateTime.Now.AddSeconds(20);
+                var texts = Modal(() => { Click(f, "btnSend"); while (Queued("13900000002").Count == 0 && DateTime.Now < until) Application.DoEvents(); System.Threading.Thread.Sleep(300); Application.DoEvents(); });
+                Assert.Contains("生成短信完成，成功：1条，失败：0条，手机号格式不正确：1条", texts);
+            }
+            Assert.Equal(m.GID, Assert.Single(Queued("13900000002")).MemberID);
+
+            // 批量导入: the rows the Excel read leaves in the grid are checked and queued
+            using (var f = Open(new RetailShop.Sms.FrmSmsImport()))
+            {
+                DataGridView g = Ctl<DataGridView>(f, "dgvSmsList");
+                g.Rows.Add("13900000003", "即时短信", "新品到店", "无");
+                g.Rows.Add("1390000", "即时短信", "号码不对", "无");
+                Assert.Contains("发现手机号码格式不正确的记录！请修改！", Modal(() => Click(f, "btnConfirm")));
+                Assert.Empty(Queued("13900000003"));
+                g.Rows.RemoveAt(1);
+                g.Rows.Add("13900000004", "计划发送", "明日特价", DateTime.Today.AddDays(1).ToString());
+                Assert.Contains("成功导入2条短信", Modal(() => Click(f, "btnConfirm")));
+            }
+            Assert.Equal(0, Assert.Single(Queued("13900000003")).SmsType);
+            Assert.Equal(DateTime.Today.AddDays(1), Assert.Single(Queued("13900000004")).PlatSendTime);
+        }
+
+    }
+}
