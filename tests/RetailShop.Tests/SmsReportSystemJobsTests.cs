@@ -99,7 +99,7 @@ namespace RetailShop.Tests
             // 短信群发: one message for each member of the grade with a valid mobile
             MemberInfo m = ReportSmsFormsTests.NewMember("S" + Utils.GID.Substring(0, 8));
             Sql("update FZ_Member set MobilePhone='13900000002' where GID={0}", m.GID);
-            ReportSmsFormsTests.NewMember("S" + Utils.GID.Substring(0, 8));
+            Sql("update FZ_Member set GradeID={0} where GID={1}", m.GradeID, ReportSmsFormsTests.NewMember("S" + Utils.GID.Substring(0, 8)).GID);
             using (var f = Open(new RetailShop.Sms.FrmSmsBatchSend()))
             {
                 ComboBox grades = Ctl<ComboBox>(f, "cboMemberGrade");
