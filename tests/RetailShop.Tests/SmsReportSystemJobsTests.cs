@@ -127,5 +127,40 @@ namespace RetailShop.Tests
             Assert.Equal(DateTime.Today.AddDays(1), Assert.Single(Queued("13900000004")).PlatSendTime);
         }
 
+
+        [Fact]
+        public void ShopSumAndDepotReportsShowWhatSalesAndStockWrote()
+        {
+            string bill = ReportSmsFormsTests.NewBill(null, "报表毛巾");
+            using (var f = Open(new RetailShop.ReportData.ShopReport.FrmShopReport()))
+            {
+                Click(f, "btnswSearch");
+                Assert.True(Shows(f, "dgvswBillList", bill));
+            }
+
+            // 汇总报表: this month's takings chart rises by a new bill's 30 on today's point
+            using (var f = Open(new RetailShop.ReportData.SumReport.FrmSumReport()))
+            {
+                var zgc = Ctl<ZedGraph.ZedGraphControl>(f, "zgcss");
+                Set(f, "cbossSearchType", "本月");
+                Click(f, "btnssSearch");
+                double before = zgc.GraphPane.CurveList[0].Points[DateTime.Now.Day - 1].Y;
+                ReportSmsFormsTests.NewBill(null, "报表牙刷");
+                Click(f, "btnssSearch");
+                Assert.Equal(before + 30, zgc.GraphPane.CurveList[0].Points[DateTime.Now.Day - 1].Y);
+            }
+
+            // 仓库报表: a stock-in slip and its line under 入库明细
+            ProductDepotInfo depot = new DataProcess.ProductDepot().GetList()[0];
+            string code = "GS-" + ShopDb.Account + "-R" + Utils.GID.Substring(0, 6);
+            Assert.True(new ProductTransferBill().AddExecuted(ShopDb.Blank(new ProductTransferBillInfo { GID = Utils.GID, BillCode = code, BillType = 0, InDepotID = depot.GID, TotalFee = 25, InputTime = DateTime.Now }), "op", "admin"));
+            Assert.True(new ProductTransferItem().Add(ShopDb.Blank(new ProductTransferItemInfo { GID = Utils.GID, BillCode = code, BillType = 0, ProductID = Utils.GID, ProductName = "报表可乐", TransferAmt = 10, UnitPrice = 2.5m, TotalPrice = 25, InputTime = DateTime.Now })));
+            using (var f = Open(new RetailShop.ProductDepot.Report.FrmDepotReport()))
+            {
+                Modal(() => Click(f, "btninSearch"));
+                Assert.Contains(code, Grid(f, "dgvinReport", 1));
+                Assert.Contains("报表可乐", Grid(f, "dgvinReport", 3));
+            }
+        }
     }
 }
