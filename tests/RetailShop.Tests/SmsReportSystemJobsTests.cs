@@ -162,5 +162,55 @@ namespace RetailShop.Tests
                 Assert.Contains("报表可乐", Grid(f, "dgvinReport", 3));
             }
         }
+
+        [Fact]
+        public void ConfigHubAddsStaffAndProductsAndSetsThePointsRatio()
+        {
+            string k = Utils.GID.Substring(0, 6);
+            Assert.True(new StaffGrade().Add(ShopDb.Blank(new StaffGradeInfo { GID = "SG" + k, GradeName = "店员" + k })));
+            Assert.True(new ProductType().Add(ShopDb.Blank(new ProductTypeInfo { GID = "PT" + k, TypeName = "日用" + k })));
+            using (var f = Open(new RetailShop.ParaConfig.FrmConfig()))
+            {
+                Modal(() => Click(f, "btnStaffAdd"), d =>
+                {
+                    Set(d, "txtStaffName", "王五");
+                    Set(d, "txtStaffCode", "W" + k);
+                    Ctl<ComboBox>(d, "cboStaffGrade").SelectedItem = Ctl<ComboBox>(d, "cboStaffGrade").Items.Cast<StaffGradeInfo>().Single(g => g.GID == "SG" + k);
+                    Save(d);
+                });
+                StaffInfo staff = new Staff().GetList("SG" + k, ShopDb.Account).Single(x => x.StaffCode == "W" + k);
+                Assert.Equal("WW", staff.PinYin);
+                Assert.True(Shows(f, "dgvStaffList", "W" + k));
+
+                TabControl tc = Ctl<TabControl>(f, "tcConfig");
+                tc.SelectedTab = tc.TabPages["tpProduct"];
+                Modal(() => Click(f, "btnProductAdd"), d =>
+                {
+                    Set(d, "txtProductName", "牙膏" + k);
+                    Set(d, "txtProductCode", "69" + k);
+                    Ctl<ComboBox>(d, "cboTypeID").SelectedItem = Ctl<ComboBox>(d, "cboTypeID").Items.Cast<ProductTypeInfo>().Single(t => t.GID == "PT" + k);
+                    Set(d, "cboUnitName", "支");
+                    Set(d, "txtSalePrice", "8");
+                    Save(d);
+                });
+                ProductInfo p = new Product().GetItemByProductCode("69" + k);
+                Assert.Equal(8m, p.SalePrice);
+                Assert.True(Shows(f, "dgvProduct", "69" + k));
+
+                // 批量修改积分比例: the product found is added to the batch and saved with the new ratio
+                DateTime until = DateTime.Now.AddSeconds(20);
+                Modal(() => Click(f, "btnProductScoreScale"), d =>
+                {
+                    Set(d, "txtKey", "69" + k);
+                    Click(d, "btnSearch");
+                    Click(d, "btnAllAdd");
+                    Set(d, "txtScale", "2");
+                    Click(d, "btnSave");
+                    while (new Product().GetItem(p.GID).ScoreScale != 2 && DateTime.Now < until) Application.DoEvents();
+                    d.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal(2m, new Product().GetItem(p.GID).ScoreScale);
+            }
+        }
     }
 }
