@@ -332,11 +332,12 @@ namespace DataProcess
         public static void FillDataGridView(ControlLibs.DataGridViewEx.DataGridViewEx dgvTarget, string ValueColumn, string[] ColumnList, System.Data.DataSet ds)
         {
             //清空该对象的控件和数据
-            dgvTarget.Columns.Clear();
-            // Clearing DataSource detaches the previous binding before columns are rebuilt.
+            // Clearing DataSource first removes the bound rows while their columns still stand
+            // (Mono's Columns.Clear raises SelectionChanged on rows whose columns are gone).
             // AutoGenerateColumns is then switched off so binding adds no columns beyond
             // ColumnList.
             dgvTarget.DataSource = null;
+            dgvTarget.Columns.Clear();
             dgvTarget.AutoGenerateColumns = false;
             //将表头加上
             dgvTarget.IsFixed = true;

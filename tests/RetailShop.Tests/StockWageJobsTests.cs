@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataProcess;
+using Xunit;
+
+namespace RetailShop.Tests
+{
+    // The stock, wage and finance jobs run through their own forms on the shared shop database:
+    // each slip is made in its form, audited and executed in the review form, and its stock read
+    // back in the stock query.
+    [Collection("ShopDb")]
+    public class StockWageJobsTests
+    {
+        public StockWageJobsTests()
+        {
+            ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account };
+            ControlLibs.BaseForm.GBL_OperatorName = "admin";
+        }
+
+        private static void Sql(string sql, params object[] args)
+        {
+            BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args);
+        }
+
+        private static T Ctl<T>(Control f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Control f, string name)
+        {
+            Ctl<Button>(f, name).PerformClick();
+        }
+
+        private static void Select(ComboBox box, string gid)
+        {
+            box.SelectedItem = box.Items.Cast<object>().First(i => (string)i.GetType().GetProperty("GID").GetValue(i, null) == gid);
+        }
+
+        private static DataGridViewRow Row(DataGridView grid, string column, object value)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells[column].Value, value));
+        }
+
+        // Runs act; each modal window it opens goes to the next handler in turn, message boxes
+        // (confirmations too) are answered OK and their texts returned.
+        private static List<string> Modal(Action act, params Action<Form>[] dialogs)
+        {
+            var texts = new List<string>();
+            var queue = new Queue<Action<Form>>(dialogs);
+            var seen = new HashSet<Form>();
+            DateTime until = DateTime.Now.AddSeconds(30);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal || !f.Visible) continue;
+                    if (DateTime.Now > until) { f.DialogResult = DialogResult.Cancel; continue; }
+                    if (!seen.Add(f)) continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        texts.Add((string)text.GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                    else if (queue.Count > 0)
+                    {
+                        Action<Form> handle = queue.Dequeue();
+                        f.BeginInvoke(new Action(() => handle(f)));
+                    }
+                    else
+                        f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        private static string Gid() { return FuncUtility.Utils.GID; }
+
+        // Fills a slip form's header, saves it empty (refused), adds the line and saves it;
+        // returns the slip's bill code.
+        private static string MakeSlip(Form f, string ok, object[] line, params string[] combos)
+        {
+            f.Show();
+            for (int i = 0; i < combos.Length; i += 2)
+                Select(Ctl<ComboBox>(f, combos[i]), combos[i + 1]);
+            Ctl<ComboBox>(f, "cboStaff").SelectedIndex = 1;
+            string code = Ctl<TextBox>(f, "txtBillCode").Text;
+            Assert.Contains("没有添加任何产品", Modal(() => Click(f, "btnSave")));
+            Ctl<DataGridView>(f, "dgvItemList").Rows.Add(line);
+            Assert.Contains(ok, string.Join("|", Modal(() => Click(f, "btnSave"))));
+            f.Dispose();
+            return code;
+        }
+
+        // Audits and executes a slip in 单据审核.
+        private static void Execute(string code)
+        {
+            using (var q = new RetailShop.ProductDepot.FrmProductBillQuery())
+            {
+                q.Show();
+                Click(q, "btnStartSearc");
+                DataGridView grid = Ctl<DataGridView>(q, "dgvBillList");
+                Func<DataGridViewRow> row = () => Row(grid, "BillCode", code);
+                grid.CurrentCell = row().Cells["BillCode"];
+                Assert.Contains("单据未审核，不能允许执行库存变更", Modal(() => Click(q, "btnExecuteBill")));
+                Assert.Contains("审核成功", Modal(() => Click(q, "btnCheckBill")));
+                grid.CurrentCell = row().Cells["BillCode"];
+                Modal(() => Click(q, "btnExecuteBill"));
+                Assert.Equal(1, new ProductTransferBill().GetItemByBillCode(code).IsSignIn);
+            }
+        }
+
+        private static decimal Shown(string depot, string product)
+        {
+            using (var q = new RetailShop.ProductDepot.FrmProductBalance())
+            {
+                q.Show();
+                Select(Ctl<ComboBox>(q, "cboDepot"), depot);
+                Click(q, "btnSearch");
+                DataGridViewRow r = Row(Ctl<DataGridView>(q, "dgvBalanceList"), "ProductCode", product);
+                return r == null ? 0 : Convert.ToDecimal(r.Cells["Balance"].Value);
+            }
+        }
+
+        [Fact]
+        public void EachExecutedSlipMovesTheStockTheQueryShows()
+        {
+            string a = Gid(), b = Gid(), type = Gid(), p = Gid(), provider = Gid(), grade = Gid();
+            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'一号库',0,{1})", a, ShopDb.Account);
+            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'二号库',0,{1})", b, ShopDb.Account);
+            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},'零食',{1})", type, ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7001','薯片','SP',{1},'包',1,{2})", p, type, ShopDb.Account);
+            Sql("insert into FZ_ProductProvider(GID,ProviderName,AccountID) values({0},'食品厂',{1})", provider, ShopDb.Account);
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'库管',{1})", grade, ShopDb.Account);
+            Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},'王五',{1},{2})", Gid(), grade, ShopDb.Account);
+            Func<decimal, object[]> line = n => new object[] { p, "7001", 0m, "薯片", "包", "", "", 2m, n, 2m * n };
+
+            Execute(MakeSlip(new RetailShop.ProductDepot.FrmProductIn(), "入库制单成功", line(20), "cboProvider", provider, "cboInStore", a));
+            Assert.Equal(20m, Shown(a, "7001"));
+            Execute(MakeSlip(new RetailShop.ProductDepot.FrmProductBack(), "退库制单成功", line(2), "cboProvider", provider, "cboOutStore", a));
+            Execute(MakeSlip(new RetailShop.ProductDepot.FrmProductUse(), "领用制单成功", line(3), "cboOutStore", a));
+            Execute(MakeSlip(new RetailShop.ProductDepot.FrmProductAlloc(), "调拔制单成功", line(5), "cboOutStore", a, "cboInStore", b));
+            Assert.Equal(new[] { 10m, 5m }, new[] { Shown(a, "7001"), Shown(b, "7001") });
+            var loss = new RetailShop.ProductDepot.FrmProductLoss();
+            loss.Show();
+            Ctl<ComboBox>(loss, "cboType").Text = "产品报损";
+            Execute(MakeSlip(loss, "损溢制单保存成功", line(1), "cboStore", a));
+            Assert.Equal(9m, Shown(a, "7001"));
+            Execute(MakeSlip(new RetailShop.ProductDepot.FrmProductCheck(), "盘点制单完成", new object[] { p, "7001", "薯片", "包", "", "", 9m, 7m, 2m, 0m }, "cboStore", a));
+            Assert.Equal(7m, Shown(a, "7001"));
+        }
+    }
+}
