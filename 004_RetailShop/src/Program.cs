@@ -7,7 +7,7 @@ using PublicEntity;
 
 namespace RetailShop
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// 应用程序的主入口点。

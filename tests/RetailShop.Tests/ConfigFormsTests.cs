@@ -79,7 +79,7 @@ namespace RetailShop.Tests
 
         // Runs act; each modal window it opens goes to the next handler in turn, message boxes are
         // answered OK and their texts returned; a window left open past 30 s is cancelled.
-        private static List<string> Modal(Action act, params Action<Form>[] dialogs)
+        internal static List<string> Modal(Action act, params Action<Form>[] dialogs)
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(dialogs);

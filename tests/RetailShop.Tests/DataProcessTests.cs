@@ -50,10 +50,8 @@ namespace RetailShop.Tests
             }
             typeof(BaseProcess).GetField("DbConnectString", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, "Data Source=" + db);
             BaseProcess.SoftAccountID = Account;
-            BaseProcess.StartTrans();
-            foreach (string sql in new SoftAccount().InitInfo())
-                BaseProcess.ExecuteSQL(sql);
-            BaseProcess.CommitTrans();
+            // the first start's seed, as the program's start runs it
+            RetailShop.Program.InitData(new SoftAccount());
         }
 
         /// <summary>Empty text for every string property left null, as the forms fill them.</summary>
