@@ -11,6 +11,10 @@ using Xunit;
 
 namespace RetailShop.Tests
 {
+    // RetailShop.Member and RetailShop.ProductDepot are namespaces of the referenced program.
+    using Member = DataProcess.Member;
+    using ProductDepot = DataProcess.ProductDepot;
+
     /// <summary>
     /// A fresh shop database built from 004_RetailShop/data/esdata.sql with sqlite3 and seeded
     /// with SoftAccount.InitInfo() the way the first start does; BaseProcess is pointed at it.
