@@ -319,6 +319,7 @@ namespace RetailShop.Tests
                     printed = Field<int>(d, "checkPrint");
                     Click(d, "btnClose");
                 }, print => print.AcceptButton.PerformClick());
+                Assert.Contains("采购进货单", text);
                 Assert.Contains(Field<TextBox>(f, "txtBillCode").Text, text);
             }
             Assert.NotEmpty(preview.GetPreviewPageInfo());
