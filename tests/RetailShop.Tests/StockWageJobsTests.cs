@@ -25,6 +25,11 @@ namespace RetailShop.Tests
             BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args);
         }
 
+        private static object Scalar(string sql, params object[] args)
+        {
+            return BaseProcess.GetDbUtility().ExecuteScalar(sql, args);
+        }
+
         private static T Ctl<T>(Control f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true).Single();
@@ -128,6 +133,62 @@ namespace RetailShop.Tests
                 DataGridViewRow r = Row(Ctl<DataGridView>(q, "dgvBalanceList"), "ProductCode", product);
                 return r == null ? 0 : Convert.ToDecimal(r.Cells["Balance"].Value);
             }
+        }
+
+        [Fact]
+        public void PayrollSlipTakesTheCommissionAndIsAuditedThenPaid()
+        {
+            string grade = Gid(), staff = Gid();
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'导购',{1})", grade, ShopDb.Account);
+            Sql("insert into FZ_Staff(GID,StaffName,GradeID,Wage,AccountID) values({0},'赵六',{1},2500,{2})", staff, grade, ShopDb.Account);
+            Assert.True(new StaffDeduct().Add(ShopDb.Blank(new Entity.StaffDeductInfo { GID = Gid(), BillCode = "KD-W1", StaffID = staff, StaffName = "赵六", TotalPerforAmt = 300, CashPerforAmt = 300, DeductScale = 0.1m, DeductAmt = 30, CreateTime = DateTime.Now })));
+            using (var list = new RetailShop.DeductConfig.FrmStaffDeductList())
+            {
+                list.Show();
+                Ctl<DateTimePicker>(list, "dtpEndTime").Value = DateTime.Now.AddDays(1);
+                Click(list, "btnSearch");
+                Assert.Equal(30m, Convert.ToDecimal(Row(Ctl<DataGridView>(list, "dgvDeductList"), "BillCode", "KD-W1").Cells["DeductAmt"].Value));
+            }
+            using (var sum = new RetailShop.DeductConfig.FrmStaffDeductSum())
+            {
+                sum.Show();
+                Select(Ctl<ComboBox>(sum, "cboStaff"), staff);
+                Ctl<DateTimePicker>(sum, "dtpEndTime").Value = DateTime.Now.AddDays(1);
+                Click(sum, "btnSearch");
+                DataGridViewRow r = Ctl<DataGridView>(sum, "dgvDeductList").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(30m, Convert.ToDecimal(r.Cells[5].Value));
+            }
+            using (var f = new RetailShop.DeductConfig.FrmStaffPayroll())
+            {
+                f.Show();
+                string basic = null, deduct = null;
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnAdd"), d =>
+                {
+                    Ctl<DateTimePicker>(d, "dtpStartTime").Value = DateTime.Today.AddDays(-1);
+                    Ctl<DateTimePicker>(d, "dtpEndTime").Value = DateTime.Today.AddDays(1);
+                    Select(Ctl<ComboBox>(d, "cboStaff"), staff);
+                    basic = Ctl<TextBox>(d, "txtBasicWage").Text;
+                    deduct = Ctl<TextBox>(d, "txtDeductAmt").Text;
+                    Click(d, "btnSave");
+                }));
+                Assert.Equal(new[] { 2500m, 30m }, new[] { decimal.Parse(basic), decimal.Parse(deduct) });
+                Ctl<DateTimePicker>(f, "dtpEndTime").Value = DateTime.Now.AddDays(2);
+                Click(f, "btnSearch");
+                DataGridView grid = Ctl<DataGridView>(f, "dgvPayrollList");
+                StaffPayrollInfoRow(grid, staff).Selected = true;
+                Assert.Contains("审核成功", Modal(() => Click(f, "btnCheck")));
+                StaffPayrollInfoRow(grid, staff).Selected = true;
+                Assert.Contains("领取工资成功", Modal(() => Click(f, "btnGetPayroll")));
+            }
+            Entity.StaffPayrollInfo slip = new StaffPayroll().GetItem((string)Scalar("select GID from FZ_StaffPayroll where StaffID={0}", staff));
+            Assert.Equal(new[] { 1, 1 }, new[] { slip.IsCheck, slip.IsGet });
+            Assert.Equal(2530m, slip.ShouldTransmit);
+        }
+
+        private static DataGridViewRow StaffPayrollInfoRow(DataGridView grid, string staff)
+        {
+            grid.ClearSelection();
+            return grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => staff.Equals(c.Value)) || Equals(r.Cells["StaffName"].Value, "赵六"));
         }
 
         [Fact]
