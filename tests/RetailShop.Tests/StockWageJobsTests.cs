@@ -192,6 +192,41 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void SplitAndBundleSlipsMoveBothProductsOnceExecuted()
+        {
+            string a = Gid(), type = Gid(), grade = Gid(), box = Gid(), can = Gid();
+            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'三号库',0,{1})", a, ShopDb.Account);
+            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},'饮品',{1})", type, ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7101','整箱可乐','ZXKL',{1},'箱',1,{2})", box, type, ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7102','罐装可乐','GZKL',{1},'罐',1,{2})", can, type, ShopDb.Account);
+            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},5,24,{3})", Gid(), box, a, ShopDb.Account);
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'理货',{1})", grade, ShopDb.Account);
+            Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},'孙七',{1},{2})", Gid(), grade, ShopDb.Account);
+            Action<Form, string> pick = (f, code) => Modal(() => Click(f, "btnSelectProduct"), d =>
+            {
+                DataGridView grid = Ctl<DataGridView>(d, "dgvProductList");
+                grid.CurrentCell = Row(grid, "ProductCode", code).Cells["ProductCode"];
+                Ctl<TextBox>(d, "txtAmt").Text = "1";
+                Click(d, "btnConfirm");
+            });
+            object[] cans = { can, "7102", 0m, "罐装可乐", "罐", "", "", 2m, 12m, 24m };
+
+            var split = new RetailShop.ProductDepot.FrmProductSplit();
+            split.Show();
+            Select(Ctl<ComboBox>(split, "cboOutStore"), a);
+            pick(split, "7101");
+            Execute(MakeSlip(split, "拆分制单成功", cans, "cboInStore", a));
+            Assert.Equal(new[] { 4m, 12m }, new[] { Shown(a, "7101"), Shown(a, "7102") });
+
+            var bind = new RetailShop.ProductDepot.FrmProductBind();
+            bind.Show();
+            Select(Ctl<ComboBox>(bind, "cboOutStore"), a);
+            pick(bind, "7101");
+            Execute(MakeSlip(bind, "捆绑制单成功", cans, "cboInStore", a));
+            Assert.Equal(new[] { 5m, 0m }, new[] { Shown(a, "7101"), Shown(a, "7102") });
+        }
+
+        [Fact]
         public void EachExecutedSlipMovesTheStockTheQueryShows()
         {
             string a = Gid(), b = Gid(), type = Gid(), p = Gid(), provider = Gid(), grade = Gid();
