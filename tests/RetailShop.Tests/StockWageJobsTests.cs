@@ -227,6 +227,36 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void CommissionRulesAreAddedOncePerGradePairChangedAndDeleted()
+        {
+            string mg = Gid(), sg = Gid();
+            Sql("insert into FZ_MemberGrade(GID,GradeName,AccountID) values({0},'钻石卡',{1})", mg, ShopDb.Account);
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'收银员',{1})", sg, ShopDb.Account);
+            Action<Form> pair = d => { Select(Ctl<ComboBox>(d, "cboMemberGrade"), mg); Select(Ctl<ComboBox>(d, "cboStaffGrade"), sg); };
+            Func<Form, string, string, Action<Form>> fill = (d0, box, v) => d => { pair(d); Ctl<TextBox>(d, box).Text = v; Click(d, "btnSave"); if (d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel; };
+            using (var f = new RetailShop.DeductConfig.FrmMemberStoreDeduct())
+            {
+                f.Show();
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnAddDeduct"), fill(f, "txtStoreDeduct", "0.05")));
+                Assert.Contains("相应的会员等级和员工等级的设置已经存在！", Modal(() => Click(f, "btnAddDeduct"), fill(f, "txtStoreDeduct", "0.08")));
+                Entity.MemberStoreDeductInfo rule = new MemberStoreDeduct().GetList().Single(r => r.MemberGradeID == mg);
+                DataGridView grid = Ctl<DataGridView>(f, "dgvDeductList");
+                grid.CurrentCell = Row(grid, "GID", rule.GID).Cells["GID"];
+                Modal(() => Click(f, "btnModifyDeduct"), fill(f, "txtStoreDeduct", "0.06"));
+                Assert.Equal(0.06m, new MemberStoreDeduct().GetItem(rule.GID).StoreDeduct);
+                grid.CurrentCell = Row(grid, "GID", rule.GID).Cells["GID"];
+                Assert.Contains("删除成功", Modal(() => Click(f, "btnDeleteDeduct")));
+                Assert.DoesNotContain(new MemberStoreDeduct().GetList(), r => r.GID == rule.GID);
+            }
+            using (var f = new RetailShop.DeductConfig.FrmMemberOpenDeduct())
+            {
+                f.Show();
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnAddDeduct"), fill(f, "txtCardFeeDeduct", "0.1")));
+                Assert.Equal(0.1m, new MemberOpenDeduct().GetList().Single(r => r.MemberGradeID == mg).CardFeeDeduct);
+            }
+        }
+
+        [Fact]
         public void EachExecutedSlipMovesTheStockTheQueryShows()
         {
             string a = Gid(), b = Gid(), type = Gid(), p = Gid(), provider = Gid(), grade = Gid();
