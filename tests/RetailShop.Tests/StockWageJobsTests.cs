@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DataProcess;
 using Xunit;
+using FinanceBalanceInfoT = Entity.FinanceBalanceInfo.FinanceTypeEnum;
 
 namespace RetailShop.Tests
 {
@@ -132,6 +133,137 @@ namespace RetailShop.Tests
                 Click(q, "btnSearch");
                 DataGridViewRow r = Row(Ctl<DataGridView>(q, "dgvBalanceList"), "ProductCode", product);
                 return r == null ? 0 : Convert.ToDecimal(r.Cells["Balance"].Value);
+            }
+        }
+
+        private static void Pick(DataGridView grid, string column, object value)
+        {
+            grid.ClearSelection();
+            Row(grid, column, value).Selected = true;
+        }
+
+        private static Action<Form> Fill(params string[] boxes)
+        {
+            return d =>
+            {
+                for (int i = 0; i < boxes.Length; i += 2)
+                    Ctl<TextBox>(d, boxes[i]).Text = boxes[i + 1];
+                Click(d, "btnSave");
+            };
+        }
+
+        [Fact]
+        public void ProvidersAndDepotsAreAddedChangedAndDeletedUnlessInUse()
+        {
+            using (var f = new RetailShop.ProductDepot.FrmProductProvider())
+            {
+                f.Show();
+                DataGridView grid = Ctl<DataGridView>(f, "dgvProviderList");
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnProviderAdd"), Fill("txtProviderName", "Acme", "txtContactTel", "555")));
+                Pick(grid, "ProviderName", "Acme");
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnModifyProvider"), Fill("txtProviderName", "Acme2")));
+                string gid = new ProductProvider().GetList().Single(p => p.ProviderName == "Acme2" && p.ContactTel == "555").GID;
+                Sql("insert into FZ_ProductTransferBill(GID,BillCode,ProviderID,AccountID) values({0},'RK-P1',{1},{2})", Gid(), gid, ShopDb.Account);
+                Pick(grid, "ProviderName", "Acme2");
+                Assert.Contains("与当前供应商存在业务往来，不允许删除！", Modal(() => Click(f, "btnDeleteProvider")));
+                Sql("delete from FZ_ProductTransferBill where BillCode='RK-P1'");
+                Assert.Contains("删除成功", Modal(() => Click(f, "btnDeleteProvider")));
+                Assert.Null(Row(grid, "ProviderName", "Acme2"));
+            }
+            using (var f = new RetailShop.ProductDepot.FrmProductDepot())
+            {
+                f.Show();
+                DataGridView grid = Ctl<DataGridView>(f, "dgvDepotList");
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnDepotAdd"), Fill("txtDepotName", "DepotB")));
+                Pick(grid, "DepotName", "DepotB");
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnModifyDepot"), Fill("txtDepotName", "DepotC", "txtChargeMan", "Wang")));
+                string gid = new DataProcess.ProductDepot().GetList().Single(d => d.DepotName == "DepotC" && d.ChargeMan == "Wang").GID;
+                Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AccountID) values('pb-d1','x',{0},3,{1})", gid, ShopDb.Account);
+                Pick(grid, "DepotName", "DepotC");
+                Assert.Contains("当前仓库有库存。不能删除！", Modal(() => Click(f, "btnDeleteDepot")));
+                Sql("update FZ_ProductBalance set Balance=0 where GID='pb-d1'");
+                Assert.Contains("删除成功", Modal(() => Click(f, "btnDeleteDepot")));
+                Assert.Null(Row(grid, "DepotName", "DepotC"));
+                Assert.Equal(0L, Scalar("select count(*) from FZ_ProductBalance where DepotID={0}", gid));
+            }
+        }
+
+        [Fact]
+        public void BillReviewDeletesAnOpenSlipWithItsLinesButNotAnExecutedOne()
+        {
+            Sql("insert into FZ_ProductTransferBill(GID,BillCode,BillType,AccountID) values('tb-d1','RK-D1',0,{0})", ShopDb.Account);
+            Sql("insert into FZ_ProductTransferBill(GID,BillCode,BillType,IsSignIn,AccountID) values('tb-d2','RK-D2',0,1,{0})", ShopDb.Account);
+            Sql("insert into FZ_ProductTransferItem(GID,BillCode,ProductName,AccountID) values('ti-d1','RK-D1','X',{0})", ShopDb.Account);
+            using (var q = new RetailShop.ProductDepot.FrmProductBillQuery())
+            {
+                q.Show();
+                Click(q, "btnStartSearc");
+                DataGridView grid = Ctl<DataGridView>(q, "dgvBillList");
+                Pick(grid, "BillCode", "RK-D2");
+                Assert.Contains("不能删除已经执行库存变更的单据", Modal(() => Click(q, "btnDeleteBill")));
+                Pick(grid, "BillCode", "RK-D1");
+                Assert.Contains("删除成功", Modal(() => Click(q, "btnDeleteBill")));
+                Assert.Null(Row(grid, "BillCode", "RK-D1"));
+                Assert.NotNull(Row(grid, "BillCode", "RK-D2"));
+            }
+            Assert.Equal(0L, Scalar("select count(*) from FZ_ProductTransferItem where BillCode='RK-D1'"));
+        }
+
+        [Fact]
+        public void FinanceSummariesShowWhatDepositSaleAndMiscIncomeWrote()
+        {
+            Func<string, decimal, string, FinanceBalanceInfoT, string, bool> add = (code, amt, pay, type, kind) => new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = amt, Payment = pay, FinanceTypeValue = type, BalanceType = kind }));
+            Assert.True(add("CZ-S1", 100, "现金", FinanceBalanceInfoT.CashOrCardIO, "会员存款"));
+            Assert.True(add("KD-S1", 50, "现金", FinanceBalanceInfoT.ConsumeReceipt, "会员消费"));
+            Assert.True(add("KD-S1", 20, "会员卡", FinanceBalanceInfoT.ConsumeReceipt, "会员消费"));
+            Assert.True(add("ZX-S1", 30, "现金", FinanceBalanceInfoT.单位往来账收支, "房租"));
+            Sql("update FZ_FinanceBalance set CreateTime='2001-02-03 10:00:00' where BillCode in ('CZ-S1','KD-S1','ZX-S1')");
+            Func<Form, object[]> total = f =>
+            {
+                f.Show();
+                Ctl<DateTimePicker>(f, "dtpStartTime").Value = new DateTime(2001, 2, 2);
+                Ctl<DateTimePicker>(f, "dtpEndTime").Value = new DateTime(2001, 2, 5);
+                Click(f, "btnSearch");
+                DataGridView grid = Ctl<DataGridView>(f, "dgvBalanceList");
+                object[] r = grid.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[0].Value, "合计")).Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
+                f.Dispose();
+                return r;
+            };
+            Assert.Equal(new object[] { "合计", 3, 50m, 0m, 50m, 100m, 0m, 100m, 30m, 0m, 30m, 180m, 0m, 180m }, total(new RetailShop.Business.FrmFinanceBalanceCashSum()));
+            Assert.Equal(new object[] { "合计", 1, 100m, 0m, 100m }, total(new RetailShop.Business.FrmFinanceBalanceAdvSum()));
+            Assert.Equal(new object[] { "合计", 2, 70m, 0m, 70m }, total(new RetailShop.Business.FrmFinanceBalanceMemberSum()));
+        }
+
+        [Fact]
+        public void ProductCommissionRuleFromItsDialogIsTheOneTheSaleReads()
+        {
+            string sg = Gid(), type = Gid(), p = Gid();
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'SalesA',{1})", sg, ShopDb.Account);
+            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},'Tea',{1})", type, ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7201','GreenTea','GT',{1},'box',1,{2})", p, type, ShopDb.Account);
+            Func<string, Action<Form>> fill = v => d =>
+            {
+                if (Ctl<ComboBox>(d, "cboStaffGrade").Enabled)
+                {
+                    Select(Ctl<ComboBox>(d, "cboStaffGrade"), sg);
+                    Select(Ctl<ComboBox>(d, "cboProductType"), type);
+                    Select(Ctl<ComboBox>(d, "cboProduct"), p);
+                }
+                Ctl<TextBox>(d, "txtDeductScale").Text = v;
+                Click(d, "btnSave");
+            };
+            using (var f = new RetailShop.DeductConfig.FrmProductDeduct())
+            {
+                f.Show();
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnAddDeduct"), fill("0.05")));
+                Assert.Equal(0.05m, new ProductDeduct().GetItem(sg, p).DeductScale);
+                DataGridView grid = Ctl<DataGridView>(f, "dgvDeductList");
+                Pick(grid, "ProductName", "GreenTea");
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnModifyDeduct"), fill("0.08")));
+                Assert.Equal(0.08m, new ProductDeduct().GetItem(sg, p).DeductScale);
+                Pick(grid, "ProductName", "GreenTea");
+                Assert.Contains("删除成功", Modal(() => Click(f, "btnDeleteDeduct")));
+                Assert.True(string.IsNullOrEmpty(new ProductDeduct().GetItem(sg, p).GID));
             }
         }
 
