@@ -127,7 +127,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tcMain.Location = new System.Drawing.Point(0, 0);
             this.tcMain.Name = "tcMain";
             this.tcMain.SelectedIndex = 0;
-            this.tcMain.Size = new System.Drawing.Size(860, 462);
+            this.tcMain.Size = new System.Drawing.Size(1000, 462);
             this.tcMain.TabIndex = 0;
             // 
             // tpMemberConsume
@@ -137,7 +137,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tpMemberConsume.Location = new System.Drawing.Point(4, 22);
             this.tpMemberConsume.Name = "tpMemberConsume";
             this.tpMemberConsume.Padding = new System.Windows.Forms.Padding(3);
-            this.tpMemberConsume.Size = new System.Drawing.Size(852, 436);
+            this.tpMemberConsume.Size = new System.Drawing.Size(992, 436);
             this.tpMemberConsume.TabIndex = 0;
             this.tpMemberConsume.Text = "会员消费明细";
             this.tpMemberConsume.UseVisualStyleBackColor = true;
@@ -168,7 +168,7 @@ namespace RetailShop.ReportData.MemberReport
             this.dgvmcList.RowTemplate.Height = 23;
             this.dgvmcList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvmcList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dgvmcList.Size = new System.Drawing.Size(846, 400);
+            this.dgvmcList.Size = new System.Drawing.Size(986, 400);
             this.dgvmcList.SummaryColumns = new string[] {
         "OrigPrice",
         "ShouldPay",
@@ -204,7 +204,7 @@ namespace RetailShop.ReportData.MemberReport
             this.panelEx1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEx1.Location = new System.Drawing.Point(3, 3);
             this.panelEx1.Name = "panelEx1";
-            this.panelEx1.Size = new System.Drawing.Size(846, 30);
+            this.panelEx1.Size = new System.Drawing.Size(986, 30);
             this.panelEx1.TabIndex = 0;
             // 
             // labelEx1
@@ -320,7 +320,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tpMemberProduct.Location = new System.Drawing.Point(4, 22);
             this.tpMemberProduct.Name = "tpMemberProduct";
             this.tpMemberProduct.Padding = new System.Windows.Forms.Padding(3);
-            this.tpMemberProduct.Size = new System.Drawing.Size(852, 436);
+            this.tpMemberProduct.Size = new System.Drawing.Size(992, 436);
             this.tpMemberProduct.TabIndex = 1;
             this.tpMemberProduct.Text = "会员产品消费";
             this.tpMemberProduct.UseVisualStyleBackColor = true;
@@ -351,7 +351,7 @@ namespace RetailShop.ReportData.MemberReport
             this.dgvmpList.RowTemplate.Height = 23;
             this.dgvmpList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvmpList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dgvmpList.Size = new System.Drawing.Size(846, 400);
+            this.dgvmpList.Size = new System.Drawing.Size(986, 400);
             this.dgvmpList.SummaryColumns = new string[] {
         "UsageAmt",
         "TotalFee"};
@@ -378,7 +378,7 @@ namespace RetailShop.ReportData.MemberReport
             this.panelEx2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEx2.Location = new System.Drawing.Point(3, 3);
             this.panelEx2.Name = "panelEx2";
-            this.panelEx2.Size = new System.Drawing.Size(846, 30);
+            this.panelEx2.Size = new System.Drawing.Size(986, 30);
             this.panelEx2.TabIndex = 0;
             // 
             // labelEx5
@@ -494,7 +494,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tpMemberFinance.Location = new System.Drawing.Point(4, 22);
             this.tpMemberFinance.Name = "tpMemberFinance";
             this.tpMemberFinance.Padding = new System.Windows.Forms.Padding(3);
-            this.tpMemberFinance.Size = new System.Drawing.Size(852, 436);
+            this.tpMemberFinance.Size = new System.Drawing.Size(992, 436);
             this.tpMemberFinance.TabIndex = 2;
             this.tpMemberFinance.Text = "会员财务记录";
             this.tpMemberFinance.UseVisualStyleBackColor = true;
@@ -525,7 +525,7 @@ namespace RetailShop.ReportData.MemberReport
             this.dgvmfList.RowTemplate.Height = 23;
             this.dgvmfList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvmfList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dgvmfList.Size = new System.Drawing.Size(846, 400);
+            this.dgvmfList.Size = new System.Drawing.Size(986, 400);
             this.dgvmfList.SummaryColumns = new string[] {
         "BalanceIncrease",
         "BalanceDecrease",
@@ -556,7 +556,7 @@ namespace RetailShop.ReportData.MemberReport
             this.panelEx3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEx3.Location = new System.Drawing.Point(3, 3);
             this.panelEx3.Name = "panelEx3";
-            this.panelEx3.Size = new System.Drawing.Size(846, 30);
+            this.panelEx3.Size = new System.Drawing.Size(986, 30);
             this.panelEx3.TabIndex = 0;
             // 
             // labelEx9
@@ -698,7 +698,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tpMemberOverdraft.Location = new System.Drawing.Point(4, 22);
             this.tpMemberOverdraft.Name = "tpMemberOverdraft";
             this.tpMemberOverdraft.Padding = new System.Windows.Forms.Padding(3);
-            this.tpMemberOverdraft.Size = new System.Drawing.Size(852, 436);
+            this.tpMemberOverdraft.Size = new System.Drawing.Size(992, 436);
             this.tpMemberOverdraft.TabIndex = 3;
             this.tpMemberOverdraft.Text = "会员欠款还款";
             this.tpMemberOverdraft.UseVisualStyleBackColor = true;
@@ -729,7 +729,7 @@ namespace RetailShop.ReportData.MemberReport
             this.dgvmoList.RowTemplate.Height = 23;
             this.dgvmoList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvmoList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dgvmoList.Size = new System.Drawing.Size(846, 400);
+            this.dgvmoList.Size = new System.Drawing.Size(986, 400);
             this.dgvmoList.SummaryColumns = new string[] {
         "Increase",
         "Decrease"};
@@ -756,7 +756,7 @@ namespace RetailShop.ReportData.MemberReport
             this.panelEx4.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEx4.Location = new System.Drawing.Point(3, 3);
             this.panelEx4.Name = "panelEx4";
-            this.panelEx4.Size = new System.Drawing.Size(846, 30);
+            this.panelEx4.Size = new System.Drawing.Size(986, 30);
             this.panelEx4.TabIndex = 0;
             // 
             // labelEx14
@@ -872,7 +872,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tpMemberLog.Location = new System.Drawing.Point(4, 22);
             this.tpMemberLog.Name = "tpMemberLog";
             this.tpMemberLog.Padding = new System.Windows.Forms.Padding(3);
-            this.tpMemberLog.Size = new System.Drawing.Size(852, 436);
+            this.tpMemberLog.Size = new System.Drawing.Size(992, 436);
             this.tpMemberLog.TabIndex = 4;
             this.tpMemberLog.Text = "会员日志信息";
             this.tpMemberLog.UseVisualStyleBackColor = true;
@@ -903,7 +903,7 @@ namespace RetailShop.ReportData.MemberReport
             this.dgvmlList.RowTemplate.Height = 23;
             this.dgvmlList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvmlList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dgvmlList.Size = new System.Drawing.Size(846, 400);
+            this.dgvmlList.Size = new System.Drawing.Size(986, 400);
             this.dgvmlList.SummaryColumns = new string[0];
             this.dgvmlList.SummaryRowBackColor = System.Drawing.Color.White;
             this.dgvmlList.SummaryRowSpace = 0;
@@ -928,7 +928,7 @@ namespace RetailShop.ReportData.MemberReport
             this.panelEx5.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEx5.Location = new System.Drawing.Point(3, 3);
             this.panelEx5.Name = "panelEx5";
-            this.panelEx5.Size = new System.Drawing.Size(846, 30);
+            this.panelEx5.Size = new System.Drawing.Size(986, 30);
             this.panelEx5.TabIndex = 0;
             // 
             // labelEx18
@@ -1041,7 +1041,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tpMemberCountConsume.Location = new System.Drawing.Point(4, 22);
             this.tpMemberCountConsume.Name = "tpMemberCountConsume";
             this.tpMemberCountConsume.Padding = new System.Windows.Forms.Padding(3);
-            this.tpMemberCountConsume.Size = new System.Drawing.Size(852, 436);
+            this.tpMemberCountConsume.Size = new System.Drawing.Size(992, 436);
             this.tpMemberCountConsume.TabIndex = 5;
             this.tpMemberCountConsume.Text = "会员计次套餐消费";
             this.tpMemberCountConsume.UseVisualStyleBackColor = true;
@@ -1051,7 +1051,7 @@ namespace RetailShop.ReportData.MemberReport
             this.tpMemberTimeLen.Location = new System.Drawing.Point(4, 22);
             this.tpMemberTimeLen.Name = "tpMemberTimeLen";
             this.tpMemberTimeLen.Padding = new System.Windows.Forms.Padding(3);
-            this.tpMemberTimeLen.Size = new System.Drawing.Size(852, 436);
+            this.tpMemberTimeLen.Size = new System.Drawing.Size(992, 436);
             this.tpMemberTimeLen.TabIndex = 6;
             this.tpMemberTimeLen.Text = "会员入会时长统计";
             this.tpMemberTimeLen.UseVisualStyleBackColor = true;
@@ -1065,7 +1065,7 @@ namespace RetailShop.ReportData.MemberReport
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(860, 462);
+            this.ClientSize = new System.Drawing.Size(1000, 462);
             this.Controls.Add(this.tcMain);
             this.Name = "FrmMemberReport";
             this.Text = "会员报表";
