@@ -212,5 +212,64 @@ namespace RetailShop.Tests
                 Assert.Equal(2m, new Product().GetItem(p.GID).ScoreScale);
             }
         }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        [Fact]
+        public void PowerGroupMadeInTheHubLimitsItsOperatorsTabsAndButtons()
+        {
+            string k = Utils.GID.Substring(0, 6);
+            PowerItemInfo[] all = new PowerItem().GetList("");
+            Func<string, string> gid = code => all.First(p => p.ModuleCode == code).GID;
+            using (var f = Open(new RetailShop.ParaConfig.FrmConfig()))
+            {
+                TabControl tc = Ctl<TabControl>(f, "tcConfig");
+                tc.SelectedTab = tc.TabPages["tpManger"];
+                Modal(() => Click(f, "btnPowerGroup"), list =>
+                {
+                    Click(list, "btnPowerGroupAdd");
+                    list.DialogResult = DialogResult.Cancel;
+                }, d =>
+                {
+                    Set(d, "txtPowerGroupName", "收银" + k);
+                    TreeView tv = Ctl<TreeView>(d, "tvPowerItem");
+                    TreeNode member = Nodes(tv.Nodes).Single(n => n.Name == gid("tpMember"));
+                    for (TreeNode n = member; n != null; n = n.Parent) n.Checked = true;
+                    foreach (TreeNode n in Nodes(tv.Nodes).Where(n => n.Name == gid("tpBrand") || n.Name == gid("btnDeleteMemberGrade"))) n.Checked = false;
+                    Save(d);
+                });
+                PowerGroupInfo group = new PowerGroup().GetList().Single(g => g.GroupName == "收银" + k);
+                Assert.Contains("," + gid("btnMemberGradeAdd") + ",", group.PowerString);
+                Assert.DoesNotContain(gid("btnDeleteMemberGrade"), group.PowerString);
+
+                Modal(() => Click(f, "btnOperatorAdd"), d =>
+                {
+                    Ctl<ComboBox>(d, "cboGroup").SelectedItem = Ctl<ComboBox>(d, "cboGroup").Items.Cast<PowerGroupInfo>().Single(g => g.GID == group.GID);
+                    Set(d, "txtAccountName", "cash" + k);
+                    Set(d, "txtPassWord", "111111");
+                    Set(d, "txtPassWordRe", "111111");
+                    Save(d);
+                });
+                OperatorInfo op = new Operator().GetItemByAccount("cash" + k);
+                Assert.Equal(group.GID, op.GroupID);
+                Assert.Equal(Utils.MD5("111111"), op.AccountPass);
+
+                // his rights as the desktop loads them at login
+                BaseForm.GBL_OperatorPowerAll = all;
+                BaseForm.GBL_OperatorPower = new PowerItem().GetList("'" + string.Join("','", group.PowerString.Trim(',').Split(',')) + "'");
+                BaseForm.GBL_OperatorName = op.AccountName;
+            }
+            using (var f = Open(new RetailShop.ParaConfig.FrmConfig()))
+            {
+                TabControl tc = Ctl<TabControl>(f, "tcConfig");
+                Assert.Contains(tc.TabPages.Cast<TabPage>(), p => p.Name == "tpMember");
+                Assert.DoesNotContain(tc.TabPages.Cast<TabPage>(), p => p.Name == "tpBrand");
+                Assert.True(Ctl<Button>(f, "btnMemberGradeAdd").Enabled);
+                Assert.False(Ctl<Button>(f, "btnDeleteMemberGrade").Enabled);
+            }
+        }
     }
 }
