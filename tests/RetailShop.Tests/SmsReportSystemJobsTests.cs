@@ -34,6 +34,8 @@ namespace RetailShop.Tests
             BaseForm.GBL_SoftAccount = account;
             BaseForm.GBL_IsSmsConnected = false;
             BaseForm.GBL_SmsAccount = null;
+            // queued messages left here would be picked before those of the other tests
+            Sql("delete from FZ_SmsContent where TargetNumber like '1390000000_'");
         }
 
         private static List<string> Grid(Control f, string grid, int column)
