@@ -40,42 +40,9 @@ namespace RetailShop.Tests
             Field<Button>(form, button).PerformClick();
         }
 
-        // Runs act; each modal window it opens goes to the next handler in turn, message boxes are
-        // answered OK and their texts returned.
         private static List<string> Modal(Action act, params Action<Form>[] dialogs)
         {
-            var texts = new List<string>();
-            var queue = new Queue<Action<Form>>(dialogs);
-            var seen = new HashSet<Form>();
-            DateTime until = DateTime.Now.AddSeconds(30);
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (!f.Modal || !f.Visible) continue;
-                    if (DateTime.Now > until) { f.DialogResult = DialogResult.Cancel; continue; }
-                    if (!seen.Add(f)) continue;
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        texts.Add((string)text.GetValue(f));
-                        f.DialogResult = DialogResult.OK;
-                    }
-                    else if (queue.Count > 0)
-                    {
-                        // Run outside the tick, so message boxes the handler raises get answered too.
-                        Action<Form> handle = queue.Dequeue();
-                        f.BeginInvoke(new Action(() => handle(f)));
-                    }
-                    else
-                        f.DialogResult = DialogResult.Cancel;
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
+            return ConfigFormsTests.Modal(act, dialogs);
         }
 
         private static void Select(ComboBox box, string gid)
