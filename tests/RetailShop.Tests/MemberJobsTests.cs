@@ -70,7 +70,7 @@ namespace RetailShop.Tests
                         if (!seen.Add(f)) continue;
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         if (text != null) { texts.Add((string)text.GetValue(f)); f.DialogResult = DialogResult.OK; }
-                        else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); texts.Add("open: " + f.GetType().Name); f.BeginInvoke(new Action(() => { try { h(f); } catch (Exception ex) { texts.Add(ex.ToString()); } })); }
+                        else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); f.BeginInvoke(new Action(() => { try { h(f); } catch (Exception ex) { texts.Add(ex.ToString()); } })); }
                         else f.DialogResult = DialogResult.Cancel;
                     }
                 };
@@ -400,6 +400,74 @@ namespace RetailShop.Tests
             Assert.Equal(80m, Convert.ToDecimal(shown.Last()));
             Assert.Contains("删除成功", texts);
             Assert.Null(new SmsContent().GetItem(sms.GID).TargetNumber);
+        }
+            // 系统锁定: the lock screen opens again only with the operator's own password.
+        [Fact]
+        public void LockScreenTakesOnlyTheOperatorsPassword()
+        {
+            OperatorInfo admin = new Operator().GetItemByAccount("admin");
+            ControlLibs.BaseForm.GBL_OperatorID = admin.GID;
+            DialogResult result = DialogResult.None;
+            List<string> texts = Run(() =>
+            {
+                using (var frm = new RetailShop.CommForms.FrmSysLock()) result = frm.ShowDialog();
+            }, f =>
+            {
+                Set(f, "txtOperatorPass", "000000");
+                F<Control>(f, "rbOK").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Control>(f, "rbOK"), new object[] { EventArgs.Empty });
+                Set(f, "txtOperatorPass", "123456");
+                F<Control>(f, "rbOK").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Control>(f, "rbOK"), new object[] { EventArgs.Empty });
+            });
+            Assert.Equal(new[] { "操作员密码不正确" }, texts);
+            Assert.Equal(DialogResult.OK, result);
+        }
+
+        // 业务解锁 in a chain shop: a member locked on the central server is released from the
+        // member file and the release is logged.
+        [Fact]
+        public void BizUnlockReleasesTheMembersLockOnTheServer()
+        {
+            MemberInfo m = NewMember("97001", 0);
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lock-" + Guid.NewGuid().ToString("N")), url = BaseProcess.ServerURL;
+            string chain = System.IO.Path.Combine(Application.StartupPath, "Subbranch.dat");
+            System.IO.Directory.CreateDirectory(dir);
+            var server = new CenterServer.Server(port, dir);
+            server.Start();
+            try
+            {
+                BaseProcess.ServerURL = "http://127.0.0.1:" + port + "/Process.ashx";
+                ControlLibs.BaseForm.GBL_IsConntectServer = true;
+                System.IO.File.WriteAllText(chain, "");
+                int locked = 0;
+                Action<Form> wait = f => { };
+                Run(() => { using (var f = new RetailShop.CommForms.FrmBizLock(m)) { f.ShowDialog(); locked = f.BizResult; } }, wait);
+                Assert.Equal(1, locked);
+                List<string> texts = Run(() =>
+                {
+                    using (var frm = new RetailShop.Member.FrmMemberList())
+                    {
+                        frm.Show();
+                        Set(frm, "txtSearchKey", "97001");
+                        Click(frm, "btnSearch");
+                        F<DataGridView>(frm, "dgvMemberList").Rows[0].Selected = true;
+                        Click(frm, "btnBizUnlock");
+                    }
+                }, wait);
+                Assert.Contains("解锁成功，您可以对会员进行业务变更了", texts);
+                Assert.Equal(1L, Scalar("select count(*) from FZ_MemberLog where MemberID={0} and LogType='会员解锁'", m.GID));
+            }
+            finally
+            {
+                System.IO.File.Delete(chain);
+                ControlLibs.BaseForm.GBL_IsConntectServer = false;
+                BaseProcess.ServerURL = url;
+                server.Stop();
+                System.IO.Directory.Delete(dir, true);
+            }
         }
     }
 }
