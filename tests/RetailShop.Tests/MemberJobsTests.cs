@@ -298,7 +298,7 @@ namespace RetailShop.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
         }
 
-        // 营业单据: a member's checked-out bill paid partly by card is undone: card balance and
+        // 营业单据: a checked-out bill's receipt is reprinted from its saved file; a member's bill paid partly by card is undone: card balance and
         // points, debt, ledger, commission and stock go back and the bill is open again.
         [Fact]
         public void UndoCheckoutReversesTheBillsEffects()
@@ -330,10 +330,19 @@ namespace RetailShop.Tests
                     var grid = F<DataGridView>(frm, "dgvBillList");
                     Assert.Equal(new[] { code }, Column(grid, "BillCode"));
                     grid.Rows[0].Selected = true;
+                    // 重打小票 reads the receipt file the till's print dialog saved at checkout
+                    Click(frm, "btnPrintBill");
+                    string folder = System.IO.Path.Combine(Application.StartupPath, "PrintsFolder", FuncUtility.Utils.MD5(code.Substring(0, 9)));
+                    System.IO.Directory.CreateDirectory(folder);
+                    System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, FuncUtility.Utils.MD5(code) + ".pt"), FuncUtility.Utils.Serialize(new[] { new PrintItemInfo { PrintString = "小票" } }));
+                    Click(frm, "btnPrintBill");
+                    System.IO.Directory.Delete(folder, true);
                     Click(frm, "btnCancelBill");
                     Assert.Empty(Column(grid, "BillCode"));
                 }
             });
+            Assert.StartsWith("打印文件不存在", texts[0]);
+            Assert.Single(texts, t => t.StartsWith("打印文件"));
             Assert.Contains("撤销结账成功", texts);
             MemberInfo after = new DataProcess.Member().GetItem(m.GID);
             Assert.Equal(new[] { 100m, 0m }, new[] { after.Balance, after.Overdraft });
