@@ -354,7 +354,7 @@ namespace RetailShop.Tests
         }
 
         // 会员查询 by card number and mobile, 会员业务记录 and 收支明细表 after a deposit, and the
-        // 短信平台 list deleting a queued message.
+        // 短信平台 list editing and deleting a queued message.
         [Fact]
         public void LookupAndListsShowWhatTheMoneyJobsWrote()
         {
@@ -399,14 +399,20 @@ namespace RetailShop.Tests
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SmsContent"].Value, "存款到账96001"));
                     grid.ClearSelection();
                     row.Selected = true;
+                    Click(frm, "btnSmsModify");
+                    shown.Add(new SmsContent().GetItem(sms.GID).SmsContent);
+                    row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SmsContent"].Value, "存款已到账96001"));
+                    grid.ClearSelection();
+                    row.Selected = true;
                     Click(frm, "btnSmsDelete");
                 }
-            });
+            }, Fill(new[] { "txtSmsContent", "存款已到账96001" }, "btnSave"));
             Assert.Equal("会员96001", shown[0]);
             Assert.Contains("80", shown[1]);
             Assert.Contains("CK-96001", shown);
             Assert.Contains("存款", shown);
-            Assert.Equal(80m, Convert.ToDecimal(shown.Last()));
+            Assert.Equal(80m, Convert.ToDecimal(shown[shown.Count - 2]));
+            Assert.Equal("存款已到账96001", shown.Last());
             Assert.Contains("删除成功", texts);
             Assert.Null(new SmsContent().GetItem(sms.GID).TargetNumber);
         }
