@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataProcess;
+using Xunit;
+
+namespace RetailShop.Tests
+{
+    using Member = DataProcess.Member;
+
+    // The desktop's daily jobs: the till (FrmBillingProductSale with FrmEasyCheckOut), member
+    // swipe, open bills, notices; each run through the forms on the shared shop database.
+    [Collection("ShopDb")]
+    public class DeskTopJobsTests
+    {
+        public DeskTopJobsTests()
+        {
+            ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, ShopName = "本店" };
+            ControlLibs.BaseForm.GBL_OperatorName = "admin";
+            BaseProcess.IsSaleNeedBalance = true;
+        }
+
+        static void Sql(string sql, params object[] args) { BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args); }
+        static object Scalar(string sql, params object[] args) { return BaseProcess.GetDbUtility().ExecuteScalar(sql, args); }
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
+        static void Click(object form, string button) { Field<Button>(form, button).PerformClick(); }
+
+        // Runs act; each modal window it opens goes to the next handler in turn (null: left to
+        // close itself), message boxes are answered OK and their texts returned.
+        static List<string> Modal(Action act, params Action<Form>[] dialogs)
+        {
+            var texts = new List<string>();
+            var queue = new Queue<Action<Form>>(dialogs);
+            var seen = new HashSet<Form>();
+            DateTime until = DateTime.Now.AddSeconds(30);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal || !f.Visible) continue;
+                    if (DateTime.Now > until) { f.DialogResult = DialogResult.Cancel; continue; }
+                    if (!seen.Add(f)) continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null) { texts.Add((string)text.GetValue(f)); f.DialogResult = DialogResult.OK; }
+                    else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); if (h != null) f.BeginInvoke(new Action(() => h(f))); }
+                    else f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        // A default depot, a product at price 10 with stock, a staff member earning 10% on it,
+        // a member grade at 80% and a member; returns (product code, member GID, staff GID).
+        static string[] Seed(string code, decimal stock, decimal balance)
+        {
+            if (Convert.ToInt64(Scalar("select count(*) from FZ_ProductDepot where IsDefault=1")) == 0)
+                Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'总仓',1,{1})", FuncUtility.Utils.GID, ShopDb.Account);
+            string product = FuncUtility.Utils.GID, grade = FuncUtility.Utils.GID, sgrade = FuncUtility.Utils.GID, staff = FuncUtility.Utils.GID, member = FuncUtility.Utils.GID;
+            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},'饮品',{1})", grade, ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,SalePrice,ScoreScale,CanSale,AccountID) values({0},{1},{2},'X',{3},'瓶',10,1,1,{4})", product, code, "饮料" + code, grade, ShopDb.Account);
+            // stock in every depot, so whichever the till picks holds it
+            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) select GID||{0},{0},GID,{1},5,{2} from FZ_ProductDepot", product, stock, ShopDb.Account);
+            Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'收银',{1})", sgrade, ShopDb.Account);
+            Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},{1},{2},{3})", staff, "店员" + code, sgrade, ShopDb.Account);
+            Sql("insert into FZ_ProductDeduct(GID,ProductID,StaffGradeID,DeductScale,AccountID) values({0},{1},{2},0.1,{3})", FuncUtility.Utils.GID, product, sgrade, ShopDb.Account);
+            Sql("insert into FZ_MemberGrade(GID,GradeName,ProductDiscount,ProjectDiscount,AccountID) values({0},{1},0.8,1,{2})", grade, "银卡" + code, ShopDb.Account);
+            Sql("insert into FZ_Member(GID,MemberName,CardNumber,CardCode,MobilePhone,GradeID,Balance,Status,ExpireTime,AccountID) values({0},{1},{2},{3},{4},{5},{6},'正常',{7},{8})",
+                member, "会员" + code, "N" + code, FuncUtility.Utils.GetHexCode("C" + code), "139" + code, grade, balance, DateTime.Now.AddYears(1), ShopDb.Account);
+            return new[] { code, member, staff };
+        }
+
+        static void Scan(Form pos, string code)
+        {
+            Field<TextBox>(pos, "txtScan").Text = code;
+            Call(pos, "txtScan_KeyDown", null, new KeyEventArgs(Keys.Enter));
+        }
+
+        [Fact]
+        public void TillSaleToAMemberPaysByCardAndCashAndMovesStockPointsCommissionAndLedger()
+        {
+            string[] s = Seed("5501", 5, 100);
+            Sql("update FZ_SoftConfig set PrinterName='PDF',PrinterDPI=203");
+            using (var pos = new RetailShop.Business.FrmBillingProductSale(new Entity.BrandInfo { GID = "", BillID = "" }, s[1]))
+            {
+                pos.Show();
+                // an empty bill is refused by the checkout form
+                Assert.Contains("当前单据没有任何项目或产品信息！", Modal(() => Call(pos, "btnCheckOut_Click", null, null)));
+                Scan(pos, "5501");
+                Scan(pos, "5501");
+                DataGridView grid = Field<DataGridView>(pos, "dgvItemList");
+                Assert.Equal(8m, Convert.ToDecimal(grid.Rows[0].Cells["DeductPrice"].Value));
+                Assert.Equal("16.0", Field<Label>(pos, "lblSalePrice").Text);
+                ComboBox staff = Field<ComboBox>(pos, "cboSaleStaff");
+                staff.SelectedItem = staff.Items.Cast<Entity.StaffInfo>().First(x => x.GID == s[2]);
+                string code = Field<TextBox>(pos, "txtBillCode").Text;
+                var texts = Modal(() => Call(pos, "btnCheckOut_Click", null, null), co =>
+                {
+                    Field<TextBox>(co, "txtCashPay").Text = "10";
+                    Field<TextBox>(co, "txtMemberCardPay").Text = "6";
+                    Click(co, "btnSave");
+                }, null);
+                Assert.Empty(texts);
+                Entity.BillMainInfo bill = new BillMain().GetItemByBillCode(code);
+                Assert.Equal(1, bill.Status);
+                Assert.Equal(6m, bill.MemberCardPay);
+                Entity.MemberInfo m = new Member().GetItem(s[1]);
+                Assert.Equal(94m, m.Balance);
+                Assert.Equal(16, m.BalanceScore);
+                Assert.Equal(3m, Convert.ToDecimal(Scalar("select Balance from FZ_ProductBalance where DepotID={0} and ProductID=(select GID from FZ_Product where ProductCode='5501')", bill.DepotID)));
+                Assert.Equal(1.6m, Convert.ToDecimal(Scalar("select sum(DeductAmt) from FZ_StaffDeduct where BillCode={0}", code)));
+                Assert.Equal(16m, Convert.ToDecimal(Scalar("select sum(Income) from FZ_FinanceBalance where BillCode={0}", code)));
+            }
+        }
+    }
+}
