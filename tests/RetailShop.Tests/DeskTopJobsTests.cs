@@ -72,7 +72,7 @@ namespace RetailShop.Tests
             Sql("insert into FZ_ProductDeduct(GID,ProductID,StaffGradeID,DeductScale,AccountID) values({0},{1},{2},0.1,{3})", FuncUtility.Utils.GID, product, sgrade, ShopDb.Account);
             Sql("insert into FZ_MemberGrade(GID,GradeName,ProductDiscount,ProjectDiscount,AccountID) values({0},{1},0.8,1,{2})", grade, "银卡" + code, ShopDb.Account);
             Sql("insert into FZ_Member(GID,MemberName,CardNumber,CardCode,MobilePhone,GradeID,Balance,Status,ExpireTime,AccountID) values({0},{1},{2},{3},{4},{5},{6},'正常',{7},{8})",
-                member, "会员" + code, "N" + code, FuncUtility.Utils.GetHexCode("C" + code), "139" + code, grade, balance, DateTime.Now.AddYears(1), ShopDb.Account);
+                member, "会员" + code, "N" + code, FuncUtility.Utils.GetHexCode("9" + code), "139" + code, grade, balance, DateTime.Now.AddYears(1), ShopDb.Account);
             return new[] { code, member, staff };
         }
 
@@ -116,6 +116,94 @@ namespace RetailShop.Tests
                 Assert.Equal(3m, Convert.ToDecimal(Scalar("select Balance from FZ_ProductBalance where DepotID={0} and ProductID=(select GID from FZ_Product where ProductCode='5501')", bill.DepotID)));
                 Assert.Equal(1.6m, Convert.ToDecimal(Scalar("select sum(DeductAmt) from FZ_StaffDeduct where BillCode={0}", code)));
                 Assert.Equal(16m, Convert.ToDecimal(Scalar("select sum(Income) from FZ_FinanceBalance where BillCode={0}", code)));
+            }
+        }
+
+        static decimal Price(Form pos) { return Convert.ToDecimal(Field<DataGridView>(pos, "dgvItemList").Rows[0].Cells["DeductPrice"].Value); }
+
+        static void Swipe(Form pos, string card)
+        {
+            Field<TextBox>(pos, "txtCardPush").Text = card;
+            Call(pos, "txtCardPush_KeyDown", null, new KeyEventArgs(Keys.Enter));
+        }
+
+        [Fact]
+        public void TillTakesTheLowestOfOnSiteBirthdayGradeAndSingleItemPrices()
+        {
+            string[] s = Seed("5502", 9, 0);
+            string grade = (string)Scalar("select GradeID from FZ_Member where GID={0}", s[1]);
+            string ploy = FuncUtility.Utils.GID, birth = FuncUtility.Utils.GID;
+            Sql("insert into FZ_PloyDiscount(GID,PloyName,EffectHours,IsEnabled,ProductDiscount,ProductProperty,AccountID) values({0},'现场九折',{1},1,0.9,'all',{2})", ploy, ":" + DateTime.Now.Hour + ":", ShopDb.Account);
+            try
+            {
+                using (var pos = new RetailShop.Business.FrmBillingProductSale(new Entity.BrandInfo { GID = "", BillID = "" }, ""))
+                {
+                    pos.Show();
+                    Scan(pos, "5502");
+                    Assert.Equal(9m, Price(pos));
+                    Swipe(pos, "95502");
+                    Assert.Equal("会员5502", Field<Label>(pos, "lblMemberName").Text);
+                    Assert.Equal(8m, Price(pos));
+                    Sql("insert into FZ_ProductDiscount(GID,GradeID,ProductID,Scale,AccountID) values({0},{1},(select GID from FZ_Product where ProductCode='5502'),0.7,{2})", FuncUtility.Utils.GID, grade, ShopDb.Account);
+                    Swipe(pos, "95502");
+                    Assert.Equal(7m, Price(pos));
+                    Sql("insert into FZ_PloyBirth(GID,PloyName,IsBirthMonth,IsEnabled,ProductDiscount,ProductProperty,AccountID) values({0},'生日半价',1,1,0.5,'all',{1})", birth, ShopDb.Account);
+                    Sql("update FZ_Member set BirthType='Solar',BirthMonth={0},BirthDay=1 where GID={1}", DateTime.Now.Month, s[1]);
+                    Swipe(pos, "95502");
+                    Assert.Equal(5m, Price(pos));
+                    Assert.Contains("检索不到相应的会员", Modal(() => Swipe(pos, "123")));
+                    Assert.Equal("非会员", Field<Label>(pos, "lblMemberName").Text);
+                }
+            }
+            finally { Sql("delete from FZ_PloyDiscount where GID={0}", ploy); Sql("delete from FZ_PloyBirth where GID={0}", birth); }
+        }
+
+        [Fact]
+        public void TillEditsLinesHoldsRecallsOpensAndReprintsABill()
+        {
+            Seed("5601", 9, 0);
+            Sql("update FZ_SoftConfig set PrinterName='PDF',PrinterDPI=203");
+            using (var pos = new RetailShop.Business.FrmBillingProductSale(new Entity.BrandInfo { GID = "", BillID = "" }, ""))
+            {
+                pos.Show();
+                Scan(pos, "5601");
+                DataGridView grid = Field<DataGridView>(pos, "dgvItemList");
+                grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                Action<string, string> change = (method, value) => Modal(() => Call(pos, method), d => { Field<TextBox>(d, "txtNumber").Text = value; Click(d, "btnConfirm"); });
+                change("ChangeAmt", "3");
+                change("ChangeUnitPrice", "8");
+                Assert.Equal("24.0", Field<Label>(pos, "lblSalePrice").Text);
+                change("ChangeDiscount", "0.5");
+                Assert.Equal("15.0", Field<Label>(pos, "lblSalePrice").Text);
+                string code = Field<TextBox>(pos, "txtBillCode").Text;
+                Assert.Contains("保存成功", Modal(() => Call(pos, "btnSaveBill_Click", null, null)));
+                Assert.Equal(0, grid.Rows.Count);
+                Entity.BillMainInfo held = new BillMain().GetItemByBillCode(code);
+                Assert.Equal(0, held.Status);
+                Assert.Equal(15m, held.ShouldPay);
+
+                Modal(() => Call(pos, "btnGetBill_Click", null, null), d =>
+                {
+                    DataGridView bills = Field<DataGridView>(d, "dgvBillList");
+                    bills.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["GID"].Value == held.GID).Selected = true;
+                    Click(d, "btnOpen");
+                });
+                Assert.Equal(code, Field<TextBox>(pos, "txtBillCode").Text);
+                Assert.Equal(3m, Convert.ToDecimal(grid.Rows[0].Cells["UnitAmt"].Value));
+                Modal(() => Call(pos, "btnCheckOut_Click", null, null), co => Click(co, "btnSave"), null);
+                Assert.Equal(1, new BillMain().GetItem(held.GID).Status);
+
+                Modal(() => Call(pos, "btnOpenBill_Click", null, null), d =>
+                {
+                    DataGridView bills = Field<DataGridView>(d, "dgvBillList");
+                    bills.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["GID"].Value == held.GID).Selected = true;
+                    Click(d, "btnOpen");
+                });
+                Assert.True(Field<Button>(pos, "btnPrintAgain").Enabled);
+                Assert.False(Field<Button>(pos, "btnCheckOut").Enabled);
+                Form reprint = null;
+                Assert.Empty(Modal(() => Click(pos, "btnPrintAgain"), d => { reprint = d; d.DialogResult = DialogResult.OK; }));
+                Assert.IsType<RetailShop.CommForms.FrmPrint>(reprint);
             }
         }
     }

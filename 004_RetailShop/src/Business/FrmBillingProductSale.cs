@@ -805,22 +805,10 @@ namespace RetailShop.Business
                 }
             }
             //比较应该取那的折扣高
-            decimal AcceptCost = OrignFee;
-            if (BirthRate > SaleRate)
-            {
-                AcceptCost = SaleRate;
-            }
-            else
-            {
-                if (SaleRate > AddedByPie)
-                {
-                    AcceptCost = AddedByPie;
-                }
-                else
-                {
-                    AcceptCost = SaleRate;
-                }
-            }
+            // The lowest of the birthday, on-site and member prices wins; a single-item price for
+            // the member's grade stands in place of the grade's general discount.
+            decimal MemberRate = IsHasGradeSale ? GradeRate : AddedByPie;
+            decimal AcceptCost = Math.Min(Math.Min(BirthRate, SaleRate), MemberRate);
             return AcceptCost;
         }
 
