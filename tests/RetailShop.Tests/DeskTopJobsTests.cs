@@ -206,5 +206,71 @@ namespace RetailShop.Tests
                 Assert.IsType<RetailShop.CommForms.FrmPrint>(reprint);
             }
         }
+
+        [Fact]
+        public void DeskTopSwipeOpensASaleRefusesBadCardsAndListsModifiesAndDeletesOpenBills()
+        {
+            string[] s = Seed("5701", 9, 0);
+            if (Convert.ToInt64(Scalar("select count(*) from FZ_SoftAccount")) == 0)
+                Sql("insert into FZ_SoftAccount(GID,AccountID,AccountName,ShopName) values('acc',{0},'shop','本店')", ShopDb.Account);
+            var desk = new RetailShop.FrmDeskTop(null, new Entity.OperatorInfo { GID = "op", AccountName = "admin" });
+            Application.ThreadException -= (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler), desk, "OnThreadException");
+            AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(typeof(UnhandledExceptionEventHandler), desk, "UnhandledExceptionFunction");
+            try
+            {
+                desk.Show();
+                Func<string, string, List<string>> swipe = (type, text) =>
+                {
+                    Field<ComboBox>(desk, "cboPushType").Text = type;
+                    Field<TextBox>(desk, "txtCardPush").Text = text;
+                    string member = null;
+                    var texts = Modal(() => Call(desk, "FrmDeskTop_KeyDown", null, new KeyEventArgs(Keys.Return)), pos =>
+                    {
+                        member = Field<Label>(pos, "lblMemberName").Text;
+                        Scan(pos, "5701");
+                        Call(pos, "btnSaveBill_Click", null, null);
+                        pos.DialogResult = DialogResult.Cancel;
+                    });
+                    if (member != null) texts.Add(member);
+                    return texts;
+                };
+                Assert.Equal(new[] { "保存成功", "会员5701" }, swipe("正常刷卡", "95701"));
+                Entity.BillMainInfo open = new BillMain().GetMemberUnCheckOutItem(s[1]);
+                Assert.Equal(10m * 0.8m, open.ShouldPay);
+                // the member's open bill is taken up again, by card number or mobile
+                Assert.Equal(new[] { "保存成功", "会员5701" }, swipe("会员卡号", "N5701"));
+                Assert.Equal(new[] { "保存成功", "会员5701" }, swipe("手机号码", "1395701"));
+                Assert.Equal(3m, new BillItem().GetList(open.GID).Sum(i => i.UsageAmt));
+                Assert.Equal(new[] { "检索不到会员" }, swipe("会员卡号", "N0"));
+                Sql("update FZ_Member set ExpireTime={0} where GID={1}", DateTime.Now.AddDays(-1), s[1]);
+                Assert.StartsWith("此会员已经于【", swipe("会员卡号", "N5701").Single());
+                Sql("update FZ_Member set Status='注销' where GID={0}", s[1]);
+                Assert.Equal(new[] { "此会员已注销，不允许开单" }, swipe("会员卡号", "N5701"));
+                Sql("update FZ_Member set Status='挂失' where GID={0}", s[1]);
+                Assert.Equal(new[] { "此会员已挂失，不允许开单" }, swipe("会员卡号", "N5701"));
+
+                // recent bills and the day's figures; the open bill is modified, then deleted
+                Field<ComboBox>(desk, "cboBillStatus").Text = "未结账业务单";
+                DataGridView grid = Field<DataGridView>(desk, "dgvLastBill");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["BillID"].Value == open.GID);
+                Assert.Equal("会员5701", row.Cells["MemberName"].Value);
+                Assert.Equal(new BillMain().GetTodayCheckedOutBillCount() + "个", Field<Label>(desk, "lblBrandRest").Text);
+                Assert.Equal(new BillMain().GetTodayCheckedOutBillFee().ToString("C", ControlLibs.BaseForm.GBL_NFI), Field<Label>(desk, "lblBrandCount").Text);
+                grid.CurrentCell = row.Cells["BillCode"];
+                string shown = null;
+                Modal(() => Click(desk, "btnModifyBill"), pos => { shown = Field<TextBox>(pos, "txtBillCode").Text; pos.DialogResult = DialogResult.Cancel; });
+                Assert.Equal(open.BillCode, shown);
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["BillID"].Value == open.GID).Cells["BillCode"];
+                Assert.Contains("撤销成功", Modal(() => Click(desk, "btnDeleteBill")));
+                Assert.Empty(new BillItem().GetList(open.GID));
+                Assert.Null(new BillMain().GetItem(open.GID).BillCode);
+            }
+            finally
+            {
+                desk.Dispose();
+                ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, ShopName = "本店" };
+                BaseProcess.SoftAccountID = ShopDb.Account;
+            }
+        }
     }
 }
