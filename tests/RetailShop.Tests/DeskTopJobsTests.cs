@@ -133,6 +133,9 @@ namespace RetailShop.Tests
             string[] s = Seed("5502", 9, 0);
             string grade = (string)Scalar("select GradeID from FZ_Member where GID={0}", s[1]);
             string ploy = FuncUtility.Utils.GID, birth = FuncUtility.Utils.GID;
+            // one policy of a kind is in force at a time
+            Sql("update FZ_PloyDiscount set IsEnabled=0");
+            Sql("update FZ_PloyBirth set IsEnabled=0");
             Sql("insert into FZ_PloyDiscount(GID,PloyName,EffectHours,IsEnabled,ProductDiscount,ProductProperty,AccountID) values({0},'现场九折',{1},1,0.9,'all',{2})", ploy, ":" + DateTime.Now.Hour + ":", ShopDb.Account);
             try
             {
