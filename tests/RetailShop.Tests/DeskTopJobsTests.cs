@@ -19,7 +19,10 @@ namespace RetailShop.Tests
         {
             ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, ShopName = "本店" };
             ControlLibs.BaseForm.GBL_OperatorName = "admin";
+            ControlLibs.BaseForm.GBL_OperatorID = "op";
             BaseProcess.IsSaleNeedBalance = true;
+            ControlLibs.BaseForm.GBL_OperatorPowerAll = null;
+            ControlLibs.BaseForm.GBL_OperatorPower = null;
         }
 
         static void Sql(string sql, params object[] args) { BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args); }
