@@ -106,13 +106,14 @@ namespace RetailShop.Tests
         }
 
         // 会员办卡: a name and a stock card are required; the card fee is paid and the member,
-        // log and income row are written; the same card is then refused.
+        // log and income row are written; the same card is then refused; one signed up without a
+        // card is found by mobile.
         [Fact]
         public void SignUpTakesAStockCardAndTheCardFee()
         {
             string grade = NewGrade("银卡");
             Assert.True(new MemberCard().Add(new MemberCardInfo { GID = FuncUtility.Utils.GID, CardNumber = "91001", CardCode = "91001", HexCode = FuncUtility.Utils.GetHexCode("91001") }));
-            Func<string, List<string>> signUp = name => Run(() =>
+            Func<string, bool, List<string>> signUpWith = (name, card) => Run(() =>
             {
                 using (var frm = new RetailShop.Member.FrmMemberOP())
                 {
@@ -121,6 +122,8 @@ namespace RetailShop.Tests
                     F<ComboBox>(frm, "cboGender").SelectedIndex = 0;
                     var cbo = F<ComboBox>(frm, "cboGrade");
                     cbo.SelectedItem = cbo.Items.Cast<MemberGradeInfo>().First(g => g.GID == grade);
+                    Set(frm, "txtMobilePhone", card ? "" : "13700091001");
+                    F<CheckBox>(frm, "chkCardChecked").Checked = card;
                     Set(frm, "txtCardFee", "10");
                     Set(frm, "txtCardCode", "91001");
                     frm.GetType().GetMethod("txtCardCode_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, new KeyPressEventArgs('\r') });
@@ -129,6 +132,7 @@ namespace RetailShop.Tests
                     Click(frm, "btnSave");
                 }
             }, Cash);
+            Func<string, List<string>> signUp = name => signUpWith(name, true);
             Assert.Contains("请填写会员姓名", signUp(" "));
             Assert.Contains("保存成功！", signUp("王五"));
             MemberInfo m = new DataProcess.Member().GetItemByCardNumber("91001");
@@ -136,6 +140,9 @@ namespace RetailShop.Tests
             Assert.Equal(10m, Income(m.GID, "会员卡费"));
             Assert.Equal(1L, Scalar("select count(*) from FZ_MemberLog where MemberID={0} and LogType='会员开户'", m.GID));
             Assert.Contains("此卡已经被其他会员占用，请换新卡", signUp("赵六"));
+            // without a card the member is found by mobile
+            Assert.Contains("保存成功！", signUpWith("钱七", false));
+            Assert.Equal("钱七", new DataProcess.Member().GetItemByMobile("13700091001").MemberName);
         }
 
         // 会员存款 with the deposit bonus policy, 会员取款 and 会员还款 on found members.

@@ -209,6 +209,8 @@ namespace RetailShop.Member
             string BillCode = Utils.CreateSNNumber("KH-" + GBL_SoftAccount.ID.ToString());
 
             MemberInfo tmi = new MemberInfo();
+            // A member signed up without a card keeps empty card fields, as the checks below expect.
+            tmi.CardNumber = tmi.CardCode = tmi.Introducer = "";
             tmi.MemberCode = Utils.SafeString(txtMemberCode.Text.Trim());
             tmi.Gender = Utils.SafeString(cboGender.Text.Trim());
             tmi.MemberName = Utils.SafeString(txtMemberName.Text.Trim());
