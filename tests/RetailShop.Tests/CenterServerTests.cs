@@ -84,6 +84,40 @@ namespace RetailShop.Tests
             Assert.Equal("yes", Lock("m1", 2, 1));
         }
 
+        // The money forms (e.g. FrmStoreMoney) open FrmBizLock before the job and FrmBizUnlock after it.
+        private static int LockForm(long shop, bool unlock)
+        {
+            ControlLibs.BaseForm.GBL_SoftAccount = new SoftAccountInfo { ID = shop, SessionCode = "s" + shop };
+            Entity.MemberInfo mi = new Entity.MemberInfo { GID = "mf", MemberName = "甲" };
+            int result = -1;
+            ConfigFormsTests.Modal(() =>
+            {
+                if (unlock) { var f = new CommForms.FrmBizUnlock(mi); f.ShowDialog(); result = f.BizResult; }
+                else { var f = new CommForms.FrmBizLock(mi); f.ShowDialog(); result = f.BizResult; }
+            }, (Action<System.Windows.Forms.Form>)null);
+            return result;
+        }
+
+        [Fact]
+        public void MoneyFormLockRefusesTheMemberAtAnotherShopUntilReleased()
+        {
+            SoftAccountInfo saved = ControlLibs.BaseForm.GBL_SoftAccount;
+            bool connected = ControlLibs.BaseForm.GBL_IsConntectServer;
+            ControlLibs.BaseForm.GBL_IsConntectServer = true;
+            try
+            {
+                Assert.Equal(1, LockForm(1001, false));
+                Assert.Equal(3, LockForm(1002, false));
+                Assert.Equal(1, LockForm(1001, true));
+                Assert.Equal(1, LockForm(1002, false));
+            }
+            finally
+            {
+                ControlLibs.BaseForm.GBL_SoftAccount = saved;
+                ControlLibs.BaseForm.GBL_IsConntectServer = connected;
+            }
+        }
+
         [Fact]
         public void SmsSentLandsInOutboxAndIsCharged()
         {
