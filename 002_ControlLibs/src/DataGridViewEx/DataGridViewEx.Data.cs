@@ -29,8 +29,10 @@ namespace ControlLibs.DataGridViewEx
         /// </summary>
         public void FillDataGridView(string ValueColumn, string[] ColumnList, DataSet ds, string AutoFilterColumns)
         {
-            this.Columns.Clear();
+            // The binding goes first: clearing columns under bound rows raises SelectionChanged
+            // on rows that have lost their cells.
             this.DataSource = null;
+            this.Columns.Clear();
             this.AutoGenerateColumns = false;
             this.IsFixed = true;
             this.MainKey = ValueColumn;
