@@ -23,7 +23,6 @@ create table FZ_BillItem (
   ItemTag varchar default '',
   ItemType int default 0,
   OrignFee decimal default 0,
-  Status int default 0,
   SuitRefererID varchar default '',
   TotalFee decimal default 0,
   UsageAmt decimal default 0

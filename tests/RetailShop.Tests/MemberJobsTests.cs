@@ -321,6 +321,7 @@ namespace RetailShop.Tests
             Assert.True(new BillItem().Add(ShopDb.Blank(new BillItemInfo { GID = FuncUtility.Utils.GID, BillID = bill.GID, ItemID = product, ItemName = "茶叶", ItemType = 1, UsageAmt = 2, TotalFee = 50 })));
             bill.ActualPay = 50; bill.MemberCardPay = 30; bill.OverdraftPay = 20; bill.ConsumeScore = 5;
             Assert.True(new BillMain().CheckOut(bill));
+            Assert.Equal(1, new BillItem().GetMemberConsume(m.GID).Single().Status); // 会员查询's 消费记录 shows the bill's state
             Assert.True(new DataProcess.Member().Consume(m, code, "消费", 30, 5, "op", "admin"));
             Assert.True(new DataProcess.Member().OverdraftPay(new DataProcess.Member().GetItem(m.GID), 20, "消费", code, "op", "admin"));
             Assert.True(new FinanceBalance().Add(ShopDb.Blank(new FinanceBalanceInfo { GID = FuncUtility.Utils.GID, BillCode = code, Income = 30, Payment = "会员卡", BalanceType = "会员消费", MemberID = m.GID })));
