@@ -297,6 +297,7 @@ namespace RetailShop.Tests
                 }
             }));
             Assert.Equal(50, new DataProcess.Member().GetItem(m.GID).BalanceScore);
+            Assert.Equal(1L, Scalar("select count(*) from FZ_MemberBusiness where MemberID={0} and BillCode like 'ZF-%'", m.GID));
         }
             static void Sql(string sql, params object[] args) { BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args); }
 

@@ -156,7 +156,7 @@ namespace RetailShop.Member {
 				BaseProcess.StartTrans();
 				// ChangeScore and the log entry share the transaction opened just above, so a
 				// failure while writing the log rolls back the score change too.
-				if (mb.ChangeScore(this.mi, this.txtCardCode.Text, reason, change, BaseForm.GBL_OperatorID, BaseForm.GBL_OperatorName)) {
+				if (mb.ChangeScore(this.mi, billCode, reason, change, BaseForm.GBL_OperatorID, BaseForm.GBL_OperatorName)) {
 					try {
 						#region 行为记录
 						MemberLog mlog = new MemberLog();
