@@ -138,6 +138,10 @@ namespace RetailShop.Tests
             {
                 Click(f, "btnswSearch");
                 Assert.True(Shows(f, "dgvswBillList", bill));
+                // the daily category summary ends with the end date's day (today by default)
+                Ctl<TabControl>(f, "tcMain").SelectedTab = Ctl<TabPage>(f, "tpProductSum");
+                Click(f, "btnProductSum");
+                Assert.Equal(DateTime.Now.ToString("yyyy年M月d日"), Grid(f, "dgvProductSum", 0).Last(x => x != ""));
             }
 
             // 汇总报表: this month's takings chart rises by a new bill's 30 on today's point

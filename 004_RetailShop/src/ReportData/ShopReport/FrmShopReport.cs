@@ -438,11 +438,10 @@ namespace RetailShop.ReportData.ShopReport
             else
             {
                 // Both ends are cut to the same time of day, so the span is a whole number of days
-                // and the hours in the pickers do not matter. SumNum counts date boundaries:
-                // starting on the 1st and ending on the 3rd gives 2, so periods are built for the
-                // 1st and 2nd. A start and end on the same date give 0 periods.
+                // and the hours in the pickers do not matter. Like the yearly count, SumNum counts
+                // the days inclusively: starting on the 1st and ending on the 3rd gives 3.
                 TimeSpan ts = new DateTime(endTime.Year, endTime.Month, endTime.Day, 0, 0, 1) - new DateTime(startTime.Year, startTime.Month, startTime.Day, 0, 0, 1);
-                int SumNum = Convert.ToInt32(ts.TotalDays);
+                int SumNum = Convert.ToInt32(ts.TotalDays) + 1;
                 if (SumNum > 31)
                 {
                     BaseProcess.Msg("按日汇总，时间区间不允许超过31天");
