@@ -181,6 +181,13 @@ namespace RetailShop.Tests
                 Assert.Equal("24.0", Field<Label>(pos, "lblSalePrice").Text);
                 change("ChangeDiscount", "0.5");
                 Assert.Equal("15.0", Field<Label>(pos, "lblSalePrice").Text);
+                // deleting a line refreshes the totals
+                Seed("5602", 9, 0);
+                Scan(pos, "5602");
+                Assert.NotEqual("15.0", Field<Label>(pos, "lblSalePrice").Text);
+                grid.CurrentCell = grid.Rows[1].Cells["ProductCode"];
+                Modal(() => Call(pos, "btnDeleteBill_Click", null, null));
+                Assert.Equal("15.0", Field<Label>(pos, "lblSalePrice").Text);
                 string code = Field<TextBox>(pos, "txtBillCode").Text;
                 Assert.Contains("保存成功", Modal(() => Call(pos, "btnSaveBill_Click", null, null)));
                 Assert.Equal(0, grid.Rows.Count);

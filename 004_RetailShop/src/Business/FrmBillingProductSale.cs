@@ -1358,6 +1358,7 @@ namespace RetailShop.Business
                     {
                         // The grid row is removed only when the grid does not have focus.
                         dgvItemList.Rows.RemoveAt(dgvItemList.CurrentRow.Index);
+                        SumInfo();
                     }
                 }
             }
