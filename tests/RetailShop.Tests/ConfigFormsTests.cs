@@ -78,12 +78,14 @@ namespace RetailShop.Tests
         }
 
         // Runs act; each modal window it opens goes to the next handler in turn, message boxes are
-        // answered OK and their texts returned; a window left open past 30 s is cancelled.
+        // answered OK and their texts returned; a window left open past 30 s is cancelled. A handler
+        // that throws cancels its window and its exception is rethrown once act returns.
         internal static List<string> Modal(Action act, params Action<Form>[] dialogs)
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(dialogs);
             var seen = new HashSet<Form>();
+            Exception error = null;
             DateTime until = DateTime.Now.AddSeconds(30);
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -103,7 +105,12 @@ namespace RetailShop.Tests
                     {
                         // Run after this tick returns, so message boxes the handler raises are answered.
                         Action<Form> handler = queue.Dequeue();
-                        f.BeginInvoke(new Action(() => handler(f)));
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            // BeginInvoke drops what its delegate throws, so it is kept here.
+                            try { handler(f); }
+                            catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
+                        }));
                     }
                     else
                         f.DialogResult = DialogResult.Cancel;
@@ -112,6 +119,7 @@ namespace RetailShop.Tests
             timer.Start();
             try { act(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
             return texts;
         }
 

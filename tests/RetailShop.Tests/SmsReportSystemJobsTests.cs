@@ -199,18 +199,18 @@ namespace RetailShop.Tests
                 Assert.Equal(8m, p.SalePrice);
                 Assert.True(Shows(f, "dgvProduct", "69" + k));
 
-                // 批量修改积分比例: the product found is added to the batch and saved with the new ratio
-                DateTime until = DateTime.Now.AddSeconds(20);
-                Modal(() => Click(f, "btnProductScoreScale"), d =>
+                // 批量修改积分比例: the product found is added to the batch and saved with the new ratio;
+                // the form closes itself once its save thread reports. No reads meanwhile: while that
+                // thread's transaction is open, every thread's queries share its connection.
+                var texts = Modal(() => Click(f, "btnProductScoreScale"), d =>
                 {
                     Set(d, "txtKey", "69" + k);
                     Click(d, "btnSearch");
                     Click(d, "btnAllAdd");
                     Set(d, "txtScale", "2");
                     Click(d, "btnSave");
-                    while (new Product().GetItem(p.GID).ScoreScale != 2 && DateTime.Now < until) Application.DoEvents();
-                    d.DialogResult = DialogResult.Cancel;
                 });
+                Assert.Contains("成功将【1】个产品积分比例修改为：2", texts);
                 Assert.Equal(2m, new Product().GetItem(p.GID).ScoreScale);
             }
         }
