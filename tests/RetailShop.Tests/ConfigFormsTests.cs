@@ -77,9 +77,10 @@ namespace RetailShop.Tests
             return f;
         }
 
-        // Runs act; each modal window it opens goes to the next handler in turn, message boxes are
-        // answered OK and their texts returned; a window left open past 30 s is cancelled. A handler
-        // that throws cancels its window and its exception is rethrown once act returns.
+        // Runs act; each modal window it opens goes to the next handler in turn (null: left to close
+        // itself), message boxes are answered OK and their texts returned; a window left open past
+        // 30 s is cancelled. A handler that throws cancels its window and its exception is rethrown
+        // once act returns.
         internal static List<string> Modal(Action act, params Action<Form>[] dialogs)
         {
             var texts = new List<string>();
@@ -105,7 +106,7 @@ namespace RetailShop.Tests
                     {
                         // Run after this tick returns, so message boxes the handler raises are answered.
                         Action<Form> handler = queue.Dequeue();
-                        f.BeginInvoke(new Action(() =>
+                        if (handler != null) f.BeginInvoke(new Action(() =>
                         {
                             // BeginInvoke drops what its delegate throws, so it is kept here.
                             try { handler(f); }
