@@ -31,33 +31,7 @@ namespace RetailShop.Tests
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
         static void Click(object form, string button) { Field<Button>(form, button).PerformClick(); }
 
-        // Runs act; each modal window it opens goes to the next handler in turn (null: left to
-        // close itself), message boxes are answered OK and their texts returned.
-        static List<string> Modal(Action act, params Action<Form>[] dialogs)
-        {
-            var texts = new List<string>();
-            var queue = new Queue<Action<Form>>(dialogs);
-            var seen = new HashSet<Form>();
-            DateTime until = DateTime.Now.AddSeconds(30);
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (!f.Modal || !f.Visible) continue;
-                    if (DateTime.Now > until) { f.DialogResult = DialogResult.Cancel; continue; }
-                    if (!seen.Add(f)) continue;
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null) { texts.Add((string)text.GetValue(f)); f.DialogResult = DialogResult.OK; }
-                    else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); if (h != null) f.BeginInvoke(new Action(() => h(f))); }
-                    else f.DialogResult = DialogResult.Cancel;
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
+        static List<string> Modal(Action act, params Action<Form>[] dialogs) { return ConfigFormsTests.Modal(act, dialogs); }
 
         // A default depot, a product at price 10 with stock, a staff member earning 10% on it,
         // a member grade at 80% and a member; returns (product code, member GID, staff GID).
