@@ -137,11 +137,13 @@ namespace DataAccess
         {
             if (this.transaction != null)
             {
-                return action(this.CreateCommand(this.connection, sql, args));
+                using (DbCommand cmd = this.CreateCommand(this.connection, sql, args))
+                    return action(cmd);
             }
             using (DbConnection conn = this.OpenConnection())
+            using (DbCommand cmd = this.CreateCommand(conn, sql, args))
             {
-                return action(this.CreateCommand(conn, sql, args));
+                return action(cmd);
             }
         }
 
