@@ -49,35 +49,15 @@ namespace RetailShop.Tests
         // Pays the amount the payment dialog asks for in cash.
         static void Cash(Form pay) { Click(pay, "btnSave"); }
 
-        // Runs act on an STA thread; each modal window it opens goes to the next handler in turn,
-        // message boxes are answered OK and their texts returned.
+        // Runs act on an STA thread through the shared dialog driver (ConfigFormsTests.Modal).
         static List<string> Run(Action act, params Action<Form>[] dialogs)
         {
-            var texts = new List<string>();
+            List<string> texts = null;
             Exception error = null;
             var th = new Thread(() =>
             {
-                var queue = new Queue<Action<Form>>(dialogs);
-                var seen = new HashSet<Form>();
-                DateTime until = DateTime.Now.AddSeconds(30);
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (!f.Modal || !f.Visible) continue;
-                        if (DateTime.Now > until) { texts.Add("timeout: " + f.Name); f.DialogResult = DialogResult.Cancel; continue; }
-                        if (!seen.Add(f)) continue;
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null) { texts.Add((string)text.GetValue(f)); f.DialogResult = DialogResult.OK; }
-                        else if (queue.Count > 0) { Action<Form> h = queue.Dequeue(); f.BeginInvoke(new Action(() => { try { h(f); } catch (Exception ex) { texts.Add(ex.ToString()); } })); }
-                        else f.DialogResult = DialogResult.Cancel;
-                    }
-                };
-                timer.Start();
-                try { act(); }
+                try { texts = ConfigFormsTests.Modal(act, dialogs); }
                 catch (Exception ex) { error = ex; }
-                finally { timer.Stop(); timer.Dispose(); }
             });
             th.SetApartmentState(ApartmentState.STA);
             th.Start();
@@ -131,7 +111,7 @@ namespace RetailShop.Tests
                     F<CheckBox>(frm, "chkPrint").Checked = false;
                     Click(frm, "btnSave");
                 }
-            }, Cash);
+            }, card ? Cash : (Action<Form>)null); // without a card no fee is asked; the receipt form closes itself
             Func<string, List<string>> signUp = name => signUpWith(name, true);
             Assert.Contains("请填写会员姓名", signUp(" "));
             Assert.Contains("保存成功！", signUp("王五"));
