@@ -42,6 +42,11 @@ namespace RetailShop.Tests
             BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args);
         }
 
+        internal static object Scalar(string sql, params object[] args)
+        {
+            return BaseProcess.GetDbUtility().ExecuteScalar(sql, args);
+        }
+
         internal static T Ctl<T>(Control f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true).Single();

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DataProcess;
 using Xunit;
+using static RetailShop.Tests.ConfigFormsTests;
 
 namespace RetailShop.Tests
 {
@@ -25,13 +26,9 @@ namespace RetailShop.Tests
             ControlLibs.BaseForm.GBL_OperatorPower = null;
         }
 
-        static void Sql(string sql, params object[] args) { BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args); }
-        static object Scalar(string sql, params object[] args) { return BaseProcess.GetDbUtility().ExecuteScalar(sql, args); }
         static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
         static void Click(object form, string button) { Field<Button>(form, button).PerformClick(); }
-
-        static List<string> Modal(Action act, params Action<Form>[] dialogs) { return ConfigFormsTests.Modal(act, dialogs); }
 
         // A default depot, a product at price 10 with stock, a staff member earning 10% on it,
         // a member grade at 80% and a member; returns (product code, member GID, staff GID).

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DataProcess;
 using Entity;
 using Xunit;
+using static RetailShop.Tests.ConfigFormsTests;
 
 namespace RetailShop.Tests
 {
@@ -21,8 +22,6 @@ namespace RetailShop.Tests
             ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account, ShopName = "本店" };
             ControlLibs.BaseForm.GBL_OperatorName = "admin";
         }
-
-        static object Scalar(string sql, params object[] args) { return BaseProcess.GetDbUtility().ExecuteScalar(sql, args); }
 
         static T F<T>(object o, string name)
         {
@@ -56,7 +55,7 @@ namespace RetailShop.Tests
             Exception error = null;
             var th = new Thread(() =>
             {
-                try { texts = ConfigFormsTests.Modal(act, dialogs); }
+                try { texts = Modal(act, dialogs); }
                 catch (Exception ex) { error = ex; }
             });
             th.SetApartmentState(ApartmentState.STA);
@@ -279,8 +278,6 @@ namespace RetailShop.Tests
             Assert.Equal(50, new DataProcess.Member().GetItem(m.GID).BalanceScore);
             Assert.Equal(1L, Scalar("select count(*) from FZ_MemberBusiness where MemberID={0} and BillCode like 'ZF-%'", m.GID));
         }
-            static void Sql(string sql, params object[] args) { BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args); }
-
         static List<string> Column(DataGridView grid, string column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DataProcess;
 using Xunit;
+using static RetailShop.Tests.ConfigFormsTests;
 
 namespace RetailShop.Tests
 {
@@ -20,16 +21,6 @@ namespace RetailShop.Tests
             ControlLibs.BaseForm.GBL_OperatorName = "admin";
         }
 
-        private static void Sql(string sql, params object[] args)
-        {
-            BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args);
-        }
-
-        private static object Scalar(string sql, params object[] args)
-        {
-            return BaseProcess.GetDbUtility().ExecuteScalar(sql, args);
-        }
-
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -40,17 +31,12 @@ namespace RetailShop.Tests
             Field<Button>(form, button).PerformClick();
         }
 
-        private static List<string> Modal(Action act, params Action<Form>[] dialogs)
-        {
-            return ConfigFormsTests.Modal(act, dialogs);
-        }
-
-        private static void Select(ComboBox box, string gid)
+        internal static void Select(ComboBox box, string gid)
         {
             box.SelectedItem = box.Items.Cast<object>().First(i => (string)i.GetType().GetProperty("GID").GetValue(i, null) == gid);
         }
 
-        private static DataGridViewRow Row(DataGridView grid, string column, object value)
+        internal static DataGridViewRow Row(DataGridView grid, string column, object value)
         {
             return grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells[column].Value, value));
         }

@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using DataProcess;
 using Xunit;
+using static RetailShop.Tests.ConfigFormsTests;
+using static RetailShop.Tests.SalesStockFormsTests;
 using FinanceBalanceInfoT = Entity.FinanceBalanceInfo.FinanceTypeEnum;
 
 namespace RetailShop.Tests
@@ -19,41 +21,6 @@ namespace RetailShop.Tests
         {
             ControlLibs.BaseForm.GBL_SoftAccount = new PublicEntity.SoftAccountInfo { ID = ShopDb.Account };
             ControlLibs.BaseForm.GBL_OperatorName = "admin";
-        }
-
-        private static void Sql(string sql, params object[] args)
-        {
-            BaseProcess.GetDbUtility().ExecuteNonQuery(sql, args);
-        }
-
-        private static object Scalar(string sql, params object[] args)
-        {
-            return BaseProcess.GetDbUtility().ExecuteScalar(sql, args);
-        }
-
-        private static T Ctl<T>(Control f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true).Single();
-        }
-
-        private static void Click(Control f, string name)
-        {
-            Ctl<Button>(f, name).PerformClick();
-        }
-
-        private static void Select(ComboBox box, string gid)
-        {
-            box.SelectedItem = box.Items.Cast<object>().First(i => (string)i.GetType().GetProperty("GID").GetValue(i, null) == gid);
-        }
-
-        private static DataGridViewRow Row(DataGridView grid, string column, object value)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells[column].Value, value));
-        }
-
-        private static List<string> Modal(Action act, params Action<Form>[] dialogs)
-        {
-            return ConfigFormsTests.Modal(act, dialogs);
         }
 
         private static string Gid() { return FuncUtility.Utils.GID; }
