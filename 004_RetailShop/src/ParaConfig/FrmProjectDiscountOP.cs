@@ -8,7 +8,7 @@ using FuncUtility;
 namespace RetailShop.ParaConfig
 {
     /// <summary>
-    /// 项目单项打折添加＆修改：为某一会员等级设定该产品的折扣率
+    /// 项目单项打折添加＆修改：为某一会员等级设定该项目的折扣率
     /// </summary>
     public partial class FrmProjectDiscountOP : BaseForm
     {
