@@ -227,6 +227,8 @@ namespace RetailShop.Tests
                 f =>
                 {
                     var cbo = F<ComboBox>(f, "cboTargetGrade");
+                    Assert.Equal("请选择新等级", cbo.Text);
+                    Click(f, "btnSave");
                     cbo.SelectedItem = cbo.Items.Cast<MemberGradeInfo>().First(g => g.GID == gold);
                     Click(f, "btnSave");
                 },
@@ -235,6 +237,7 @@ namespace RetailShop.Tests
             MemberInfo back = new DataProcess.Member().GetItem(m.GID);
             Assert.Equal(0m, back.Balance);
             Assert.Equal(-100m, Income(m.GID, "会员退卡"));
+            Assert.Contains("请选择会员等级", texts);
             Assert.DoesNotContain(texts, t => t.Contains("错误"));
         }
             // 会员晋级 by the upgrade rule the member meets (its own grade is refused), and the manual
@@ -340,7 +343,7 @@ namespace RetailShop.Tests
         }
 
         // 会员查询 by card number and mobile, 会员业务记录 and 收支明细表 after a deposit, and the
-        // 短信平台 list editing and deleting a queued message.
+        // 短信平台 list editing and deleting a queued message, then closing.
         [Fact]
         public void LookupAndListsShowWhatTheMoneyJobsWrote()
         {
@@ -391,6 +394,8 @@ namespace RetailShop.Tests
                     grid.ClearSelection();
                     row.Selected = true;
                     Click(frm, "btnSmsDelete");
+                    Click(frm, "btnClose");
+                    Assert.True(frm.IsDisposed);
                 }
             }, Fill(new[] { "txtSmsContent", "存款已到账96001" }, "btnSave"));
             Assert.Equal("会员96001", shown[0]);

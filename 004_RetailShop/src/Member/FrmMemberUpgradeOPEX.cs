@@ -67,7 +67,7 @@ namespace RetailShop.Member
 			Entity.MemberGradeInfo mgi = new Entity.MemberGradeInfo();
 			mgi.GID = "";
 			mgi.GradeName = "请选择新等级";
-			BaseProcess.FillComboBox(this.cboTargetGrade,"GradeName","GID",list,null,mgi);
+			BaseProcess.FillComboBox(this.cboTargetGrade,"GradeName","GID",list,mgi,mgi);
 
 			if(!GBL_IsSmsConnected)
 			{

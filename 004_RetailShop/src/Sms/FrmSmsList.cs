@@ -125,7 +125,7 @@ namespace RetailShop.Sms
         private void btnClose_Click(object sender, EventArgs e)
         {
             // Esc also closes the form, because this button is the form's CancelButton.
-            DialogResult = DialogResult.Cancel;
+            this.Close();
         }
 
 
