@@ -95,7 +95,7 @@ namespace DataAccess
         {
             return this.Run(sql, args, cmd =>
             {
-                DataTable dt = new DataTable();
+                DataTable dt = new DataSet().Tables.Add();
                 DbDataAdapter adapter = this.factory.CreateDataAdapter();
                 adapter.SelectCommand = cmd;
                 adapter.Fill(dt);

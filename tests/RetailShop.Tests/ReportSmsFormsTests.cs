@@ -13,7 +13,7 @@ using Xunit;
 namespace RetailShop.Tests
 {
     /// <summary>
-    /// The member and non-member reports, the SMS template list and the birthday policy list,
+    /// The member, non-member and staff reports, the SMS template list and the birthday policy list,
     /// opened as forms over a fresh shop database. Message boxes are answered by a timer.
     /// </summary>
     [Collection("ShopDb")]
@@ -160,6 +160,31 @@ namespace RetailShop.Tests
                     Find<ComboBox>(frm, "cboupSearchType").Text = "业务单号";
                     Find<TextBox>(frm, "txtupSearchKey").Text = walkInBill;
                     Assert.Equal(new List<string> { "散客毛巾" }, Search(frm, "tpUnMemberProduct", "btnupSearch", "dgvupList", "ItemName"));
+                }
+            });
+        }
+
+        [Fact]
+        public void StaffReportShowsStaffCardOpeningsAndDeposits()
+        {
+            string k = Utils.GID.Substring(0, 8), open = "KH-S" + k, store = "CZ-S" + k;
+            MemberInfo m = NewMember("S" + k);
+            Assert.True(new MemberLog().Add(ShopDb.Blank(new MemberLogInfo { GID = Utils.GID, BillCode = open, MemberID = m.GID, MemberName = m.MemberName, CardNumber = m.CardNumber, LogType = "会员开户", LogContent = "员工开户" })));
+            Assert.True(new DataProcess.Member().Store(m, store, "会员存款", 200, 20, 0, "op", "admin"));
+            Assert.True(new StaffDeduct().Add(ShopDb.Blank(new StaffDeductInfo { GID = Utils.GID, BillCode = open, StaffName = "员工甲", DeductType = 2, TotalPerforAmt = 30 })));
+            Assert.True(new StaffDeduct().Add(ShopDb.Blank(new StaffDeductInfo { GID = Utils.GID, BillCode = store, StaffName = "员工乙", DeductType = 5, TotalPerforAmt = 200 })));
+            OpenAsShop();
+            Sta(() =>
+            {
+                using (ReportData.StaffReport.FrmStaffReport frm = new ReportData.StaffReport.FrmStaffReport())
+                {
+                    frm.Show();
+                    int row = Search(frm, "tabPage3", "btnsoSearch", "dgvsoList", "BillCode").IndexOf(open);
+                    Assert.True(row >= 0);
+                    Assert.Equal(30m, Convert.ToDecimal(Column(Find<DataGridView>(frm, "dgvsoList"), "TotalPerforAmt")[row]));
+                    row = Search(frm, "tabPage4", "btnssSearch", "dgvssList", "BillCode").IndexOf(store);
+                    Assert.True(row >= 0);
+                    Assert.Equal(220m, Convert.ToDecimal(Column(Find<DataGridView>(frm, "dgvssList"), "BalanceIncrease")[row]));
                 }
             });
         }
