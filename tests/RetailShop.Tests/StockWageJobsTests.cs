@@ -229,15 +229,19 @@ namespace RetailShop.Tests
             {
                 f.Show();
                 string basic = null, deduct = null;
-                Assert.Contains("保存成功", Modal(() => Click(f, "btnAdd"), d =>
+                Action<Form> fill = d =>
                 {
                     Ctl<DateTimePicker>(d, "dtpStartTime").Value = DateTime.Today.AddDays(-1);
                     Ctl<DateTimePicker>(d, "dtpEndTime").Value = DateTime.Today.AddDays(1);
                     Select(Ctl<ComboBox>(d, "cboStaff"), staff);
                     basic = Ctl<TextBox>(d, "txtBasicWage").Text;
                     deduct = Ctl<TextBox>(d, "txtDeductAmt").Text;
-                    Click(d, "btnSave");
-                }));
+                    Save(d);
+                };
+                Assert.Contains("保存成功", Modal(() => Click(f, "btnAdd"), fill));
+                // A second slip for the same staff member and period is refused.
+                Assert.Contains("当前员工的结算时间段与其他工资单存在重叠区间！", Modal(() => Click(f, "btnAdd"), fill));
+                Assert.Equal(1L, Scalar("select count(*) from FZ_StaffPayroll where StaffID={0}", staff));
                 Assert.Equal(new[] { 2500m, 30m }, new[] { decimal.Parse(basic), decimal.Parse(deduct) });
                 Ctl<DateTimePicker>(f, "dtpEndTime").Value = DateTime.Now.AddDays(2);
                 Click(f, "btnSearch");
@@ -261,11 +265,12 @@ namespace RetailShop.Tests
         [Fact]
         public void SplitAndBundleSlipsMoveBothProductsOnceExecuted()
         {
-            string a = Gid(), type = Gid(), grade = Gid(), box = Gid(), can = Gid();
+            string a = Gid(), type = Gid(), grade = Gid(), box = Gid(), can = Gid(), gift = Gid();
             Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'三号库',0,{1})", a, ShopDb.Account);
             Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},'饮品',{1})", type, ShopDb.Account);
             Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7101','整箱可乐','ZXKL',{1},'箱',1,{2})", box, type, ShopDb.Account);
             Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7102','罐装可乐','GZKL',{1},'罐',1,{2})", can, type, ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7103','礼盒可乐','LHKL',{1},'盒',1,{2})", gift, type, ShopDb.Account);
             Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},5,24,{3})", Gid(), box, a, ShopDb.Account);
             Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'理货',{1})", grade, ShopDb.Account);
             Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},'孙七',{1},{2})", Gid(), grade, ShopDb.Account);
@@ -277,6 +282,7 @@ namespace RetailShop.Tests
                 Click(d, "btnConfirm");
             });
             object[] cans = { can, "7102", 0m, "罐装可乐", "罐", "", "", 2m, 12m, 24m };
+            object[] half = { can, "7102", 0m, "罐装可乐", "罐", "", "", 2m, 6m, 12m };
 
             var split = new RetailShop.ProductDepot.FrmProductSplit();
             split.Show();
@@ -289,8 +295,20 @@ namespace RetailShop.Tests
             bind.Show();
             Select(Ctl<ComboBox>(bind, "cboOutStore"), a);
             pick(bind, "7101");
-            Execute(MakeSlip(bind, "捆绑制单成功", cans, "cboInStore", a));
-            Assert.Equal(new[] { 5m, 0m }, new[] { Shown(a, "7101"), Shown(a, "7102") });
+            Execute(MakeSlip(bind, "捆绑制单成功", half, "cboInStore", a));
+            Assert.Equal(new[] { 5m, 6m }, new[] { Shown(a, "7101"), Shown(a, "7102") });
+
+            // A bundle into a product with no stock row in the depot yet creates its row there.
+            bind = new RetailShop.ProductDepot.FrmProductBind();
+            bind.Show();
+            Select(Ctl<ComboBox>(bind, "cboOutStore"), a);
+            pick(bind, "7103");
+            string code = MakeSlip(bind, "捆绑制单成功", half, "cboInStore", a);
+            Entity.ProductTransferBillInfo bill = new ProductTransferBill().GetItemByBillCode(code);
+            Assert.Equal(new[] { gift, "捆绑成【礼盒可乐】" }, new[] { bill.ItemID, bill.Remark });
+            Execute(code);
+            Assert.Equal(new[] { 5m, 0m, 1m }, new[] { Shown(a, "7101"), Shown(a, "7102"), Shown(a, "7103") });
+            Assert.Equal(0L, Scalar("select count(*) from FZ_ProductBalance where ProductID is null or DepotID is null"));
         }
 
         [Fact]

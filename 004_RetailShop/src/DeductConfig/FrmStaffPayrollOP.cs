@@ -165,6 +165,7 @@ namespace RetailShop.DeductConfig
             // slip.
             if (this.GBL_GID == "")
             {
+                spli.GID = Utils.GID;
                 //同一个员工同一开始结算时间只允许存在一份未领取的工资单
                 if (sp.IsRepeat(spli.StaffID, spli.StartTime, spli.GID))
                 {
@@ -172,9 +173,6 @@ namespace RetailShop.DeductConfig
                     this.dtpStartTime.Focus();
                     return;
                 }
-                // The new GID is assigned only after the overlap check passes, so a rejected slip
-                // never gets an ID.
-                spli.GID = Utils.GID;
                 if (sp.Add(spli))
                 {
                     DataProcess.BaseProcess.Msg("保存成功");

@@ -625,6 +625,8 @@ namespace RetailShop.ProductDepot
                                         // at the in-depot gains EffectAmt, then each component
                                         // line is deducted from the out-depot.
                                         ProductBalanceInfo info = balance.GetItem(item.ItemID, item.InDepotID);
+                                        info.ProductID = item.ItemID;
+                                        info.DepotID = item.InDepotID;
                                         info.Balance = item.EffectAmt;
                                         info.SaleCount = 0M;
                                         balance.Update(info, item.BillCode, item.BillType, 0M);

@@ -392,6 +392,8 @@ namespace RetailShop.ProductDepot
             //当前库存
             ProductBalance balance = new ProductBalance();
             ProductBalanceInfo balanceInfo = balance.GetItem(pinfo.GID, ((ProductDepotInfo)(this.cboOutStore.SelectedItem)).GID);
+            balanceInfo.ProductID = pinfo.GID;
+            balanceInfo.ProductName = pinfo.ProductName;
 
             this.lblCurrentBalance.Text = balanceInfo.Balance.ToString();
             this.lblProductName.Text = pinfo.ProductName;
