@@ -84,6 +84,7 @@ namespace RetailShop.Tests
                 Entity.BillMainInfo bill = new BillMain().GetItemByBillCode(code);
                 Assert.Equal(1, bill.Status);
                 Assert.Equal(6m, bill.MemberCardPay);
+                Assert.Equal(20m, bill.OrigPrice); // list price times quantity: 10 x 2
                 Entity.MemberInfo m = new Member().GetItem(s[1]);
                 Assert.Equal(94m, m.Balance);
                 Assert.Equal(16, m.BalanceScore);
@@ -176,6 +177,14 @@ namespace RetailShop.Tests
                 Assert.Equal(3m, Convert.ToDecimal(grid.Rows[0].Cells["UnitAmt"].Value));
                 Modal(() => Call(pos, "btnCheckOut_Click", null, null), co => Click(co, "btnSave"), null);
                 Assert.Equal(1, new BillMain().GetItem(held.GID).Status);
+                // the till then holds its next bill as a plain save, and a second hold stores no copy of it
+                Scan(pos, "5601");
+                string next = Field<TextBox>(pos, "txtBillCode").Text;
+                Assert.Equal(new[] { "保存成功" }, Modal(() => Call(pos, "btnSaveBill_Click", null, null)));
+                Assert.Equal(0, grid.Rows.Count);
+                Scan(pos, "5601");
+                Modal(() => Call(pos, "btnSaveBill_Click", null, null));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from FZ_BillMain where BillCode={0}", next)));
 
                 Modal(() => Call(pos, "btnOpenBill_Click", null, null), d =>
                 {

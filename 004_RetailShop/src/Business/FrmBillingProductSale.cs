@@ -1029,7 +1029,7 @@ namespace RetailShop.Business
                     bii.SuitRefererID = "";
                     bii.ItemTag = "";
                     TotalPayPrice += bii.TotalFee;
-                    TotalOrignPrice += bii.OrignFee;
+                    TotalOrignPrice += bii.OrignFee * bii.UsageAmt;
                     if (bii.ItemID != null && bii.ItemID != "")
                     {
                         BillltemArray.Add(bii);
@@ -1379,6 +1379,7 @@ namespace RetailShop.Business
             // dialog can load.
             CheckOutDirect = true;
             btnSaveBill_Click(null, null);
+            CheckOutDirect = false;
             FrmEasyCheckOut f = new FrmEasyCheckOut(CurrentBillID);
             if (f.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
