@@ -91,6 +91,11 @@ namespace RetailShop.Tests
                 Assert.Equal(3m, Convert.ToDecimal(Scalar("select Balance from FZ_ProductBalance where DepotID={0} and ProductID=(select GID from FZ_Product where ProductCode='5501')", bill.DepotID)));
                 Assert.Equal(1.6m, Convert.ToDecimal(Scalar("select sum(DeductAmt) from FZ_StaffDeduct where BillCode={0}", code)));
                 Assert.Equal(16m, Convert.ToDecimal(Scalar("select sum(Income) from FZ_FinanceBalance where BillCode={0}", code)));
+                // after the refused checkout above, the till's next held bill keeps its hand tag, so the bill lists can read it
+                Scan(pos, "5501");
+                string next = Field<TextBox>(pos, "txtBillCode").Text;
+                Modal(() => Call(pos, "btnSaveBill_Click", null, null));
+                Assert.Equal("", new BillMain().GetItemByBillCode(next).BrandID);
             }
         }
 

@@ -1393,7 +1393,6 @@ namespace RetailShop.Business
                 // On cancel, the saved bill is reloaded as an editable bill. The grid then carries
                 // stored line GIDs, so a later save updates those lines instead of inserting them
                 // again.
-                bi = new Entity.BrandInfo();
                 bi.BillID = CurrentBillID;
                 GBL_GID = CurrentBillID;
                 FrmBillingProductSale_Load(null, null);
