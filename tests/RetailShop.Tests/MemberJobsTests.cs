@@ -8,6 +8,7 @@ using DataProcess;
 using Entity;
 using Xunit;
 using static RetailShop.Tests.ConfigFormsTests;
+using static RetailShop.Tests.ReportSmsFormsTests;
 
 namespace RetailShop.Tests
 {
@@ -130,56 +131,41 @@ namespace RetailShop.Tests
         {
             MemberInfo m = NewMember("92001", 0);
             Assert.True(new PloyStore().Add(ShopDb.Blank(new PloyStoreInfo { GID = FuncUtility.Utils.GID, PloyName = "存百送十", EffectGradeID = m.GradeID, MinStore = 100, MaxStore = 1000, OfferScale = 0.1m, IsEnabled = 1 })));
-            Run(() =>
-            {
-                using (var frm = new RetailShop.Member.FrmStoreMoney())
-                {
-                    frm.Show();
-                    Swipe(frm, "92001");
-                    Set(frm, "txtTruePay", "200");
-                    Set(frm, "txtPrintAmt", "0");
-                    Click(frm, "btnSave");
-                }
-            }, Cash);
+            Run(Save(() => new RetailShop.Member.FrmStoreMoney(), "92001", "txtTruePay", "200", "txtPrintAmt", "0"), Cash);
             Assert.Equal(220m, new DataProcess.Member().GetItem(m.GID).Balance);
             Assert.Equal(200m, Income(m.GID, "会员存款"));
 
-            Assert.Contains("取款成功", Run(() =>
-            {
-                using (var frm = new RetailShop.Member.FrmMoneyBack())
-                {
-                    frm.Show();
-                    Swipe(frm, "92001");
-                    Set(frm, "txtBackAmt", "20");
-                    Set(frm, "txtPrintAmt", "0");
-                    Click(frm, "btnSave");
-                }
-            }));
+            Assert.Contains("取款成功", Run(Save(() => new RetailShop.Member.FrmMoneyBack(), "92001", "txtBackAmt", "20", "txtPrintAmt", "0")));
             // the bonus part of the balance is not paid out: 20 in cash takes 20 / (200 / 220)
             Assert.Equal(198m, new DataProcess.Member().GetItem(m.GID).Balance);
             Assert.Equal(-22m, Income(m.GID, "会员取款"));
 
             MemberInfo d = NewMember("92002", 0, 50);
-            Run(() =>
-            {
-                using (var frm = new RetailShop.Member.FrmRepay())
-                {
-                    frm.Show();
-                    Swipe(frm, "92002");
-                    Set(frm, "txtRepayAmt", "30");
-                    Set(frm, "txtPrintAmt", "0");
-                    Click(frm, "btnSave");
-                }
-            }, Cash);
+            Run(Save(() => new RetailShop.Member.FrmRepay(), "92002", "txtRepayAmt", "30", "txtPrintAmt", "0"), Cash);
             Assert.Equal(20m, new DataProcess.Member().GetItem(d.GID).Overdraft);
             Assert.Equal(30m, Income(d.GID, "会员还款"));
         }
-            static Action<Form> Fill(string[] boxes, string button)
+
+        static Action<Form> Fill(string[] boxes, string button)
         {
             return f =>
             {
                 for (int i = 0; i + 1 < boxes.Length; i += 2) Set(f, boxes[i], boxes[i + 1]);
                 Click(f, button);
+            };
+        }
+
+        /// <summary>Shows a money form, swipes the card, fills the boxes (name, text, ...) and saves.</summary>
+        static Action Save(Func<Form> open, string card, params string[] boxes)
+        {
+            return () =>
+            {
+                using (Form frm = open())
+                {
+                    frm.Show();
+                    Swipe(frm, card);
+                    Fill(boxes, "btnSave")(frm);
+                }
             };
         }
 
@@ -280,10 +266,6 @@ namespace RetailShop.Tests
             }));
             Assert.Equal(50, new DataProcess.Member().GetItem(m.GID).BalanceScore);
             Assert.Equal(1L, Scalar("select count(*) from FZ_MemberBusiness where MemberID={0} and BillCode like 'ZF-%'", m.GID));
-        }
-        static List<string> Column(DataGridView grid, string column)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
         }
 
         // 营业单据: a checked-out bill's receipt is reprinted from its saved file; a member's bill paid partly by card is undone: card balance and

@@ -71,7 +71,7 @@ namespace RetailShop.Tests
             return Column(Find<DataGridView>(frm, grid), column);
         }
 
-        static List<string> Column(DataGridView grid, string column)
+        internal static List<string> Column(DataGridView grid, string column)
         {
             List<string> values = new List<string>();
             foreach (DataGridViewRow r in grid.Rows)
