@@ -127,6 +127,7 @@ namespace RetailShop.Tests
                     Swipe(pos, "95502");
                     Assert.Equal("会员5502", Field<Label>(pos, "lblMemberName").Text);
                     Assert.Equal(8m, Price(pos));
+                    Assert.Equal("8.0", Field<Label>(pos, "lblSalePrice").Text); // the panel follows the repriced lines
                     Sql("insert into FZ_ProductDiscount(GID,GradeID,ProductID,Scale,AccountID) values({0},{1},(select GID from FZ_Product where ProductCode='5502'),0.7,{2})", FuncUtility.Utils.GID, grade, ShopDb.Account);
                     Swipe(pos, "95502");
                     Assert.Equal(7m, Price(pos));

@@ -1710,6 +1710,7 @@ namespace RetailShop.Business
                     }
                 }
             }
+            SumInfo();
         }
 
         /// <summary>
