@@ -73,6 +73,7 @@ namespace DataProcess
         {
             MemoryStream ms = new MemoryStream();
             ms.Write(data, 0, data.Length);
+            ms.Position = 0;
             Image img = Image.FromStream(ms);
             return img;
         }
