@@ -186,10 +186,12 @@ namespace DataProcess
             // StartTrans waited on. The release only succeeds when the calling thread owns the
             // named mutex.
             mutex = new System.Threading.Mutex(false, DbTransMutexName);
+            try
+            {
             if (TransDbUtility == null)
             {
-                // Throwing here skips ReleaseMutex, so the mutex stays held if no transaction was
-                // started through GetDbUtility.
+                // Throwing here still runs the finally block below, which resets the state and
+                // releases the mutex.
                 throw new NotSupportedException("没有创建事务");
             }
             switch (DataBaseType)
@@ -207,13 +209,17 @@ namespace DataProcess
                 default:
                     throw new NotSupportedException("致命错误，必须指定数据库引擎");
             }
-            // Both fields are cleared before the release, so the next GetDbUtility call gets a
-            // fresh non-transactional connection again.
-            TransDbUtility = null;
-            NeedTrans = false;
-            // Release comes last. Another process waiting in StartTrans can only proceed after
-            // this transaction is committed and the shared state is reset.
-            mutex.ReleaseMutex();
+            }
+            finally
+            {
+                // Both fields are cleared before the release, so the next GetDbUtility call gets a
+                // fresh non-transactional connection again.
+                TransDbUtility = null;
+                NeedTrans = false;
+                // Release comes last. Another process waiting in StartTrans can only proceed after
+                // this transaction ends and the shared state is reset.
+                mutex.ReleaseMutex();
+            }
         }
 
         /// <summary>
@@ -224,6 +230,8 @@ namespace DataProcess
             // Same handling as CommitTrans: a fresh handle on the shared name, released at the end
             // by the thread that owns it.
             mutex = new System.Threading.Mutex(false, DbTransMutexName);
+            try
+            {
             if (TransDbUtility == null)
             {
                 throw new NotSupportedException("没有创建事务");
@@ -242,11 +250,15 @@ namespace DataProcess
                 default:
                     throw new NotSupportedException("致命错误，必须指定数据库引擎");
             }
-            // State must be reset before the release so no caller picks up a rolled-back
-            // transaction object.
-            TransDbUtility = null;
-            NeedTrans = false;
-            mutex.ReleaseMutex();
+            }
+            finally
+            {
+                // State must be reset before the release so no caller picks up a rolled-back
+                // transaction object.
+                TransDbUtility = null;
+                NeedTrans = false;
+                mutex.ReleaseMutex();
+            }
         }
         #endregion
 
