@@ -76,9 +76,8 @@ namespace DataProcess
 		public static string[] GetSmsBadWords()
 		{
 			StreamReader sr=null;
-			// Returns null when the file is missing or can't be read. Splitting only on '\n'
-			// leaves a trailing '\r' on each word of a CRLF file, and a final newline yields an
-			// empty last entry.
+			// Returns null when the file is missing or can't be read. Lines may end in '\n' or
+			// "\r\n", and blank lines are dropped.
 			if(File.Exists(SmsBadWordPath))
 			{
 				try
@@ -88,7 +87,7 @@ namespace DataProcess
 					sr.Close();
 					sr.Dispose();
 
-					return s1.Split(new char[]{'\n'});
+					return s1.Split(new char[]{'\r','\n'},StringSplitOptions.RemoveEmptyEntries);
 				}
 				catch
 				{
