@@ -16,7 +16,7 @@ namespace DataProcess
         public bool Add(FinanceCustomInfo fci)
         {
             // IsExist excludes the record's own GID, so for a new item this rejects a TypeName
-            // already used by any other row.
+            // already used by any other row of the signed-in shop.
             if (IsExist(fci))
             {
                 return false;
@@ -77,11 +77,12 @@ namespace DataProcess
         public bool IsExist(FinanceCustomInfo fci)
         {
             DbUtility du = BaseProcess.GetDbUtility();
-            // The check is not limited by AccountID, so a name used in any shop blocks the same
-            // name in another. The cast to long assumes the provider returns count(*) as a 64-bit
+            // The check is limited to the signed-in shop's AccountID, so each shop may reuse a
+            // name used in another. The cast to long assumes the provider returns count(*) as a 64-bit
             // value.
             long RowCount = (long)du.ExecuteScalar("select count(*) from FZ_FinanceCustom" +
-                " where GID<>{0} and TypeName={1}", fci.GID, fci.TypeName);
+                " where GID<>{0} and TypeName={1} and AccountID={2}", fci.GID, fci.TypeName,
+                BaseProcess.SoftAccountID);
             if (RowCount > 0)
             {
                 return true;

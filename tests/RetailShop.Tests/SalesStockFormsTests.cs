@@ -88,6 +88,20 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void MiscIncomeListAddsAnItemNameThatAnotherShopUses()
+        {
+            Sql("insert into FZ_FinanceCustom(GID,TypeName,AccountID) values({0},{1},{2})", FuncUtility.Utils.GID, "水电", ShopDb.Account + 1);
+            using (var frm = new RetailShop.Business.FrmCustBalanceList())
+            {
+                frm.Show();
+                Click(frm, "btnManageType");
+                Field<TextBox>(frm, "txtTypeName").Text = "水电";
+                Assert.Empty(Modal(() => Click(frm, "btnTypeAdd")));
+            }
+            Assert.Contains(new FinanceCustom().GetList(), t => t.TypeName == "水电");
+        }
+
+        [Fact]
         public void NumberChangeReturnsTheRoundedNumberOnConfirm()
         {
             using (var f = new RetailShop.Business.FrmNumberChange(2, 3m, "修改数量"))
