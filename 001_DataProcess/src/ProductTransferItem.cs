@@ -37,7 +37,7 @@ namespace DataProcess
         public bool Delete(string GID)
         {
             DbUtility du = BaseProcess.GetDbUtility();
-            int recordnum = du.ExecuteNonQuery("delete from FZ_ProductTransferItem where GID={0}", GID);
+            int recordnum = du.ExecuteNonQuery("delete from FZ_ProductTransferItem where GID={0} and AccountID={1}", GID, BaseProcess.SoftAccountID);
 
             if (recordnum > 0)
                 return true;
