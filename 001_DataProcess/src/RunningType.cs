@@ -83,10 +83,21 @@ namespace DataProcess
         public bool IsHasChild(string GID)
         {
             DbUtility _db = (DbUtility)GetDbUtility();
-            // The count is sent through ExecuteNonQuery, whose return value is the affected-row
-            // count rather than the selected count, so the result depends on how DbUtility and the
-            // provider report a SELECT.
-            int iNo = _db.ExecuteNonQuery("select count(*) from FZ_Running where TypeID={0} and AccountID={1}", GID, SoftAccountID);
+            // The count is read back from the first column of the single result row.
+            int iNo = 0;
+            DbDataReader dataReader = _db.ExecuteReader("select count(*) from FZ_Running where TypeID={0} and AccountID={1}", GID, SoftAccountID);
+            try
+            {
+                if (dataReader.Read())
+                {
+                    iNo = System.Convert.ToInt32(dataReader[0]);
+                }
+            }
+            finally
+            {
+                dataReader.Close();
+                dataReader.Dispose();
+            }
             if (iNo > 0)
             {
                 return true;

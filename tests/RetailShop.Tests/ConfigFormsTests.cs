@@ -178,6 +178,19 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void RunningTypeListKeepsATypeThatHasEntries()
+        {
+            Sql("insert into FZ_RunningType(GID,TypeName,AccountID) values('CFG-RT','男宾',{0})", ShopDb.Account);
+            Sql("insert into FZ_Running(GID,RunningCode,TypeID,AccountID) values('CFG-R1','A01','CFG-RT',{0})", ShopDb.Account);
+            using (var f = Open(new FrmRunningTypeList()))
+            {
+                Select(f, "dgvRunningTypeList", "CFG-RT");
+                Assert.Contains("当前类型下有手牌，不能删除！", Modal(() => Click(f, "btnTypeDelete")));
+            }
+            Assert.Equal("男宾", new RunningType().GetItem("CFG-RT").TypeName);
+        }
+
+        [Fact]
         public void DiscountListsSaveOneRatePerMemberGrade()
         {
             Sql("insert into FZ_MemberGrade(GID,GradeName,AccountID) values('CFG-G1','金卡',{0})", ShopDb.Account);
