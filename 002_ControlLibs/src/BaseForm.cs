@@ -294,7 +294,7 @@ namespace ControlLibs
 				PowerItemInfo[] items=Base.GetEffectPowerItems(BaseForm.GBL_OperatorPowerAll,BaseForm.GBL_OperatorPower);
 				string CurrForm=form.GetType().FullName;
 				bool Permission=false;
-				for(int i=0;i<items.Length;i++)
+				for(int i=0;items!=null && i<items.Length;i++)
 				{
                     // Only withheld entries with level 0 and action 0 count. A match sets
                     // Permission to true, and the form is then refused and disposed.
