@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ControlLibs.BirthPickerEx;
 using ControlLibs.ComboBoxEx;
 using ControlLibs.DataGridViewEx;
 using ControlLibs.NotifyEx;
@@ -42,6 +43,21 @@ namespace RetailShop.Tests
                 cbo.FillComboBox("ShopName", "ID", shops, null, new Shop { ID = 1, ShopName = "总店" });
                 Assert.Equal(2, cbo.Items.Count);
                 Assert.Null(cbo.SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void BirthPickerListsTheDaysOfFebruaryInTheChosenYear()
+        {
+            using (Form f = new Form())
+            {
+                BirthPicker bp = new BirthPicker { BirthType = false, BirthYear = 2023, BirthMonth = 2, BirthDay = 1 };
+                f.Controls.Add(bp);
+                f.Show();
+                ComboBox year = (ComboBox)bp.Controls.Find("cboBirthYear", true).Single();
+                year.SelectedItem = year.Items.Cast<FuncUtility.ChineseDate.ItemInfo>().Single(i => i.Value == 2024);
+                // the empty entry and the 29 days of February 2024
+                Assert.Equal(30, ((ComboBox)bp.Controls.Find("cboBirthDay", true).Single()).Items.Count);
             }
         }
 

@@ -70,7 +70,7 @@ namespace ControlLibs.BirthPickerEx
         /// <summary>
         /// 生日类型，true表示农历，false表示公历
         /// </summary>
-        [Description("生日类型，true表示农历，false表示公历"), DefaultValue(false)]
+        [Description("生日类型，true表示农历，false表示公历"), DefaultValue(true)]
         public bool BirthType
         {
             get { return _BirthType; }
@@ -229,6 +229,7 @@ namespace ControlLibs.BirthPickerEx
             }
             else
             {
+                BirthYear = cii.Value;
                 if (BirthType)
                 {
                     rdoLunarBirth.Checked = true;
