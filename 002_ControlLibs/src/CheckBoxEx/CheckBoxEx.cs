@@ -50,9 +50,12 @@ namespace ControlLibs.CheckBoxEx
             base.OnHandleCreated(e);
             checkbox.ckb = this;
             checkbox.AssignHandle(this.Handle);
-            // The state is loaded on every handle creation, even when RecordCheckStatus is false,
-            // so an existing file always overrides the designer's Checked value.
-            InitCheckStatus();
+            // The state is loaded on every handle creation when RecordCheckStatus is true,
+            // so an existing file overrides the designer's Checked value.
+            if (this.RecordCheckStatus)
+            {
+                InitCheckStatus();
+            }
         }
         #endregion
 
@@ -146,6 +149,11 @@ namespace ControlLibs.CheckBoxEx
             private const int WM_LBUTTONDOWN = 0x0201;
             // Left mouse button double-clicked
             private const int WM_LBUTTONDBLCLK = 0x0203;
+            // Key down and key up
+            private const int WM_KEYDOWN = 0x0100;
+            private const int WM_KEYUP = 0x0101;
+            // Space key
+            private const int VK_SPACE = 0x20;
 
             #endregion
             public CheckBoxEx ckb;
@@ -182,6 +190,10 @@ namespace ControlLibs.CheckBoxEx
                                             {
                                                 // Dropping the button-down means OnClick never runs,
                                                 // so nothing is saved either.
+                                                return;
+                                            }
+                                            if ((message.Msg == WM_KEYDOWN || message.Msg == WM_KEYUP) && message.WParam.ToInt64() == VK_SPACE)
+                                            {
                                                 return;
                                             }
                                             break;
