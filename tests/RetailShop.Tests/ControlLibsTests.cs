@@ -171,6 +171,37 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void SummaryScrollBarShowsTheFirstAndLastVisibleColumnAtItsEnds()
+        {
+            string[] heading = { "GID:GID:80", "ShopName:办理店:100", "BillCode:业务单号:100", "CreateTime:开单时间:100", "MemberName:会员名称:100", "ItemName:项目:100", "Amount:金额:100", "OperatorName:操作员:100" };
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new DataTable());
+            foreach (string h in heading)
+                ds.Tables[0].Columns.Add(h.Split(':')[0]);
+            using (Form form = new Form())
+            {
+                DataGridViewEx grid = new DataGridViewEx();
+                grid.Width = 150;
+                form.Controls.Add(grid);
+                grid.EndInit();
+                grid.SummaryRowVisible = true;
+                grid.FillDataGridView("GID", heading, ds);
+                form.CreateControl();
+
+                // The user drags the summary row's bar to the right end, then back to the start.
+                ScrollBar bar = (ScrollBar)typeof(DataGridViewEx).GetField("hScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                MethodInfo onScroll = typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (int v = 0; v <= bar.Maximum - bar.LargeChange + 1; v += bar.SmallChange)
+                    onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbTrack, v) });
+                onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.Last, bar.Maximum - bar.LargeChange + 1) });
+                Assert.Equal(7, grid.FirstDisplayedScrollingColumnIndex);
+                onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.First, 0) });
+                // Column 0 is the hidden key.
+                Assert.Equal(1, grid.FirstDisplayedScrollingColumnIndex);
+            }
+        }
+
+        [Fact]
         public void RichTextPrintGoesOnPageByPageUntilTheEnd()
         {
             using (RichTextBoxPrintEx rtf = new RichTextBoxPrintEx())

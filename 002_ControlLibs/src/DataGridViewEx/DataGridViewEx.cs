@@ -407,10 +407,11 @@ namespace ControlLibs.DataGridViewEx
         {
             // Maps the scroll position to a column by treating all columns as equally wide. With
             // Maximum 800 and 4 columns, each column spans 200. NewValue 450 gives 2.25, which
-            // rounds to 2, and column 3 becomes the first shown because of the +1.
+            // rounds to 2, and column 3 becomes the first shown because of the +1, which steps
+            // past the hidden key column at index 0.
             int newColumnIndex = Convert.ToInt32((Convert.ToDouble(e.NewValue) / (Convert.ToDouble(this.hScrollBar.Maximum) / Convert.ToDouble(this.Columns.Count))));
 
-            if (newColumnIndex < this.Columns.Count)
+            if (newColumnIndex + 1 < this.Columns.Count)
             {
                 this.FirstDisplayedScrollingColumnIndex = newColumnIndex + 1;
             }
@@ -683,13 +684,13 @@ namespace ControlLibs.DataGridViewEx
                 Pen linePen = new Pen(gridLinebrush);
 
                 string curValue = e.Value == null ? "" : e.Value.ToString().Trim();
-                string curCellValue = this.CurrentRow.Cells[e.ColumnIndex].Value == null ? "" : this.CurrentRow.Cells[e.ColumnIndex].Value.ToString().Trim();
+                string curCellValue = this.CurrentRow == null || this.CurrentRow.Cells[e.ColumnIndex].Value == null ? "" : this.CurrentRow.Cells[e.ColumnIndex].Value.ToString().Trim();
 
                 if (!string.IsNullOrEmpty(curValue))
                 {
                     for (int i = e.RowIndex; i < Rows.Count; i++)
                     {
-                        if (!Rows[i].Cells[e.ColumnIndex].Value.ToString().Equals(curValue))
+                        if (Rows[i].Cells[e.ColumnIndex].Value == null || !Rows[i].Cells[e.ColumnIndex].Value.ToString().Equals(curValue))
                         {
                             break;
                         }
@@ -704,7 +705,7 @@ namespace ControlLibs.DataGridViewEx
                     }
                     for (int i = e.RowIndex; i >= 0; i--)
                     {
-                        if (!Rows[i].Cells[e.ColumnIndex].Value.ToString().Equals(curValue))
+                        if (Rows[i].Cells[e.ColumnIndex].Value == null || !Rows[i].Cells[e.ColumnIndex].Value.ToString().Equals(curValue))
                         {
                             break;
                         }
@@ -755,46 +756,46 @@ namespace ControlLibs.DataGridViewEx
             {
                 // Bottom alignments measure from this row down through DownRows rows, which ends
                 // at the bottom of the run's last row.
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y + cellheight * DownRows - heigh);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y + cellheight * DownRows - heigh);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomLeft)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y + cellheight * DownRows - heigh);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y + cellheight * DownRows - heigh);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomRight)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y + cellheight * DownRows - heigh);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y + cellheight * DownRows - heigh);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter)
             {
                 // Row heights are assumed equal. With cellheight 23, UpRows 2, count 4 and text
                 // height 15: Y - 23 + (92 - 15) / 2 = Y + 15, which is the middle of the four-row
                 // block seen from row 4.
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleLeft)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleRight)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopCenter)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1));
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1));
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopLeft)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y - cellheight * (UpRows - 1));
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y - cellheight * (UpRows - 1));
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopRight)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y - cellheight * (UpRows - 1));
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y - cellheight * (UpRows - 1));
             }
             else
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
             }
         }
         private List<string> _mergecolumnname = new List<string>();
@@ -832,18 +833,17 @@ namespace ControlLibs.DataGridViewEx
         }
 
         /// <summary>
-        /// Any exception while painting is swallowed. If DrawCell throws, base.OnCellPainting is
-        /// skipped and the CellPainting event is not raised for that cell. Otherwise handlers run
-        /// after DrawCell and see e.Handled already set for merged cells.
+        /// Any exception from DrawCell is swallowed. The CellPainting event is raised after
+        /// DrawCell for every cell, and handlers see e.Handled already set for merged cells.
         /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             try
             {
                 DrawCell(e);
-                base.OnCellPainting(e);
             }
             catch { }
+            base.OnCellPainting(e);
         }
 
         protected override void OnCellClick(DataGridViewCellEventArgs e)
