@@ -10,6 +10,7 @@ using ControlLibs.BirthPickerEx;
 using ControlLibs.ComboBoxEx;
 using ControlLibs.DataGridViewEx;
 using ControlLibs.NotifyEx;
+using ControlLibs.NumberTextBoxEx;
 using ControlLibs.RichTextBoxPrintEx;
 using Xunit;
 
@@ -69,6 +70,31 @@ namespace RetailShop.Tests
             foreach (int msg in new[] { 0x0201, 0x0202 })
                 wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)(msg == 0x0201 ? 1 : 0), at) });
             Application.DoEvents();
+        }
+
+        // Delivers a typed character as the WM_CHAR message a key press arrives as.
+        private static void TypeChar(Control c, char ch)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            wndProc.Invoke(c, new object[] { Message.Create(c.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero) });
+        }
+
+        [Fact]
+        public void NumberBoxRefusesASecondDotAndTakesFullWidthDigits()
+        {
+            using (Form form = new Form())
+            {
+                NumberTextBoxEx box = new NumberTextBoxEx();
+                form.Controls.Add(box);
+                form.CreateControl();
+                box.Text = "12.5";
+                box.Select(2, 0);
+                TypeChar(box, '.');
+                Assert.Equal("12.5", box.Text);
+                box.Select(4, 0);
+                TypeChar(box, '８');
+                Assert.Equal(12.58m, box.Number);
+            }
         }
 
         [Fact]

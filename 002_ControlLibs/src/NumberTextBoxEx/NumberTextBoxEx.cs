@@ -237,7 +237,7 @@ namespace ControlLibs.NumberTextBoxEx
                     wParam = m.WParam.ToInt32();
 
                     // 输入的内容是否为数字
-                    bool isNumber = wParam >= (int)'0' && wParam <= (int)'9';
+                    bool isNumber = (wParam >= (int)'0' && wParam <= (int)'9') || (wParam >= 0xFF10 && wParam <= 0xFF19);
 
                     // 输入的是否为功能字符
                     bool isCtrl =
@@ -269,7 +269,7 @@ namespace ControlLibs.NumberTextBoxEx
                         if (cursorPosition != -1)
                         {
                             // 若原来已存在小数点，则小数点不允许输入
-                            if (SelectionStart > cursorPosition || cursorPosition > SelectionStart + SelectionLength)
+                            if (SelectionStart > cursorPosition || cursorPosition >= SelectionStart + SelectionLength)
                             {
                                 m.WParam = IntPtr.Zero;
                             }
@@ -302,9 +302,10 @@ namespace ControlLibs.NumberTextBoxEx
                         string code;
                         code = (string)dataObject.GetData(DataFormats.Text);
 
-                        // The clipboard text alone must match the pattern, not the text that would
-                        // result. Returning without calling the base cancels the paste.
-                        if (!Regex.IsMatch(code, MatchString))
+                        // The text that would result from the paste must match the pattern.
+                        // Returning without calling the base cancels the paste.
+                        string result = Text.Substring(0, SelectionStart) + code + Text.Substring(SelectionStart + SelectionLength);
+                        if (!Regex.IsMatch(result, MatchString))
                         {
                             m.Result = IntPtr.Zero;
                             return;
