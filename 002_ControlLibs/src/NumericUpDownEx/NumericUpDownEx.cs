@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
@@ -14,6 +15,7 @@ namespace ControlLibs.NumericUpDownEx
         #region 成员变量和构造
         string _Permission = "";
         NativeNumericUpDown nnud = new NativeNumericUpDown();
+        List<NativeNumericUpDown> childWindows = new List<NativeNumericUpDown>();
         public NumericUpDownEx()
             : base()
         { }
@@ -27,6 +29,21 @@ namespace ControlLibs.NumericUpDownEx
             // first message that arrives.
             nnud.nud = this;
             nnud.AssignHandle(this.Handle);
+            childWindows.Clear();
+            // Clicks land on the edit box and the spin buttons, so their windows are hooked too.
+            // Mono gives each message to every window on a handle, the control's own included:
+            // a hook there drops nothing and only repeats the default handling (a second wheel
+            // step, a second IME character), so the children are not hooked under Mono.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                foreach (Control child in this.Controls)
+                {
+                    NativeNumericUpDown cn = new NativeNumericUpDown();
+                    cn.nud = this;
+                    cn.AssignHandle(child.Handle);
+                    childWindows.Add(cn);
+                }
+            }
         }
         #endregion
 
