@@ -6,11 +6,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using ControlLibs.BirthPickerEx;
 using ControlLibs.ComboBoxEx;
 using ControlLibs.DataGridViewEx;
 using ControlLibs.NotifyEx;
 using ControlLibs.NumberTextBoxEx;
+using ControlLibs.PanelReport;
 using ControlLibs.RichTextBoxPrintEx;
 using Xunit;
 
@@ -225,6 +227,55 @@ namespace RetailShop.Tests
                 // Column 0 is the hidden key.
                 Assert.Equal(1, grid.FirstDisplayedScrollingColumnIndex);
             }
+        }
+
+        [Fact]
+        public void PanelReportLaysOutNestedHeadersAndExportsThemAsSpreadsheetXml()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "controllibs-panelreport.xls");
+            Func<string, string, string, string> row = (text, where, children) =>
+                "<RowHeader text=\"" + text + "\" width=\"60\" height=\"24\" action=\"sum\" on=\"Amt\" where=\"" + where + "\">" + children + "</RowHeader>";
+            Func<string, string, string, string> col = (text, where, children) =>
+                "<ColumnHeader text=\"" + text + "\" width=\"80\" height=\"24\" action=\"none\" where=\"" + where + "\">" + children + "</ColumnHeader>";
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Item");
+            dt.Columns.Add("Pay");
+            dt.Columns.Add("Amt", typeof(decimal));
+            dt.Rows.Add("男剪", "现金", 30m);
+            dt.Rows.Add("男剪", "现金", 20m);
+            dt.Rows.Add("洗吹", "银行卡", 200m);
+            using (Form form = new Form())
+            {
+                PanelReporter report = new PanelReporter();
+                report.FormatContent = "<repert><Name text=\"门店营业汇总\" width=\"400\" height=\"30\" align=\"center\"/><SubName text=\"\" width=\"400\" height=\"20\" align=\"center\"/><TableCorner text=\"项目\" width=\"180\" height=\"72\"/>"
+                    + col("现金", "Pay='现金'", "") + col("卡", "", col("会员卡", "", col("储值", "Pay='储值'", "") + col("计次", "Pay='计次'", "")) + col("银行卡", "Pay='银行卡'", ""))
+                    + row("美发", "", row("剪发", "", row("男", "Item='男剪'", "") + row("女", "Item='女剪'", "")) + row("洗&amp;吹", "Item='洗吹'", "")) + row("美容", "Item='美容'", "")
+                    + "</repert>";
+                report.Data = dt;
+                form.Controls.Add(report);
+                form.Show();
+                report.DrawDataGrid();
+
+                // A parent spans its children, and the header after it starts where they end.
+                Assert.Equal(new Rectangle(270, 40, 240, 24), report.Controls["卡"].Bounds);
+                Assert.Equal(new Rectangle(430, 64, 80, 24), report.Controls["卡pos银行卡"].Bounds);
+                Assert.Equal(new Rectangle(70, 112, 60, 48), report.Controls["美发pos剪发"].Bounds);
+                Assert.Equal(new Rectangle(70, 160, 60, 24), report.Controls["美发pos洗&吹"].Bounds);
+                Assert.Equal(new Rectangle(10, 112, 60, 72), report.Controls["美发"].Bounds);
+                Assert.Equal(new Rectangle(10, 184, 60, 24), report.Controls["美容"].Bounds);
+
+                report.ExportExcel(path);
+            }
+            XmlDocument doc = new XmlDocument();
+            doc.Load(path);
+            File.Delete(path);
+            XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
+            ns.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
+            // Title, three header rows, then one row per leaf row header: 男, 女, 洗&吹, 美容.
+            XmlNodeList rows = doc.SelectNodes("//ss:Row", ns);
+            Assert.Equal(8, rows.Count);
+            Assert.Equal(new[] { "美发", "男", "50.00", "0.00", "0.00", "0.00" }, rows[4].SelectNodes("ss:Cell", ns).Cast<XmlNode>().Select(c => c.InnerText));
+            Assert.Equal(new[] { "洗&吹", "0.00", "0.00", "0.00", "200.00" }, rows[6].SelectNodes("ss:Cell", ns).Cast<XmlNode>().Select(c => c.InnerText));
         }
 
         [Fact]

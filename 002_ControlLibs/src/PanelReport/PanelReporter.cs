@@ -416,10 +416,10 @@ namespace ControlLibs.PanelReport
                     this.Controls.Add(gtb);
                     if (xn.ChildNodes.Count > 0)
                     {
-                        StartY += gtb.Height;
-                        int ns = gtb.Width;
-                        DrawColunmHeaderChild(xn.ChildNodes, StartX, StartY, ref ns, ref FullPath);
-                        gtb.Width = ChildWidthSum;
+                        int ns = 0;
+                        DrawColunmHeaderChild(xn.ChildNodes, StartX, StartY + gtb.Height, ref ns, ref FullPath);
+                        ChildWidthSum += ns - gtb.Width;
+                        gtb.Width = ns;
                     }
                     else
                     {
@@ -442,7 +442,7 @@ namespace ControlLibs.PanelReport
         {
             NodeTitleInfo nt = new NodeTitleInfo();
             int sum = 0;
-            nt.Text = xn.Attributes["text"].Value;
+            nt.Text = System.Security.SecurityElement.Escape(xn.Attributes["text"].Value);
             // Pixel height is scaled by 0.75 to get points, as 96 dpi converts to 72. A header 24
             // high becomes "18.00".
             nt.Height = (Convert.ToDecimal(xn.Attributes["height"].Value) * (decimal)0.75).ToString("0.00");
@@ -555,6 +555,7 @@ namespace ControlLibs.PanelReport
                         // Children start to the right of the parent and at the parent's top,
                         // because StartY was already advanced by the parent height.
                         DrawRowHeaderChild(xn.ChildNodes, StartX + gtb.Width, StartY - gtb.Height, ref ChildHeightSum, ref FullPath);
+                        StartY = StartY - gtb.Height + ChildHeightSum;
                         gtb.Height = ChildHeightSum;
                     }
                     else
@@ -600,7 +601,9 @@ namespace ControlLibs.PanelReport
                     {
                         int ns = 0;
                         DrawRowHeaderChild(xn.ChildNodes, StartX + gtb.Width, StartY - gtb.Height, ref ns, ref FullPath);
-                        gtb.Height = ChildHeightSum;
+                        ChildHeightSum += ns - gtb.Height;
+                        StartY += ns - gtb.Height;
+                        gtb.Height = ns;
                     }
                     else
                     {
@@ -622,7 +625,7 @@ namespace ControlLibs.PanelReport
         {
             NodeTitleInfo nt = new NodeTitleInfo();
             int sum = 0;
-            nt.Text = xn.Attributes["text"].Value;
+            nt.Text = System.Security.SecurityElement.Escape(xn.Attributes["text"].Value);
             nt.Height = (Convert.ToDecimal(xn.Attributes["height"].Value) * (decimal)0.75).ToString("0.00");
             nt.Depth = GetRowNodeDepth(xn);
             nt.Parent = parent;
@@ -698,7 +701,7 @@ namespace ControlLibs.PanelReport
             strBuilder.Append("</Styles>");
 
 
-            strBuilder.Append("<Worksheet ss:Name=\"" + SheetName + "\">");
+            strBuilder.Append("<Worksheet ss:Name=\"" + System.Security.SecurityElement.Escape(SheetName) + "\">");
             // The table width is RowDepth header columns plus one column per leaf column. Its
             // height is ColumnDepth header rows plus one row per leaf row plus the title rows. For
             // example, RowDepth 2 with 5 leaf columns gives 7 columns.
@@ -707,20 +710,20 @@ namespace ControlLibs.PanelReport
             strBuilder.Append("<Row ss:AutoFitHeight=\"0\" ss:Height=\"" +
                 (Convert.ToDecimal(NameNode.Attributes["height"].Value) * (decimal)0.75).ToString("0.00") + "\" ss:StyleID=\"defaultstyle\">");
             // The title is merged across every column of the table.
-            strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth + FinalColumnList.Count - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + NameNode.Attributes["text"].Value + "</Data></Cell>");
+            strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth + FinalColumnList.Count - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(NameNode.Attributes["text"].Value) + "</Data></Cell>");
             strBuilder.Append("</Row>");
             if (SubNameNode.Attributes["text"].Value.Trim() != "")
             {
                 strBuilder.Append("<Row ss:AutoFitHeight=\"0\" ss:Height=\"" +
                     (Convert.ToDecimal(SubNameNode.Attributes["height"].Value) * (decimal)0.75).ToString("0.00") + "\" ss:StyleID=\"defaultstyle\">");
-                strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth + FinalColumnList.Count - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + SubNameNode.Attributes["text"].Value + "</Data></Cell>");
+                strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth + FinalColumnList.Count - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(SubNameNode.Attributes["text"].Value) + "</Data></Cell>");
                 strBuilder.Append("</Row>");
             }
             //导出Corner
             strBuilder.Append("<Row ss:AutoFitHeight=\"0\" ss:Height=\"18.75\" ss:StyleID=\"defaultstyle\">");
             // The corner covers the row-header columns (RowDepth wide) and the column-header rows
             // (ColumnDepth high).
-            strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth - 1) + "\" ss:MergeDown=\"" + (ColumnDepth - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + CornerNode.Attributes["text"].Value + "</Data></Cell>");
+            strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth - 1) + "\" ss:MergeDown=\"" + (ColumnDepth - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(CornerNode.Attributes["text"].Value) + "</Data></Cell>");
             for (int i = 0; i < ColumnTitle.Length; i++)
             {
                 if (ColumnTitle[i].Depth == 1)
@@ -844,7 +847,7 @@ namespace ControlLibs.PanelReport
                         for (int j = 0; j < RowTitle.Length; j++)
                         {
                             //这个双重循环目的在于 ：首先判断当前节点的第一个子列  ，然后在    选择第一个未完成测试子列的位置
-                            if (RowTitle[j].Parent == RowTitle[i].Name)
+                            if (RowTitle[j].Parent == RowTitle[i].Name && RowTitle[j].FinalChildSum == 0)
                             {
                                 if (LocationOffset == 0)
                                 {
