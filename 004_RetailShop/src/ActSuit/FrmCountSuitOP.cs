@@ -280,6 +280,8 @@ namespace RetailShop.ActSuit
             if (e.KeyCode == Keys.Delete && dgvProjectList.CurrentRow != null)
             {
                 dgvProjectList.Rows.RemoveAt(dgvProjectList.CurrentRow.Index);
+
+                SumFeeAmt();
             }
         }
 
