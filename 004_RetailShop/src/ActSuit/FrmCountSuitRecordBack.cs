@@ -191,6 +191,7 @@ namespace RetailShop.ActSuit
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient) new FrmBizUnlock(memberInfo).ShowDialog(this);
                         BaseProcess.Msg("将套餐余额退回到会员卡执行失败，操作已经回滚！");
                         DialogResult = DialogResult.Cancel;
                     }
@@ -198,6 +199,7 @@ namespace RetailShop.ActSuit
                 else
                 {
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient) new FrmBizUnlock(memberInfo).ShowDialog(this);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     DialogResult = DialogResult.Cancel;
                 }
