@@ -203,6 +203,8 @@ namespace RetailShop.ActSuit
                         0,GBL_OperatorID, GBL_OperatorName))
                     {
                         //3、添加会员操作记录
+                        try
+                        {
                         MemberLog ml = new MemberLog();
                         // The log entry and the text message are written before CommitTrans, so
                         // the rollback branches never reach them.
@@ -245,6 +247,15 @@ namespace RetailShop.ActSuit
                                 "", "", mdsi.SuitName, "", mi.Gender, "");
                             smsCenter.Add(smsInfo);
                         }
+                        }
+                        catch (Exception)
+                        {
+                            BaseProcess.RollBackTrans();
+                            if (!BaseProcess.IsSingleClient) new CommForms.FrmBizUnlock(mi).ShowDialog(this);
+                            BaseProcess.Msg("发生系统错误，操作已经回滚！");
+                            this.DialogResult = DialogResult.Cancel;
+                            return;
+                        }
                         
                         BaseProcess.Msg("折扣套餐余额转出成功");
 
@@ -284,6 +295,7 @@ namespace RetailShop.ActSuit
                     {
                         // The card credit failed after the package debit, so both are rolled back.
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient) new CommForms.FrmBizUnlock(mi).ShowDialog(this);
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         this.DialogResult = DialogResult.Cancel;
                     }
@@ -293,6 +305,7 @@ namespace RetailShop.ActSuit
                     // The package debit failed, so the transaction is rolled back before any card
                     // credit.
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient) new CommForms.FrmBizUnlock(mi).ShowDialog(this);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                 }
