@@ -324,6 +324,29 @@ namespace RetailShop.Tests
             Assert.Equal(8m, new ProductBalance().GetBalance(depot, product));
         }
 
+        // 折扣套餐销售: a swipe that finds nobody after one that found a member leaves no member to sell to.
+        [Fact]
+        public void DiscountSuitSaleNeedsAMemberFromTheLastSwipe()
+        {
+            MemberInfo m = NewMember("98001", 100);
+            var suit = ShopDb.Blank(new DiscountSuitInfo { GID = FuncUtility.Utils.GID, SuitName = "九折卡98001", SuitFee = 50, Discount = 0.9m, ExpireLength = 30, TimeLimit = "all", IsEnabled = 1 });
+            Assert.True(new DiscountSuit().Add(suit));
+            List<string> texts = Run(() =>
+            {
+                using (var frm = new RetailShop.ActSuit.FrmDiscountSuitBuy())
+                {
+                    frm.Show();
+                    Swipe(frm, "98001");
+                    Swipe(frm, "98009");
+                    ComboBox list = F<ComboBox>(frm, "cboSuitList");
+                    list.SelectedItem = list.Items.Cast<DiscountSuitInfo>().Single(x => x.GID == suit.GID);
+                    Click(frm, "btnSave");
+                }
+            });
+            Assert.Equal(new[] { "检索不到相应的会员", "检索不到相应的会员" }, texts);
+            Assert.Equal(0L, Scalar("select count(*) from FZ_MemberDiscountSuit where MemberID={0}", m.GID));
+        }
+
         // 会员查询 by card number and mobile, 会员业务记录 and 收支明细表 after a deposit, and the
         // 短信平台 list editing and deleting a queued message, then closing.
         [Fact]

@@ -203,6 +203,13 @@ namespace RetailShop.ActSuit
             decimal balanceFee = FuncUtility.Utils.GetDecimal(this.txtSuitFee.Text);
             int offerScore = FuncUtility.Utils.GetInt(this.txtOfferScore.Text);
 
+            if (pubmi == null)
+            {
+                BaseProcess.Msg("检索不到相应的会员");
+                this.txtCardCode.Focus();
+                return;
+            }
+
             // MemberBalance is the balance read at lookup time. It stays 0 until a member is
             // found, so any positive fee is refused.
             if (balanceFee > MemberBalance)
