@@ -149,6 +149,10 @@ namespace RetailShop.ActSuit
                             return;
                         }
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
 
                 // The transaction starts only after the member lock step. The package delete, the
@@ -224,6 +228,10 @@ namespace RetailShop.ActSuit
                         // The message is shown before the rollback. The dialog then closes as
                         // Cancel.
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(mi).ShowDialog(this);
+                        }
                         DialogResult = DialogResult.Cancel;
                     }
                 }
@@ -231,6 +239,10 @@ namespace RetailShop.ActSuit
                 {
                     // A failed delete rolls back before any money is moved.
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new FrmBizUnlock(mi).ShowDialog(this);
+                    }
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     DialogResult = DialogResult.Cancel;
                 }
