@@ -50,6 +50,10 @@ namespace RetailShop.ActSuit
                 DataProcess.BaseProcess.Msg("数据不正确"); return;
             }
             decimal RepayAmt = FuncUtility.Utils.GetDecimal(this.txtRepayAmt.Text);
+            if (RepayAmt <= 0)
+            {
+                DataProcess.BaseProcess.Msg("充值金额必须大于零"); this.txtRepayAmt.Focus(); return;
+            }
             // This compares against the balance read when the member was looked up, not a fresh
             // read. With a balance of 100, an amount of 120 is refused and an amount of 100 is
             // allowed.
@@ -121,8 +125,8 @@ namespace RetailShop.ActSuit
                             DataProcess.SmsContent scbll = new DataProcess.SmsContent();
                             DataProcess.SmsTemplate stbll = new DataProcess.SmsTemplate();
                             // The message shows the member balance after the transfer and the
-                            // package fee after the top-up. For example, a balance of 100 and an
-                            // amount of 30 give 70, and a SuitFee of 50 gives 80.
+                            // package balance after the top-up. For example, a balance of 100 and an
+                            // amount of 30 give 70, and a BalanceFee of 50 gives 80.
                             Entity.SmsContentInfo sci = new Entity.SmsContentInfo()
                             {
                                 GID = FuncUtility.Utils.GID,
@@ -132,10 +136,10 @@ namespace RetailShop.ActSuit
                                 TargetNumber = this.pubmi.MobilePhone,
                                 PlatSendTime = DateTime.Now,
                                 SmsContent = scbll.FormatSmsContent(stbll.GetItemByTypeName("折扣套餐充值").TempContent, this.pubmi.MemberName, "", 
-                                "", "", "套餐余额：" + (this.mdsi.SuitFee + RepayAmt).ToString("C", GBL_NFI), "",
+                                "", "", "套餐余额：" + (this.mdsi.BalanceFee + RepayAmt).ToString("C", GBL_NFI), "",
                                 (this.pubmi.Balance - RepayAmt).ToString("C", GBL_NFI), this.pubmi.BalanceScore.ToString(), 
                                 "", "", this.mdsi.ExpiredTime.ToShortDateString(), this.pubmi.CardNumber, "", "", "", this.mdsi.SuitName, 
-                                (this.mdsi.SuitFee + RepayAmt).ToString("C", GBL_NFI), this.pubmi.Gender, ""),
+                                (this.mdsi.BalanceFee + RepayAmt).ToString("C", GBL_NFI), this.pubmi.Gender, ""),
                             };
                             scbll.Add(sci);
                         }
@@ -185,12 +189,20 @@ namespace RetailShop.ActSuit
                     else
                     {
                         DataProcess.BaseProcess.RollBackTrans();
+                        if (!DataProcess.BaseProcess.IsSingleClient)
+                        {
+                            new CommForms.FrmBizUnlock(this.pubmi).ShowDialog(this);
+                        }
                         DataProcess.BaseProcess.Msg("发生系统错误，充值失败！操作已经回滚");
                         this.DialogResult = DialogResult.Cancel;
                     }
                 }
                 else{
                     DataProcess.BaseProcess.RollBackTrans();
+                    if (!DataProcess.BaseProcess.IsSingleClient)
+                    {
+                        new CommForms.FrmBizUnlock(this.pubmi).ShowDialog(this);
+                    }
                     DataProcess.BaseProcess.Msg("发生系统错误，充值失败！操作已经回滚");
                     this.DialogResult = DialogResult.Cancel;
                 }
