@@ -829,8 +829,8 @@ namespace RetailShop.Business
                 if ((mi != null) && (mi.MemberName != null) && (mi.MemberName != ""))
                 {
                     DataProcess.Member memProc = new DataProcess.Member();
-                    // A false return from Consume only skips the log row. The transaction still
-                    // goes on to commit.
+                    // A false return from Consume rolls back the transaction and stops the
+                    // checkout.
                     if (memProc.Consume(mi, bmi.BillCode, "消费结账", bmi.MemberCardPay, bmi.ConsumeScore,
                         GBL_OperatorID, GBL_OperatorName))
                     {
@@ -849,6 +849,14 @@ namespace RetailShop.Business
                         target.OperatorID = GBL_OperatorID;
                         target.OperatorName = GBL_OperatorName;
                         logPoc.Add(target);
+                    }
+                    else
+                    {
+                        IsCheckOuting = false;
+                        BaseProcess.RollBackTrans();
+                        BaseProcess.Msg("发生错误，结账失败！");
+                        ReleaseBizLock();
+                        return;
                     }
                 }
                 //扣除会员欠款
@@ -1067,6 +1075,7 @@ namespace RetailShop.Business
                                 IsCheckOuting = false;
                                 BaseProcess.RollBackTrans();
                                 BaseProcess.Msg("折扣套餐【" + tempInfo.SuitName + "】余额不足支付，请充值后再结账");
+                                ReleaseBizLock();
                                 return;
                             }
                         }
@@ -1301,8 +1310,20 @@ namespace RetailShop.Business
                 IsCheckOuting = false;
                 BaseProcess.RollBackTrans();
                 BaseProcess.Msg("发生错误，结账失败！");
+                ReleaseBizLock();
             }
             #endregion
+        }
+        /// <summary>
+        /// 解除会员业务锁
+        /// </summary>
+        private void ReleaseBizLock()
+        {
+            if (mi != null && !string.IsNullOrEmpty(mi.MemberName) && !BaseProcess.IsSingleClient)
+            {
+                CommForms.FrmBizUnlock frm = new CommForms.FrmBizUnlock(this.mi);
+                frm.ShowDialog(this);
+            }
         }
         #endregion
         #region 小票打印
@@ -1983,7 +2004,7 @@ namespace RetailShop.Business
                             {
                                 //获得是否在此阴历范围内
                                 ChineseDate chTemp = new ChineseDate(CheckoutTime.Year, CheckoutTime.Month, CheckoutTime.Day, null);
-                                if ((tempLunarStr.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1)
+                                if ((tempLunarStr.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1)
                                     && (bihInfo.ProjectProperty.IndexOf(bii[i].ItemID) > -1 || bihInfo.ProjectProperty == "all"))
                                 {
                                     ProjectInfo tempInfo = proProc.GetItem(bii[i].ItemID);
@@ -1996,7 +2017,7 @@ namespace RetailShop.Business
                             else//阳历
                             {
                                 //获得是否在此阳历范围内
-                                if ((tempSolarStr.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1)
+                                if ((tempSolarStr.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1)
                                     && (bihInfo.ProjectProperty.IndexOf(bii[i].ItemID) > -1 || bihInfo.ProjectProperty == "all"))
                                 {
                                     ProjectInfo tempInfo = proProc.GetItem(bii[i].ItemID);
@@ -2055,7 +2076,7 @@ namespace RetailShop.Business
                             {
                                 //获得是否在此阴历范围内
                                 ChineseDate chTemp = new ChineseDate(CheckoutTime.Year, CheckoutTime.Month, CheckoutTime.Day, null);
-                                if ((tempLunarStr.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1)
+                                if ((tempLunarStr.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1)
                                     && (bihInfo.ProductProperty.IndexOf(bii[i].ItemID) > -1 || bihInfo.ProductProperty == "all"))
                                 {
                                     ProductInfo tempInfo = tempProc.GetItem(bii[i].ItemID);
@@ -2068,7 +2089,7 @@ namespace RetailShop.Business
                             else//阳历
                             {
                                 //获得是否在此阳历范围内
-                                if ((tempSolarStr.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1))
+                                if ((tempSolarStr.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1))
                                 {
                                     if ((bihInfo.ProductProperty.IndexOf(bii[i].ItemID) > -1 || bihInfo.ProductProperty == "all"))
                                     {
