@@ -269,7 +269,7 @@ namespace RetailShop.Tests
         }
 
         // 营业单据: a checked-out bill's receipt is reprinted from its saved file; a member's bill paid partly by card is undone: card balance and
-        // points, debt, ledger, commission and stock go back and the bill is open again.
+        // points, debt, ledger, commission, package visits and stock go back and the bill is open again.
         [Fact]
         public void UndoCheckoutReversesTheBillsEffects()
         {
@@ -285,6 +285,10 @@ namespace RetailShop.Tests
             bill.ActualPay = 50; bill.MemberCardPay = 30; bill.OverdraftPay = 20; bill.ConsumeScore = 5;
             Assert.True(new BillMain().CheckOut(bill));
             Assert.Equal(1, new BillItem().GetMemberConsume(m.GID).Single().Status); // 会员查询's 消费记录 shows the bill's state
+            // a count package with 3 visits of which the bill used 2
+            string suit = FuncUtility.Utils.GID, project = FuncUtility.Utils.GID;
+            Sql("insert into FZ_MemberCountSuit(GID,BillCode,MemberID,ProjectProperty,BalanceCount,AccountID) values({0},{1},{2},{3},1,{4})", suit, "JC-" + suit, m.GID, project + ":30:1|", ShopDb.Account);
+            Assert.True(new BillItem().Add(ShopDb.Blank(new BillItemInfo { GID = FuncUtility.Utils.GID, BillID = bill.GID, ItemID = project, ItemName = "洗头", ItemType = 0, ConsumeType = 1, SuitRefererID = suit, UsageAmt = 2 })));
             Assert.True(new DataProcess.Member().Consume(m, code, "消费", 30, 5, "op", "admin"));
             Assert.True(new DataProcess.Member().OverdraftPay(new DataProcess.Member().GetItem(m.GID), 20, "消费", code, "op", "admin"));
             Assert.True(new FinanceBalance().Add(ShopDb.Blank(new FinanceBalanceInfo { GID = FuncUtility.Utils.GID, BillCode = code, Income = 30, Payment = "会员卡", BalanceType = "会员消费", MemberID = m.GID })));
@@ -322,6 +326,9 @@ namespace RetailShop.Tests
             Assert.Equal(0L, Scalar("select count(*) from FZ_FinanceBalance where BillCode={0}", code));
             Assert.Equal(0L, Scalar("select count(*) from FZ_StaffDeduct where BillCode={0}", code));
             Assert.Equal(8m, new ProductBalance().GetBalance(depot, product));
+            MemberCountSuitInfo back = new MemberCountSuit().GetItem(suit);
+            Assert.Equal(3, back.BalanceCount);
+            Assert.StartsWith(project + ":30:3|", back.ProjectProperty);
         }
 
         // 折扣套餐销售: a swipe that finds nobody after one that found a member leaves no member to sell to.

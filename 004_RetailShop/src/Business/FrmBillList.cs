@@ -248,7 +248,7 @@ namespace RetailShop.Business
                                                 else
                                                 {
                                                     infoMemberCountSuit.BalanceCount = infoMemberCountSuit.BalanceCount + Convert.ToInt32(infoBillItemArray[i].UsageAmt);
-                                                    projectPropertys[j] = valueArray[0] + ":" + valueArray[1] + ":" + infoBillItemArray[i].UsageAmt;
+                                                    projectPropertys[j] = valueArray[0] + ":" + valueArray[1] + ":" + (usageLeft + infoBillItemArray[i].UsageAmt);
                                                 }
                                             }
                                         }
