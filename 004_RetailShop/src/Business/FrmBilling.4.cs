@@ -94,7 +94,7 @@ namespace RetailShop.Business
             }
 
             // Both grids are checked independently, but only the focused one can act.
-            if (dgvBillStaffs.Focused)
+            if (dgvBillStaffs.Focused && dgvBillItem.CurrentRow != null && dgvBillStaffs.CurrentRow != null)
             {
                 string vItemType = dgvBillItem.CurrentRow.Cells["pItemType"].Value.ToString();
                 if (vItemType == "项目")
