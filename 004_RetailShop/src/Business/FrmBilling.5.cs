@@ -223,6 +223,8 @@ namespace RetailShop.Business
                                         }
                                     }
                                 }
+                                else
+                                    throw new InvalidOperationException();
                             }
                         }
                     }
@@ -377,6 +379,8 @@ namespace RetailShop.Business
                                         }
                                     }
                                 }
+                                else
+                                    throw new InvalidOperationException();
                             }
                             else
                             {
@@ -518,7 +522,13 @@ namespace RetailShop.Business
         private void btnCheckOut_Click(object sender, EventArgs e)
         {
             CheckOutDirect = true;
+            DialogResult = DialogResult.None;
             btnSave_Click(null, null);
+            if (DialogResult == DialogResult.Cancel || Utils.SafeString(txtBillCode.Text.Trim()) == "")
+            {
+                CheckOutDirect = false;
+                return;
+            }
             FrmBillCheckOut fbco = new FrmBillCheckOut(CurrentBillID);
             fbco.ShowDialog(this);
             DialogResult = DialogResult.OK;
