@@ -307,7 +307,7 @@ namespace RetailShop.Business
                     lblMemberGrade.Text = memInfo.GradeName;
                     lblCreateTime.Text = memInfo.CreateTime.ToShortDateString();
                     lblBalanceScore.Text = memInfo.BalanceScore.ToString();
-                    lblTotalStore.Text = memInfo.TotalScore.ToString();
+                    lblTotalStore.Text = memInfo.TotalStore.ToString();
                     lblTotalConsume.Text = Utils.RoundDecimal(memInfo.TotalConsume, 2).ToString("C", GBL_NFI); ;
                     lblStoreDiscount.Text = Utils.RoundDecimal(memInfo.DiscountScale, 4).ToString();
                     lblBalance.Text = Utils.RoundDecimal(memInfo.Balance, 4).ToString("C", GBL_NFI); ;
@@ -647,7 +647,7 @@ namespace RetailShop.Business
                         if (memInfo.MemberName != null && memInfo.MemberName != "")
                         {                  
                             lblBalanceScore.Text = memInfo.BalanceScore.ToString();
-                            lblTotalStore.Text = memInfo.TotalScore.ToString();
+                            lblTotalStore.Text = memInfo.TotalStore.ToString();
                             lblStoreDiscount.Text = Utils.RoundDecimal(memInfo.DiscountScale,4).ToString();
                             lblBalance.Text = Utils.RoundDecimal(memInfo.Balance,4).ToString("C",GBL_NFI);
                         }
@@ -670,7 +670,7 @@ namespace RetailShop.Business
                         if (memInfo.MemberName != null && memInfo.MemberName != "")
                         {
                             lblBalanceScore.Text = memInfo.BalanceScore.ToString();
-                            lblTotalStore.Text = memInfo.TotalScore.ToString();
+                            lblTotalStore.Text = memInfo.TotalStore.ToString();
                             lblStoreDiscount.Text = Utils.RoundDecimal(memInfo.DiscountScale, 4).ToString();
                             lblBalance.Text = Utils.RoundDecimal(memInfo.Balance, 4).ToString("C", GBL_NFI);
                         }
