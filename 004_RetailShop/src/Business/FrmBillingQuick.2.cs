@@ -778,7 +778,7 @@ namespace RetailShop.Business
                         {
                             ChineseDate cd = new ChineseDate(dtNow.Year, dtNow.Month, dtNow.Day, null);
 
-                            if (StringLunar.IndexOf(memberInfo.BirthMonth + "-" + memberInfo.BirthDay) > -1)
+                            if (StringLunar.IndexOf(":" + memberInfo.BirthMonth + "-" + memberInfo.BirthDay + ":") > -1)
                             {
                                 if (ployInfo.ProjectProperty.IndexOf(ProjectID) > -1 || ployInfo.ProjectProperty == "all")
                                 {
@@ -795,7 +795,7 @@ namespace RetailShop.Business
                         }
                         else
                         {
-                            if (StringTemp0.IndexOf(memberInfo.BirthMonth + "-" + memberInfo.BirthDay) > -1)
+                            if (StringTemp0.IndexOf(":" + memberInfo.BirthMonth + "-" + memberInfo.BirthDay + ":") > -1)
                             {
                                 if (ployInfo.ProjectProperty.IndexOf(ProjectID) > -1 || ployInfo.ProjectProperty == "all")
                                 {
