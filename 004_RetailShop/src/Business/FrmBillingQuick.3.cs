@@ -132,7 +132,7 @@ namespace RetailShop.Business
 
                             // The member's "month-day" text is searched for in the colon-joined
                             // list built above.
-                            if (strList.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1)
+                            if (strList.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1)
                             {
                                 //指定的商品在允许列表内
                                 if (pbi.ProductProperty.IndexOf(ProductID) > -1 || pbi.ProductProperty == "all")
@@ -152,7 +152,7 @@ namespace RetailShop.Business
                         else//非阴历
                         {
                             //是否在这段日期内
-                            if (stsList.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1)
+                            if (stsList.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1)
                             {
                                 //指定的商品在允许列表内
                                 if (pbi.ProductProperty.IndexOf(ProductID) > -1 || pbi.ProductProperty == "all")
