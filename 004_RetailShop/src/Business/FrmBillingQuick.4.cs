@@ -582,7 +582,13 @@ namespace RetailShop.Business
             // The flag must be set before saving so that the edit path above does not set
             // DialogResult at once.
             CheckOutDirect = true;
+            this.DialogResult = DialogResult.None;
             this.btnSave_Click(null, null);
+            if (Utils.SafeString(txtBillCode.Text.Trim()) == "" || this.DialogResult == DialogResult.Cancel)
+            {
+                CheckOutDirect = false;
+                return;
+            }
 
             // CurrentBillID holds the id set by the save just above.
             FrmBillCheckOut bco = new FrmBillCheckOut(CurrentBillID);
