@@ -633,6 +633,11 @@ namespace RetailShop.Business
                 }
                 else
                 {
+                    if (PreInputFee > mdsi.BalanceFee)
+                    {
+                        BaseProcess.Msg("当前折扣套餐余额【" + mdsi.BalanceFee + "】\n\n不足支付【" + FuncUtility.Utils.RoundDecimal(PreInputFee, 4).ToString() + "】\n\n在结账前需要额外充值！");
+                        return false;
+                    }
                     return true;
                 }
             }
