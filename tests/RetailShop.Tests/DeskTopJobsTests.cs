@@ -99,6 +99,36 @@ namespace RetailShop.Tests
             }
         }
 
+        [Fact]
+        public void TillCheckoutRefusedForAFailedMemberLockCanBeTriedAgain()
+        {
+            string[] s = Seed("5504", 5, 100);
+            Sql("update FZ_SoftConfig set PrinterName='PDF',PrinterDPI=203");
+            string chain = System.IO.Path.Combine(Application.StartupPath, "Subbranch.dat");
+            ControlLibs.BaseForm.GBL_IsConntectServer = false;
+            try
+            {
+                using (var pos = new RetailShop.Business.FrmBillingProductSale(new Entity.BrandInfo { GID = "", BillID = "" }, s[1]))
+                {
+                    pos.Show();
+                    Scan(pos, "5504");
+                    string code = Field<TextBox>(pos, "txtBillCode").Text;
+                    System.IO.File.WriteAllText(chain, "");
+                    // a chain shop off line cannot lock the member; once a single shop, the same checkout goes through
+                    var texts = Modal(() => Call(pos, "btnCheckOut_Click", null, null), co =>
+                    {
+                        Field<TextBox>(co, "txtCashPay").Text = "8";
+                        Click(co, "btnSave");
+                        System.IO.File.Delete(chain);
+                        Click(co, "btnSave");
+                    }, null, null);
+                    Assert.Equal(new[] { "通信失败，会员业务加锁不成功，不能进行一下步操作" }, texts);
+                    Assert.Equal(1, new BillMain().GetItemByBillCode(code).Status);
+                }
+            }
+            finally { System.IO.File.Delete(chain); }
+        }
+
         static decimal Price(Form pos) { return Convert.ToDecimal(Field<DataGridView>(pos, "dgvItemList").Rows[0].Cells["DeductPrice"].Value); }
 
         static void Swipe(Form pos, string card)

@@ -284,16 +284,19 @@ namespace RetailShop.Business
 				{
                     if (fbl.BizResult == 0)
 					{
+						IsCheckOuting = false;
 						DataProcess.BaseProcess.Msg("通信失败，会员业务加锁不成功，不能进行一下步操作");
 						return;
 					}
                     if (fbl.BizResult == 2)
 					{
+						IsCheckOuting = false;
 						DataProcess.BaseProcess.Msg("会员业务加锁失败，不能进行一下步操作");
 						return;
 					}
                     if (fbl.BizResult == 3)
                     {
+                        IsCheckOuting = false;
                         DataProcess.BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
                         return;
                     }
@@ -1772,7 +1775,7 @@ namespace RetailShop.Business
 							#region 检查优惠
 							if(this.mi.BirthType == "Lunar")
 							{
-								if(includeLunar.IndexOf(this.mi.BirthMonth + "-" + this.mi.BirthDay) > -1)
+								if(includeLunar.IndexOf(":" + this.mi.BirthMonth + "-" + this.mi.BirthDay + ":") > -1)
 								{
 									if(pbi.ProjectProperty.IndexOf(bii[j].ItemID) > -1 || pbi.ProjectProperty == "all")
 									{
@@ -1786,7 +1789,7 @@ namespace RetailShop.Business
 							}
 							else
 							{
-								if(includeSolar.IndexOf(this.mi.BirthMonth + "-" + this.mi.BirthDay) > -1)
+								if(includeSolar.IndexOf(":" + this.mi.BirthMonth + "-" + this.mi.BirthDay + ":") > -1)
 								{
 									if(pbi.ProjectProperty.IndexOf(bii[j].ItemID) > -1 || pbi.ProjectProperty == "all")
 									{
@@ -1862,7 +1865,7 @@ namespace RetailShop.Business
 							#region 检查优惠
 							if(this.mi.BirthType == "Lunar")
 							{
-								if(includeLunar.IndexOf(this.mi.BirthMonth + "-" + this.mi.BirthDay) > -1)
+								if(includeLunar.IndexOf(":" + this.mi.BirthMonth + "-" + this.mi.BirthDay + ":") > -1)
 								{
 									if(pbi.ProductProperty.IndexOf(bii[j].ItemID) > -1 || pbi.ProductProperty == "all")
 									{
@@ -1876,7 +1879,7 @@ namespace RetailShop.Business
 							}
 							else
 							{
-								if(includeSolar.IndexOf(this.mi.BirthMonth + "-" + this.mi.BirthDay) > -1)
+								if(includeSolar.IndexOf(":" + this.mi.BirthMonth + "-" + this.mi.BirthDay + ":") > -1)
 								{
 									if((pbi.ProductProperty.IndexOf(bii[j].ItemID) > -1 || pbi.ProductProperty == "all"))
 									{
