@@ -170,6 +170,27 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void CashSummaryByMonthListsEachMonthInDateOrder()
+        {
+            foreach (string day in new[] { "2002-11-08", "2002-03-10", "2002-10-05", "2002-01-25", "2002-02-10", "2002-12-01" })
+            {
+                string code = "XJ-" + day;
+                Assert.True(new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = 10, Payment = "现金", FinanceTypeValue = FinanceBalanceInfoT.Operating, BalanceType = "营业收入" })));
+                Sql("update FZ_FinanceBalance set CreateTime={0} where BillCode={1}", day + " 10:00:00", code);
+            }
+            using (var f = new RetailShop.Business.FrmFinanceBalanceCashSum())
+            {
+                f.Show();
+                Ctl<ComboBox>(f, "cboSumType").Text = "月";
+                Ctl<DateTimePicker>(f, "dtpStartTime").Value = new DateTime(2002, 1, 20);
+                Ctl<DateTimePicker>(f, "dtpEndTime").Value = new DateTime(2002, 12, 15);
+                Click(f, "btnSearch");
+                Assert.Equal(new object[] { "2002-1", "2002-2", "2002-3", "2002-10", "2002-11", "2002-12", "合计" },
+                    Ctl<DataGridView>(f, "dgvBalanceList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+            }
+        }
+
+        [Fact]
         public void ProductCommissionRuleFromItsDialogIsTheOneTheSaleReads()
         {
             string sg = Gid(), type = Gid(), p = Gid();

@@ -57,7 +57,7 @@ namespace RetailShop.Business
 			string sumtType = this.cboSumType.Text;
 			if (sumtType == "日")
 			{
-                TimeSpan ts = this.dtpEndTime.Value - this.dtpStartTime.Value;
+                TimeSpan ts = this.dtpEndTime.Value.Date - this.dtpStartTime.Value.Date;
 				int n = ts.Days;
 				for (int i = 0; i <= n; i++)
 				{
@@ -67,21 +67,20 @@ namespace RetailShop.Business
 			}
 			else if (sumtType == "月")
 			{
-				for (DateTime x = this.dtpStartTime.Value; x <= this.dtpEndTime.Value; x = x.AddMonths(1))
+				for (DateTime x = new DateTime(this.dtpStartTime.Value.Year, this.dtpStartTime.Value.Month, 1); x <= this.dtpEndTime.Value; x = x.AddMonths(1))
 				{
 					timeRange.Add(x);
 				}
 			}
 			else
 			{
-				for (DateTime x = this.dtpStartTime.Value; x <= this.dtpEndTime.Value; x = x.AddYears(1))
+				for (DateTime x = new DateTime(this.dtpStartTime.Value.Year, 1, 1); x <= this.dtpEndTime.Value; x = x.AddYears(1))
 				{
 					timeRange.Add(x);
 				}
 			}
 
-            // Rows are later emitted in Hashtable enumeration order, which is not tied to date or
-            // insertion order.
+            // Rows are later emitted in the order of timeRange, one per period that has records.
             Hashtable nodeList = new Hashtable();
             decimal operatingInSum = 0;
             decimal operatingOutSum = 0;
@@ -302,9 +301,15 @@ namespace RetailShop.Business
 			// Clearing first keeps repeated searches from stacking rows on top of earlier results.
 			this.dgvBalanceList.Rows.Clear();
 
-			foreach (DictionaryEntry node in nodeList)
+			foreach (DateTime period in timeRange)
             {
-                SumItem row = node.Value as SumItem;
+                string periodKey = sumtType == "日" ? period.Year + "-" + period.Month + "-" + period.Day
+                    : (sumtType == "月" ? period.Year + "-" + period.Month : period.Year.ToString());
+                if (!nodeList.ContainsKey(periodKey))
+                {
+                    continue;
+                }
+                SumItem row = nodeList[periodKey] as SumItem;
 
                 // Summing the per-period items gives the same figures as summing every record
                 // directly, since each record is added to exactly one item.
