@@ -173,6 +173,25 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void TillFindsAProductFromAStartPriceAlone()
+        {
+            Seed("5503", 9, 0);
+            using (var pos = new RetailShop.Business.FrmBillingProductSale(new Entity.BrandInfo { GID = "", BillID = "" }, ""))
+            {
+                pos.Show();
+                Modal(() => Call(pos, "btnSearchProduct_Click", null, null), d =>
+                {
+                    Field<TextBox>(d, "txtStartPrice").Text = "5";
+                    DataGridView grid = Field<DataGridView>(d, "dgvProductLst");
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["ProductCode"].Value == "5503").Selected = true;
+                    Click(d, "btnSave");
+                });
+                Assert.Equal(10m, Price(pos));
+            }
+        }
+
+        [Fact]
         public void TillEditsLinesHoldsRecallsOpensAndReprintsABill()
         {
             Seed("5601", 9, 0);

@@ -99,7 +99,7 @@ namespace RetailShop.Business
                     //价格查询
                     if (startPrice > 0 || endPrice > 0)
                     {
-                        if (pi[i].SalePrice >= startPrice && pi[i].SalePrice <= endPrice)
+                        if (pi[i].SalePrice >= startPrice && (endPrice <= 0 || pi[i].SalePrice <= endPrice))
                         {
                             //编码查询
                             if (productCode != "")
