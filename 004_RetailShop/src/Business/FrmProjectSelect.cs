@@ -355,7 +355,7 @@ namespace RetailShop.Business
 				// ignored.
 				if((StartPrice>new decimal(0) || EndPrice>new decimal(0)) )
 				{
-					if(pi[i].SalePrice>=StartPrice && pi[i].SalePrice<=EndPrice)
+					if(pi[i].SalePrice>=StartPrice && (EndPrice<=new decimal(0) || pi[i].SalePrice<=EndPrice))
 					{
 						if(SCode!="")
 						{
