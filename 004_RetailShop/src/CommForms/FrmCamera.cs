@@ -111,6 +111,8 @@ namespace RetailShop.CommForms
                 // backslash, "\MemberPhoto\" plus the file name.
                 _CutImage = "\\MemberPhoto\\" + fileName;
                 IsCuting = false;
+                c.CloseWebcam();
+                IsWorking = false;
                 this.DialogResult = DialogResult.OK;
             }
             catch
