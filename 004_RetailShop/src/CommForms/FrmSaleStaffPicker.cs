@@ -95,6 +95,7 @@ namespace RetailShop.CommForms
             {
                 BaseProcess.Msg("请先添加员工！");
                 this.Close();
+                return;
             }
             this.cboSearchKey.Data = CurDT;
             this.cboSearchKey.ViewColumn = 1;
