@@ -304,13 +304,13 @@ namespace RetailShop.DeductConfig
             BindStaffGrade();
             BindProductType();
 
-            // Any preset ID locks all three combos, so a dialog opened for one grade, type or
+            // Each preset ID locks its own combo, so a dialog opened for one grade, type or
             // product, or for editing a record, cannot change the key the record is saved under.
             if (InputStaffGradeID != "" || InputProductTypeID != "" || InputProductID != "")
             {
-                cboStaffGrade.Enabled = false;
-                cboProductType.Enabled = false;
-                cboProduct.Enabled = false;
+                cboStaffGrade.Enabled = InputStaffGradeID == "";
+                cboProductType.Enabled = InputProductTypeID == "";
+                cboProduct.Enabled = InputProductID == "";
             }
 
             if (GBL_GID != "")
