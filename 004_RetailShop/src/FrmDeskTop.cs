@@ -27,6 +27,26 @@ namespace RetailShop
         /// </summary>
         private bool IsSmsThreadWorking = false;
         /// <summary>
+        /// Set once the worker threads have been started, so a later load does not start them again.
+        /// </summary>
+        private bool IsWorkerThreadsStarted = false;
+        private readonly object ThreadWorkingLock = new object();
+        /// <summary>
+        /// Reads and sets IsThreadWorking as one step. Returns true when this caller took the turn.
+        /// </summary>
+        private bool TryClaimThreadWorking()
+        {
+            lock (ThreadWorkingLock)
+            {
+                if (IsThreadWorking)
+                {
+                    return false;
+                }
+                IsThreadWorking = true;
+                return true;
+            }
+        }
+        /// <summary>
         /// 桌面窗体构造函数
         /// </summary>
         /// <param name="sai"></param>
@@ -177,28 +197,32 @@ namespace RetailShop
                 slblOperatorName.Text = "操作员：" + GBL_OperatorName;
                 slblSms.Text = "短信平台：脱机";
                 slblReport.Text = "通信报告：联机";
-                //数据上传线程
-                System.Threading.Thread UploadThread = new System.Threading.Thread(this.DataTransferThread);
-                UploadThread.IsBackground = true;
-                UploadThread.Start();
-                //数据下载线程
-                System.Threading.Thread DownloadThread = new System.Threading.Thread(this.DataTransDownThread);
-                DownloadThread.IsBackground = true;
-                DownloadThread.Start();
-                //账户信息检测
-                System.Threading.Thread QueryAccountInfoThread = new System.Threading.Thread(this.QueryAccountInfo);
-                QueryAccountInfoThread.IsBackground = true;
-                // QueryAccountInfo keeps this start object for every request it sends. It does not
-                // see the replacement that it later writes into GBL_SoftAccount.
-                QueryAccountInfoThread.Start(GBL_SoftAccount);
-                //短信账户的检测
-                System.Threading.Thread SmsAccountCheckThread = new System.Threading.Thread(this.SmsAccountCheck);
-                SmsAccountCheckThread.IsBackground = true;
-                SmsAccountCheckThread.Start();
-                //上行清理
-                System.Threading.Thread ClearWaitTransferThread = new System.Threading.Thread(this.ClearWaitTransferThread);
-                ClearWaitTransferThread.IsBackground = true;
-                ClearWaitTransferThread.Start();
+                if (!IsWorkerThreadsStarted)
+                {
+                    IsWorkerThreadsStarted = true;
+                    //数据上传线程
+                    System.Threading.Thread UploadThread = new System.Threading.Thread(this.DataTransferThread);
+                    UploadThread.IsBackground = true;
+                    UploadThread.Start();
+                    //数据下载线程
+                    System.Threading.Thread DownloadThread = new System.Threading.Thread(this.DataTransDownThread);
+                    DownloadThread.IsBackground = true;
+                    DownloadThread.Start();
+                    //账户信息检测
+                    System.Threading.Thread QueryAccountInfoThread = new System.Threading.Thread(this.QueryAccountInfo);
+                    QueryAccountInfoThread.IsBackground = true;
+                    // QueryAccountInfo keeps this start object for every request it sends. It does not
+                    // see the replacement that it later writes into GBL_SoftAccount.
+                    QueryAccountInfoThread.Start(GBL_SoftAccount);
+                    //短信账户的检测
+                    System.Threading.Thread SmsAccountCheckThread = new System.Threading.Thread(this.SmsAccountCheck);
+                    SmsAccountCheckThread.IsBackground = true;
+                    SmsAccountCheckThread.Start();
+                    //上行清理
+                    System.Threading.Thread ClearWaitTransferThread = new System.Threading.Thread(this.ClearWaitTransferThread);
+                    ClearWaitTransferThread.IsBackground = true;
+                    ClearWaitTransferThread.Start();
+                }
             }
             else
             {
@@ -238,9 +262,8 @@ namespace RetailShop
             {
                 if (!IsNeedStartFullDown)
                 {
-                    if (!IsThreadWorking)
+                    if (TryClaimThreadWorking())
                     {
-                        IsThreadWorking = true;
                         DataProcess.TransferJobs tj = new DataProcess.TransferJobs();
                         // ResetJobs runs about every 10 seconds, whenever the full download is
                         // done and no other round holds the flag.
@@ -259,9 +282,8 @@ namespace RetailShop
             System.Threading.Thread.Sleep(2000);
             while (true)
             {
-                if (!IsNeedStartFullDown && !IsThreadWorking)
+                if (!IsNeedStartFullDown && TryClaimThreadWorking())
                 {
-                    IsThreadWorking = true;
                     UpdateConnectReport("查询下行数据");
                     PublicEntity.PublicDataInfo pdi=new PublicEntity.PublicDataInfo();
                     pdi.AccountObj=GBL_SoftAccount;
@@ -333,9 +355,8 @@ namespace RetailShop
             System.Threading.Thread.Sleep(1000);
             while (true)
             {
-                if (!IsNeedStartFullDown && !IsThreadWorking)
+                if (!IsNeedStartFullDown && TryClaimThreadWorking())
                 {
-                    IsThreadWorking = true;
                     UpdateConnectReport("查询上行数据"); 
                     DataProcess.TransferJobs tj = new DataProcess.TransferJobs();
                     PublicEntity.TransferJobsInfo[] tjis=tj.GetNextJobs();
@@ -411,9 +432,8 @@ namespace RetailShop
             System.Threading.Thread.Sleep(1000);
             while (true)
             {
-                if (!IsNeedStartFullDown && !IsThreadWorking)
+                if (!IsNeedStartFullDown && TryClaimThreadWorking())
                 {
-                    IsThreadWorking = true;
                     DataProcess.SmsAccount sa = new DataProcess.SmsAccount();
                     Entity.SmsAccountInfo sai = sa.GetItem();
                     // An empty account name means no SMS account is configured. The status then
@@ -483,8 +503,11 @@ namespace RetailShop
             {
                 if (!IsNeedStartFullDown)
                 {
-                    if (!IsThreadWorking)
+                    if (TryClaimThreadWorking())
                     {
+                        // The pauses below are taken after the flag is cleared, so the other
+                        // loops get their turn while this one waits.
+                        int Wait = 0;
                         if (GBL_IsSmsConnected)
                         {
                             DataProcess.SmsContent sc = new DataProcess.SmsContent();
@@ -517,7 +540,7 @@ namespace RetailShop
                                     {
                                         sc.SetStatus(sci.GID, 2);
                                         UpdateSmsReport("发送短信至【" + psci.TargetNumber + "】成功");
-                                        System.Threading.Thread.Sleep(500);
+                                        Wait = 500;
                                     }
                                     else
                                     {
@@ -526,7 +549,7 @@ namespace RetailShop
                                         // slows retries.
                                         sc.SetStatus(sci.GID, 0);
                                         UpdateSmsReport("发送短信失败，原因：" + pmi.Title);
-                                        System.Threading.Thread.Sleep(10000);
+                                        Wait = 10000;
                                     }
                                 }
                                 else
@@ -537,14 +560,15 @@ namespace RetailShop
                             else
                             {
                                 UpdateSmsReport("暂无短信");
-                                System.Threading.Thread.Sleep(10000);
+                                Wait = 10000;
                             }
                         }
                         else
                         {
-                            System.Threading.Thread.Sleep(10000);
+                            Wait = 10000;
                         }
                         IsThreadWorking = false;
+                        System.Threading.Thread.Sleep(Wait);
                     }
                 }
             }
@@ -557,9 +581,8 @@ namespace RetailShop
             System.Threading.Thread.Sleep(1000);
             while (true)
             {
-                if (!IsNeedStartFullDown && !IsThreadWorking)
+                if (!IsNeedStartFullDown && TryClaimThreadWorking())
                 {
-                    IsThreadWorking = true;
                     UpdateConnectReport("开始查询账户信息...");
                     PublicEntity.SoftAccountInfo sai = (PublicEntity.SoftAccountInfo)obj;
 
@@ -1077,8 +1100,8 @@ namespace RetailShop
         public void FlashBillMode()
         {
             // Re-runs the whole load routine: the full-download check, the combo resets, the
-            // notice page and the stock alert. When connected, it also starts another set of
-            // worker threads next to those already running.
+            // notice page and the stock alert. Worker threads already running are not started
+            // again.
             FrmDeskTop_Load(null, null);
         }
 
