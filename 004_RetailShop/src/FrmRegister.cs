@@ -200,11 +200,13 @@ namespace RetailShop
                 {
                     e.HasMorePages = false;
                     this.IsPrinting = false;
+                    this.checkPrint = 0;
                 }
             }
             catch
             {
                 this.IsPrinting = false;
+                this.checkPrint = 0;
                 BaseProcess.Msg("打印失败，可能打印机未正确连接");
                 return;
             }
