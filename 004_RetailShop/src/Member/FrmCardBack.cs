@@ -161,6 +161,10 @@ namespace RetailShop.Member
 							return;
 						}
 					}
+					else
+					{
+						return;
+					}
 				}
 				
 				// The transaction begins only after the cross-shop lock has succeeded. The card
@@ -233,6 +237,10 @@ namespace RetailShop.Member
 					catch
 					{
 						BaseProcess.RollBackTrans();
+						if (!BaseProcess.IsSingleClient)
+						{
+							new FrmBizUnlock(mi).ShowDialog(this);
+						}
 						BaseProcess.Msg("发生系统错误，操作已经回滚！");
 						this.DialogResult=DialogResult.Cancel;
 						return;
@@ -277,6 +285,10 @@ namespace RetailShop.Member
 				{
 					// CardBack reported failure, so nothing from this attempt is kept.
 					BaseProcess.RollBackTrans();
+					if (!BaseProcess.IsSingleClient)
+					{
+						new FrmBizUnlock(mi).ShowDialog(this);
+					}
 					BaseProcess.Msg("发生系统错误，操作已经回滚！");
 					this.DialogResult=DialogResult.Cancel;
 				}							
