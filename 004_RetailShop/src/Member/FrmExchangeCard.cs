@@ -423,6 +423,10 @@ namespace RetailShop.Member
                         return;
                     }
                 }
+                else
+                {
+                    return;
+                }
             }
             // The transaction starts only after the payment choice and, in multi-store mode, the
             // member lock, so cancelling either dialog returns before anything is written.
@@ -511,6 +515,10 @@ namespace RetailShop.Member
                     // Any exception rolls back the card change, the income rows, the member log
                     // and the queued text message together.
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new FrmBizUnlock(mi).ShowDialog(this);
+                    }
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                     return;
@@ -551,6 +559,10 @@ namespace RetailShop.Member
             else
             {
                 BaseProcess.RollBackTrans();
+                if (!BaseProcess.IsSingleClient)
+                {
+                    new FrmBizUnlock(mi).ShowDialog(this);
+                }
                 BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 this.DialogResult = DialogResult.Cancel;
             }
