@@ -128,8 +128,8 @@ namespace RetailShop.Member {
 
 			if (BaseProcess.Confirm("确认将会员【" + this.mi.MemberName + "】积分变更为：" + this.txtScoreBalance.Text + "吗？")) {
 				#region 会员业务加锁
-				// Results 0, 2 and 3 stop the save; any other result from the lock dialog lets it
-				// continue.
+				// Results 0, 2 and 3, or closing the lock dialog, stop the save; any other result
+				// lets it continue.
 				if (!BaseProcess.IsSingleClient) {
 					CommForms.FrmBizLock fmBizLock = new CommForms.FrmBizLock(this.mi);
 					if (fmBizLock.ShowDialog(this) == DialogResult.OK) {
@@ -146,6 +146,9 @@ namespace RetailShop.Member {
 							BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
 							return;
 						}
+					}
+					else {
+						return;
 					}
 				}
 				#endregion
@@ -198,9 +201,19 @@ namespace RetailShop.Member {
 					}
 					catch {
 						BaseProcess.RollBackTrans();
+						if (!BaseProcess.IsSingleClient) {
+							new CommForms.FrmBizUnlock(this.mi).ShowDialog(this);
+						}
 						BaseProcess.Msg("发生系统错误，操作已经回滚！");
 						this.DialogResult = DialogResult.Cancel;
 					}
+				}
+				else {
+					BaseProcess.RollBackTrans();
+					if (!BaseProcess.IsSingleClient) {
+						new CommForms.FrmBizUnlock(this.mi).ShowDialog(this);
+					}
+					BaseProcess.Msg("发生系统错误，操作已经回滚！");
 				}
 				#endregion
 			}
