@@ -130,6 +130,8 @@ namespace RetailShop.Member
                 // The upgrade, the log entry and the queued text all run in one transaction and
                 // commit together at the end; a failed upgrade rolls everything back.
                 BaseProcess.StartTrans();
+                try
+                {
                 if (member.Upgrade(this.mi, target_mgi.GID,billcode,"会员晋级",this.pugi.ScoreDecrease, GBL_OperatorID, GBL_OperatorName))
                 {
                     //写会员日志
@@ -174,6 +176,12 @@ namespace RetailShop.Member
                     // A failed upgrade closes the dialog as Cancel so the caller can tell it apart
                     // from success.
                     this.DialogResult = DialogResult.Cancel;
+                }
+                }
+                catch
+                {
+                    BaseProcess.RollBackTrans();
+                    throw;
                 }
             }
         }
