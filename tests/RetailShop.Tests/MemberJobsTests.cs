@@ -135,9 +135,20 @@ namespace RetailShop.Tests
             Assert.Equal(220m, new DataProcess.Member().GetItem(m.GID).Balance);
             Assert.Equal(200m, Income(m.GID, "会员存款"));
 
-            Assert.Contains("取款成功", Run(Save(() => new RetailShop.Member.FrmMoneyBack(), "92001", "txtBackAmt", "20", "txtPrintAmt", "0")));
+            string text;
+            ControlLibs.BaseForm.GBL_IsSmsConnected = true;
+            try { Assert.Contains("取款成功", Run(Save(() => new RetailShop.Member.FrmMoneyBack(), "92001", "txtBackAmt", "20", "txtPrintAmt", "0"))); }
+            finally
+            {
+                ControlLibs.BaseForm.GBL_IsSmsConnected = false;
+                // taken off the queue, where it would be the next text sent
+                text = (string)Scalar("select SmsContent from FZ_SmsContent where MemberID={0}", m.GID);
+                Sql("delete from FZ_SmsContent where MemberID={0}", m.GID);
+            }
             // the bonus part of the balance is not paid out: 20 in cash takes 20 / (200 / 220)
             Assert.Equal(198m, new DataProcess.Member().GetItem(m.GID).Balance);
+            // and the member's text tells the balance left
+            Assert.Contains("当前余额" + 198m.ToString("C", ControlLibs.BaseForm.GBL_NFI), text);
             Assert.Equal(-22m, Income(m.GID, "会员取款"));
 
             MemberInfo d = NewMember("92002", 0, 50);

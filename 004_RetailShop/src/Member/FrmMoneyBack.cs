@@ -145,9 +145,9 @@ namespace RetailShop.Member
                 }
                 else if (BaseProcess.Confirm("请将现金【" + num.ToString("C", BaseForm.GBL_NFI) + "】退还给客户，完成请按确认键！"))
                 {
-                    // Only multi-client setups lock the member. Results 0, 2 and 3 abort before
-                    // any transaction starts. Any other result, or closing the lock dialog without
-                    // OK, goes on to the payout.
+                    // Only multi-client setups lock the member. Results 0, 2 and 3, or closing the
+                    // lock dialog without OK, abort before any transaction starts. Any other result
+                    // goes on to the payout.
                     if (!BaseProcess.IsSingleClient)
                     {
                         FrmBizLock lock2 = new FrmBizLock(this.mi);
@@ -169,6 +169,10 @@ namespace RetailShop.Member
                                 BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            return;
                         }
                     }
                     // The transaction starts only after the lock step, so an abort there leaves
@@ -225,13 +229,17 @@ namespace RetailShop.Member
                                 info4.Status = 0;
                                 info4.TargetNumber = this.mi.MobilePhone;
                                 info4.PlatSendTime = DateTime.Now;
-                                info4.SmsContent = content.FormatSmsContent(template.GetItemByTypeName("会员取款").TempContent, this.mi.MemberName, "", "", "", "", "", (this.mi.Balance - num).ToString("C", BaseForm.GBL_NFI), this.mi.BalanceScore.ToString(), num.ToString("C", BaseForm.GBL_NFI), "", "", "", "", "", "", "", "", this.mi.Gender, "");
+                                info4.SmsContent = content.FormatSmsContent(template.GetItemByTypeName("会员取款").TempContent, this.mi.MemberName, "", "", "", "", "", (this.mi.Balance - discountScale).ToString("C", BaseForm.GBL_NFI), this.mi.BalanceScore.ToString(), num.ToString("C", BaseForm.GBL_NFI), "", "", "", "", "", "", "", "", this.mi.Gender, "");
                                 content.Add(info4);
                             }
                         }
                         catch
                         {
                             BaseProcess.RollBackTrans();
+                            if (!BaseProcess.IsSingleClient)
+                            {
+                                new FrmBizUnlock(this.mi).ShowDialog(this);
+                            }
                             BaseProcess.Msg("发生系统错误，操作已经回滚！");
                             base.DialogResult = DialogResult.Cancel;
                             return;
@@ -270,6 +278,10 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(this.mi).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         base.DialogResult = DialogResult.Cancel;
                     }
