@@ -180,6 +180,18 @@ namespace RetailShop.Tests
             };
         }
 
+        // 会员续卡 by typing the days: the log carries the expiry the card was given.
+        [Fact]
+        public void RenewByDaysLogsTheNewExpiry()
+        {
+            MemberInfo m = NewMember("93101", 0);
+            Run(() => { using (var frm = new RetailShop.Member.FrmRenewCard(m)) frm.ShowDialog(); },
+                Fill(new[] { "txtRenewLength", "30", "txtPrintAmt", "0" }, "btnSave"), Cash);
+            DateTime expire = new DataProcess.Member().GetItem(m.GID).ExpireTime;
+            Assert.Equal(30, (expire - m.ExpireTime).Days);
+            Assert.Equal("会员续卡，续卡时长：30天，到期时间：" + expire, Scalar("select LogContent from FZ_MemberLog where MemberID={0} and LogType='会员续卡'", m.GID));
+        }
+
         // 会员档案: search, then on the chosen member loss and unloss, password change and clear,
         // card exchange and renewal, grade change, cancel and reinstate, return with refund.
         [Fact]

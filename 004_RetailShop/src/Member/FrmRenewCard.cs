@@ -406,6 +406,7 @@ namespace RetailShop.Member
 			// text runs txtCardFee_TextChanged, which reads them. The next line then puts the
 			// grade's own period in the length box.
 			this.txtCardFee.Text = UnitCardFee.ToString();
+			txtCardFee_TextChanged(this.txtCardFee, EventArgs.Empty);
 			this.txtRenewLength.Text = ExpireLength.ToString();
 		}
 
@@ -447,7 +448,7 @@ namespace RetailShop.Member
 
 
 
-			DateTime NewExpiredTime = dtpNewExpireTime.Value ;
+			DateTime NewExpiredTime = (mi.ExpireTime < System.DateTime.Now ? System.DateTime.Now : mi.ExpireTime).AddDays(RenewLength);
 
 			
 			DataProcess.Member m = new DataProcess.Member();
@@ -480,6 +481,10 @@ namespace RetailShop.Member
 
 						return;
 					}
+				}
+				else
+				{
+					return;
 				}
 
 			}
@@ -573,6 +578,11 @@ namespace RetailShop.Member
 				{
 					DataProcess.BaseProcess.RollBackTrans();
 					DataProcess.BaseProcess.Msg("发生系统错误，操作已经回滚！");
+					if (!DataProcess.BaseProcess.IsSingleClient)
+					{
+						FrmBizUnlock fbulErr = new FrmBizUnlock(this.mi);
+						fbulErr.ShowDialog(this);
+					}
 					this.DialogResult = DialogResult.Cancel;
 					return;
 				}
@@ -620,6 +630,11 @@ namespace RetailShop.Member
 			else{
 				DataProcess.BaseProcess.RollBackTrans();
 				DataProcess.BaseProcess.Msg("发生系统错误，操作失败！");
+				if (!DataProcess.BaseProcess.IsSingleClient)
+				{
+					FrmBizUnlock fbulFail = new FrmBizUnlock(this.mi);
+					fbulFail.ShowDialog(this);
+				}
 				this.DialogResult = DialogResult.Cancel;
 				return ;
 			}
