@@ -192,6 +192,39 @@ namespace RetailShop.Tests
             Assert.Equal("会员续卡，续卡时长：30天，到期时间：" + expire, Scalar("select LogContent from FZ_MemberLog where MemberID={0} and LogType='会员续卡'", m.GID));
         }
 
+        // 会员还款 in a chain shop: closing the member lock dialog while it waits on the server
+        // stops the repayment before anything is written.
+        [Fact]
+        public void RepayStopsWhenTheLockDialogIsClosed()
+        {
+            MemberInfo d = NewMember("92003", 0, 50);
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            silent.Start(); // never answers, so the lock dialog waits
+            string chain = System.IO.Path.Combine(Application.StartupPath, "Subbranch.dat"), url = BaseProcess.ServerURL;
+            try
+            {
+                BaseProcess.ServerURL = "http://127.0.0.1:" + ((System.Net.IPEndPoint)silent.LocalEndpoint).Port + "/Process.ashx";
+                ControlLibs.BaseForm.GBL_IsConntectServer = true;
+                System.IO.File.WriteAllText(chain, "");
+                // the server goes away and the dialog is closed while the failure waits to be shown
+                Run(Save(() => new RetailShop.Member.FrmRepay(), "92003", "txtRepayAmt", "30", "txtPrintAmt", "0"), Cash, f =>
+                {
+                    silent.Stop();
+                    Thread.Sleep(2000);
+                    f.DialogResult = DialogResult.Cancel;
+                });
+            }
+            finally
+            {
+                silent.Stop();
+                System.IO.File.Delete(chain);
+                ControlLibs.BaseForm.GBL_IsConntectServer = false;
+                BaseProcess.ServerURL = url;
+            }
+            Assert.Equal(50m, new DataProcess.Member().GetItem(d.GID).Overdraft);
+            Assert.Equal(0m, Income(d.GID, "会员还款"));
+        }
+
         // 会员档案: search, then on the chosen member loss and unloss, password change and clear,
         // card exchange and renewal, grade change, cancel and reinstate, return with refund.
         [Fact]

@@ -148,6 +148,10 @@ namespace RetailShop.Member
                         return;
                     }
                 }
+                else
+                {
+                    return;
+                }
             }
 
             // The transaction starts only after the payment dialog and the lock. This keeps it
@@ -245,6 +249,10 @@ namespace RetailShop.Member
                 catch
                 {
                     DataProcess.BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new FrmBizUnlock(this.mi).ShowDialog(this);
+                    }
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult=DialogResult.Cancel;
                     return;
@@ -305,6 +313,10 @@ namespace RetailShop.Member
             else
             {
                 DataProcess.BaseProcess.RollBackTrans();
+                if (!BaseProcess.IsSingleClient)
+                {
+                    new FrmBizUnlock(this.mi).ShowDialog(this);
+                }
                 BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 this.DialogResult = DialogResult.Cancel;
             }
