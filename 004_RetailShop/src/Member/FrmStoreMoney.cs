@@ -654,6 +654,10 @@ namespace RetailShop.Member
                         return;
                     }
                 }
+                else
+                {
+                    return;
+                }
             }
 
             // Store and every record below share this transaction. If Store returns false, the
@@ -810,6 +814,10 @@ namespace RetailShop.Member
                 catch
                 {
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new FrmBizUnlock(mi).ShowDialog(this);
+                    }
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                     return;
@@ -857,6 +865,10 @@ namespace RetailShop.Member
             else
             {
                 BaseProcess.RollBackTrans();
+                if (!BaseProcess.IsSingleClient)
+                {
+                    new FrmBizUnlock(mi).ShowDialog(this);
+                }
                 BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 this.DialogResult = DialogResult.Cancel;
             }
