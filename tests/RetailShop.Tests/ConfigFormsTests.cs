@@ -286,6 +286,20 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void CardImportTakesAnotherFileAfterAnUnreadableOne()
+        {
+            List<string> texts = null;
+            using (var f = Open(new FrmCardList()))
+                texts = Modal(() => Click(f, "btnAddBatch"), import =>
+                {
+                    Assert.ThrowsAny<Exception>(() => Set(import, "txtCardFile", "missing-cards.xls"));
+                    Click(import, "btnSelectFile");
+                    import.DialogResult = DialogResult.Cancel;
+                });
+            Assert.DoesNotContain("正在读取卡库文件，请稍等...", texts);
+        }
+
+        [Fact]
         public void ConfigHubAddsAndDeletesMemberGradesAndKeepsTheRootOperator()
         {
             using (var f = Open(new FrmConfig()))

@@ -64,16 +64,28 @@ namespace RetailShop.ParaConfig
                 + @"Data Source=" + CardFile + ";"
                 + "Extended Properties=Excel 8.0";
 
-            System.Data.OleDb.OleDbConnection oleDbCon = new System.Data.OleDb.OleDbConnection(sConnString);
+            System.Data.OleDb.OleDbConnection oleDbCon = null;
             string sSQL = "select * From [Sheet1$]";
+            System.Data.DataSet myDataSet = new System.Data.DataSet();
+            try
+            {
+            oleDbCon = new System.Data.OleDb.OleDbConnection(sConnString);
             oleDbCon.Open();
             System.Data.OleDb.OleDbDataAdapter oleDbDa = new System.Data.OleDb.OleDbDataAdapter(sSQL, oleDbCon);
-            System.Data.DataSet myDataSet = new System.Data.DataSet();
 
             // The table name must match the key ReadExcelCards looks up, and the workbook must
             // have a sheet named Sheet1.
             oleDbDa.Fill(myDataSet, "[Sheet1$]");
-            oleDbCon.Close();
+            }
+            catch
+            {
+                this.IsReadingFile = false;
+                throw;
+            }
+            finally
+            {
+                if (oleDbCon != null) oleDbCon.Close();
+            }
 
             // The workbook is read on the UI thread; only filling the grid runs in the background,
             // one row per Invoke.
