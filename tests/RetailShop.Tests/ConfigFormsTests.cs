@@ -300,6 +300,24 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void ScoreRuleKeepsAllProductsCheckedAfterAProductType()
+        {
+            Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values('CFG-PT','坚果',{0})", ShopDb.Account);
+            Sql("insert into FZ_Product(GID,ProductName,TypeID,AccountID) values('CFG-PP','腰果','CFG-PT',{0})", ShopDb.Account);
+            using (var f = Open(new RetailShop.PloyConfig.FrmPloyScoreList()))
+                Modal(() => Click(f, "btnPloyAdd"), d =>
+                {
+                    TreeNode all = Ctl<TreeView>(d, "tvProductProperty").Nodes[0];
+                    all.Nodes.Cast<TreeNode>().Single(n => n.Text == "坚果").Checked = true;
+                    all.Checked = true;
+                    Set(d, "txtPloyName", "全场积分");
+                    Ctl<CheckBox>(d, "chkTime9").Checked = true;
+                    Save(d);
+                });
+            Assert.Equal(new[] { "all" }, new PloyScore().GetList().Where(p => p.PloyName == "全场积分").Select(p => p.ProductProperty));
+        }
+
+        [Fact]
         public void ConfigHubAddsAndDeletesMemberGradesAndKeepsTheRootOperator()
         {
             using (var f = Open(new FrmConfig()))

@@ -279,6 +279,7 @@ namespace RetailShop.PloyConfig
                 if (node.Checked)
                 {
                     NodeChildUnCheck(node);
+                    if (!node.Checked) node.Checked = true;
                 }
             }
         }
@@ -306,6 +307,7 @@ namespace RetailShop.PloyConfig
                 if (node.Checked)
                 {
                     NodeChildUnCheck(node);
+                    if (!node.Checked) node.Checked = true;
                 }
             }
         }
