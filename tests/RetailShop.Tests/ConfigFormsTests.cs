@@ -318,6 +318,20 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void DepositRuleNeedsAnUpperBoundAboveTheLowerOne()
+        {
+            Sql("insert into FZ_MemberGrade(GID,GradeName,AccountID) values('CFG-D1','储值卡',{0})", ShopDb.Account);
+            using (var f = Open(new RetailShop.PloyConfig.FrmPloyStoreList()))
+                Assert.Contains("存款上界不能于小存款下界", Modal(() => Click(f, "btnPloyAdd"), d =>
+                {
+                    Set(d, "txtPloyName", "存一送一");
+                    Grade(d, "cboEffectGrade", "CFG-D1");
+                    Save(d);
+                }));
+            Assert.Equal(0L, Scalar("select count(*) from FZ_PloyStore where PloyName='存一送一'"));
+        }
+
+        [Fact]
         public void ConfigHubAddsAndDeletesMemberGradesAndKeepsTheRootOperator()
         {
             using (var f = Open(new FrmConfig()))

@@ -115,9 +115,9 @@ namespace RetailShop.PloyConfig
                 this.cboEffectGrade.Focus();
                 return;
             }
-            // Equal bounds pass this check. The lower bound is inclusive and the upper bound is
+            // Equal bounds fail this check. The lower bound is inclusive and the upper bound is
             // exclusive.
-            if (ei.MaxStore < ei.MinStore)
+            if (ei.MaxStore <= ei.MinStore)
             {
                 BaseProcess.Msg("存款上界不能于小存款下界");
                 this.txtMaxStore.Focus();
