@@ -299,6 +299,13 @@ namespace RetailShop.Tests
             Assert.DoesNotContain("正在读取卡库文件，请稍等...", texts);
         }
 
+        // Picks a member grade in a dialog's grade box.
+        static void Grade(Control d, string box, string gid)
+        {
+            ComboBox cbo = Ctl<ComboBox>(d, box);
+            cbo.SelectedItem = cbo.Items.Cast<MemberGradeInfo>().Single(g => g.GID == gid);
+        }
+
         [Fact]
         public void ScoreRuleKeepsAllProductsCheckedAfterAProductType()
         {
@@ -329,6 +336,20 @@ namespace RetailShop.Tests
                     Save(d);
                 }));
             Assert.Equal(0L, Scalar("select count(*) from FZ_PloyStore where PloyName='存一送一'"));
+        }
+
+        [Fact]
+        public void UpgradeRuleEditMayNotTakeAGradeThatHasARule()
+        {
+            Sql("insert into FZ_MemberGrade(GID,GradeName,AccountID) values('CFG-U1','普卡',{0}),('CFG-U2','银卡',{0})", ShopDb.Account);
+            foreach (string g in new[] { "CFG-U1", "CFG-U2" })
+                Assert.True(new PloyUpdateGrade().Add(ShopDb.Blank(new PloyUpdateGradeInfo { GID = "R-" + g, PloyName = "晋级" + g, DefineGradeID = g, TargetGradeIDS = ",CFG-U2,", StoreRequire = 100 })));
+            using (var f = Open(new RetailShop.PloyConfig.FrmPloyUpdateGradeList()))
+            {
+                Select(f, "dgvPloyList", "R-CFG-U1");
+                Assert.Contains("当前等级已经存在晋级策略！", Modal(() => Click(f, "btnPloyModify"), d => { Grade(d, "cboDefineGrade", "CFG-U2"); Save(d); }));
+            }
+            Assert.Equal("CFG-U1", new PloyUpdateGrade().GetItem("R-CFG-U1").DefineGradeID);
         }
 
         [Fact]

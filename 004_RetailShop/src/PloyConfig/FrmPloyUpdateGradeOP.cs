@@ -16,6 +16,8 @@ namespace RetailShop.PloyConfig
 
         private Int32 MaxUnNecessAmt;
 
+        private String OrigDefineGradeID = "";
+
         public FrmPloyUpdateGradeOP()
         {
             InitializeComponent();
@@ -30,6 +32,7 @@ namespace RetailShop.PloyConfig
             // Only this constructor sets GBL_GID from the strategy, so saving updates that record
             // instead of adding a new one.
             GBL_GID = _pugi.GID;
+            OrigDefineGradeID = _pugi.DefineGradeID;
             BindTargetList(_pugi.TargetGradeIDS);
             BindDefineGrade(_pugi.DefineGradeID);
 
@@ -217,7 +220,7 @@ namespace RetailShop.PloyConfig
 
             if (GBL_GID == "")
             {
-                // The one-strategy-per-grade check runs only when adding. Updates skip it.
+                // The one-strategy-per-grade check runs when adding, and on update when the grade changes.
                 if (puDal.IsExist(Pi.DefineGradeID))
                 {
                     DataProcess.BaseProcess.Msg("当前等级已经存在晋级策略！");
@@ -235,6 +238,12 @@ namespace RetailShop.PloyConfig
             }
             else
             {
+                if (Pi.DefineGradeID != OrigDefineGradeID && puDal.IsExist(Pi.DefineGradeID))
+                {
+                    DataProcess.BaseProcess.Msg("当前等级已经存在晋级策略！");
+                    return;
+                }
+
                 Pi.GID = GBL_GID;
                 if (puDal.Update(Pi))
                 {
