@@ -295,10 +295,22 @@ namespace RetailShop.ProductDepot
                 ProductTransferItem item = new ProductTransferItem();
                 ProductBalance balance = new ProductBalance();
 
+                bool itemsAdded = true;
                 for (int i = 0; i < list.Length; i++)
                 {
                     list[i].GID = Utils.GID;
-                    item.Add(list[i]);
+                    if (!item.Add(list[i]))
+                    {
+                        itemsAdded = false;
+                        break;
+                    }
+                }
+                if (!itemsAdded)
+                {
+                    BaseProcess.RollBackTrans();
+                    BaseProcess.Msg("退库制单失败，发生了系统错误，操作已经回滚！");
+                    this.DialogResult = DialogResult.Cancel;
+                    return;
                 }
                 BaseProcess.CommitTrans();
                 // Saving only drafts the bill. Stock changes when the bill is approved elsewhere.
@@ -343,7 +355,7 @@ namespace RetailShop.ProductDepot
                 + "\\cell " + Utils.GetRichTextBoxString("单价")
                 + "\\cell " + Utils.GetRichTextBoxString("数量")
                 + "\\cell " + Utils.GetRichTextBoxString("总价")
-                + "\\row");
+                + "\\cell\\row");
             decimal sumTotal = 0;
             decimal sumAmt = 0;
             for (int i = 0; i < dgvItemList.Rows.Count; i++)
@@ -356,7 +368,7 @@ namespace RetailShop.ProductDepot
                     + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitPrice"].Value.ToString())
                     + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString())
                     + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString())
-                    + "\\row");
+                    + "\\cell\\row");
                 sumAmt += Utils.GetDecimal(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString());
                 sumTotal += Utils.GetDecimal(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString());
             }
@@ -369,7 +381,7 @@ namespace RetailShop.ProductDepot
                 + "\\cell " + Utils.GetRichTextBoxString("------")
                 + "\\cell " + Utils.GetRichTextBoxString(sumAmt.ToString())
                 + "\\cell " + Utils.GetRichTextBoxString(sumTotal.ToString("C", BaseForm.GBL_NFI))
-                + "\\row");
+                + "\\cell\\row");
 
             // The amounts are printed exactly as they appear in the text boxes.
             strDoc.Append("\\ql\\ulnone\\b0\\f0\\fs20 " + Utils.GetRichTextBoxString("应收金额：" + txtShouldGet.Text + "      实收金额：" + txtHasGet.Text) + "\\par");
