@@ -145,6 +145,21 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void BillReviewRefusesToExecuteASalesSlipAndLeavesNoTransactionOpen()
+        {
+            Sql("insert into FZ_ProductTransferBill(GID,BillCode,BillType,IsChecked,AccountID) values('tb-s7','XS-S7',7,1,{0})", ShopDb.Account);
+            using (var q = new RetailShop.ProductDepot.FrmProductBillQuery())
+            {
+                q.Show();
+                Click(q, "btnStartSearc");
+                Pick(Ctl<DataGridView>(q, "dgvBillList"), "BillCode", "XS-S7");
+                Assert.Contains("销售单无此操作", Modal(() => Click(q, "btnExecuteBill")));
+            }
+            // Outside a transaction each call gets its own connection.
+            Assert.NotSame(BaseProcess.GetDbUtility(), BaseProcess.GetDbUtility());
+        }
+
+        [Fact]
         public void FinanceSummariesShowWhatDepositSaleAndMiscIncomeWrote()
         {
             Func<string, decimal, string, FinanceBalanceInfoT, string, bool> add = (code, amt, pay, type, kind) => new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = amt, Payment = pay, FinanceTypeValue = type, BalanceType = kind }));

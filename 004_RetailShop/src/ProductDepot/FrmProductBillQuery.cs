@@ -363,6 +363,8 @@ namespace RetailShop.ProductDepot
                             // rolled back otherwise, so a bill's stock changes and its executed
                             // state are stored together.
                             BaseProcess.StartTrans();
+                            try
+                            {
                             switch (item.BillType)
                             {
                                 case 0:
@@ -580,6 +582,7 @@ namespace RetailShop.ProductDepot
 
                                 case 7:
                                     // Sales bills are not executed from this screen.
+                                    BaseProcess.RollBackTrans();
                                     BaseProcess.Msg("销售单无此操作");
                                     return;
 
@@ -656,8 +659,15 @@ namespace RetailShop.ProductDepot
                                         break;
                                     }
                                 default:
+                                    BaseProcess.RollBackTrans();
                                     BaseProcess.Msg("类型错误，无法删除！");
                                     return;
+                            }
+                            }
+                            catch
+                            {
+                                BaseProcess.RollBackTrans();
+                                throw;
                             }
                             // The commit decision rests only on the SetSigned result. The return
                             // values of the individual balance.Update calls take no part in it.
