@@ -185,7 +185,7 @@ namespace RetailShop.ProductDepot
             this.txtSplitAmt.Size = new System.Drawing.Size(58, 21);
             this.txtSplitAmt.TabIndex = 4;
             this.txtSplitAmt.Text = "1";
-            this.txtSplitAmt.TextAlignChanged += new System.EventHandler(this.txtSplitAmt_TextChanged);
+            this.txtSplitAmt.TextChanged += new System.EventHandler(this.txtSplitAmt_TextChanged);
             // 
             // labelEx10
             // 
