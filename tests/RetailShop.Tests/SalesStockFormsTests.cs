@@ -266,6 +266,22 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void BundleAmountTypedInIsKeptAndPricesTheBundle()
+        {
+            string depot = SeedDepotAndProduct("6907", 2, 0);
+            using (var f = new RetailShop.ProductDepot.FrmProductBind())
+            {
+                f.Show();
+                Select(Field<ComboBox>(f, "cboOutStore"), depot);
+                PickProduct(f, "6907", "1");
+                // as the box shows 4 once the cursor leaves it
+                Field<TextBox>(f, "txtSplitAmt").Text = "4.0000";
+                Assert.Equal("4.0000", Field<TextBox>(f, "txtSplitAmt").Text);
+                Assert.Equal(6m, decimal.Parse(Field<Label>(f, "lblSplitFee").Text));
+            }
+        }
+
+        [Fact]
         public void SlipPrintFromProductInPrintsTheWholeSlip()
         {
             SeedDepotAndProduct("6904", 0, 0);

@@ -352,10 +352,23 @@ namespace RetailShop.ProductDepot
                 ProductTransferItem item = new ProductTransferItem();
                 ProductBalance balance = new ProductBalance();
 
+                bool allItemsAdded = true;
                 for (int i = 0; i < InfoItems.Length; i++)
                 {
                     InfoItems[i].GID = Utils.GID;
-                    item.Add(InfoItems[i]);
+                    if (!item.Add(InfoItems[i]))
+                    {
+                        allItemsAdded = false;
+                        break;
+                    }
+                }
+
+                if (!allItemsAdded)
+                {
+                    BaseProcess.RollBackTrans();
+                    BaseProcess.Msg("捆绑制单失败，发生了系统错误，操作已经回滚！");
+                    this.DialogResult = DialogResult.Cancel;
+                    return;
                 }
 
                 BaseProcess.CommitTrans();
@@ -411,17 +424,10 @@ namespace RetailShop.ProductDepot
         {
             if (this.txtProdcutCode.Tag != null)
             {
-                decimal Amt = Utils.GetInt(this.txtSplitAmt.Text);
-                decimal balance = Utils.GetInt(this.lblCurrentBalance.Text);
+                decimal Amt = Utils.GetDecimal(this.txtSplitAmt.Text);
 
-                // The upper clamp runs first. With a stock of 0 the amount becomes 0, and the
-                // lower clamp then sets it to 1.
-                if (Amt > balance)
-                {
-                    this.txtSplitAmt.Text = balance.ToString();
-                    Amt = balance;
-                }
-
+                // The bundled product is made here, so its current stock does not bound the
+                // amount; only a zero or negative amount is raised to 1.
                 if (Amt <= 0)
                 {
                     this.txtSplitAmt.Text = "1";
