@@ -288,23 +288,31 @@ namespace RetailShop.ProductDepot
             bInfo.RtfString = this.BuildPrintString();
             bInfo.TotalFee = 0;
 
-            // The header and all lines go through one transaction. It is rolled back only when the
-            // header insert reports failure.
+            // The header and all lines go through one transaction. It is rolled back when the
+            // header insert or any line insert reports failure.
             BaseProcess.StartTrans();
 
             if (billProcess.Add(bInfo))
             {
                 ProductTransferItem itemProcess = new ProductTransferItem();
+                bool itemsAdded = true;
                 foreach (ProductTransferItemInfo item in items)
                 {
                     // Each line gets its own new GID just before insert.
                     item.GID = Utils.GID;
-                    itemProcess.Add(item);
+                    if (!itemProcess.Add(item))
+                    {
+                        itemsAdded = false;
+                        break;
+                    }
                 }
-                BaseProcess.CommitTrans();
-                BaseProcess.Msg("盘点制单完成");
-                this.DialogResult = DialogResult.OK;
-                return;
+                if (itemsAdded)
+                {
+                    BaseProcess.CommitTrans();
+                    BaseProcess.Msg("盘点制单完成");
+                    this.DialogResult = DialogResult.OK;
+                    return;
+                }
             }
             BaseProcess.RollBackTrans();
             BaseProcess.Msg("盘点制单失败，发生了系统错误");
