@@ -848,12 +848,13 @@ namespace RetailShop.ProductDepot
             if (ptb.Add(bill))
             {
                 //挂账余额处理
+                bool ok = true;
                 if (ownAmt > 0)
                 {
                     ProductProvider provider1 = new ProductProvider();
                     // The supplier's overdraft grows only when the shortfall was booked as debt; a
                     // discount leaves it unchanged.
-                    provider1.UpdateOverDraft(bill.ProviderID, ownAmt);
+                    ok = provider1.UpdateOverDraft(bill.ProviderID, ownAmt);
                 }
 
 
@@ -864,7 +865,15 @@ namespace RetailShop.ProductDepot
                 {
                     // Each line gets its own GID just before it is inserted.
                     items[i].GID = Utils.GID;
-                    item.Add(items[i]);
+                    ok = ok && item.Add(items[i]);
+                }
+
+                if (!ok)
+                {
+                    BaseProcess.RollBackTrans();
+                    BaseProcess.Msg("入库制单失败，发生了系统错误，操作已经回滚！");
+                    this.DialogResult = DialogResult.Cancel;
+                    return;
                 }
 
                 BaseProcess.CommitTrans();
