@@ -296,11 +296,23 @@ namespace RetailShop.ProductDepot
             {
                 ProductTransferItem provider = new ProductTransferItem();
                 ProductBalance pbprovider = new ProductBalance();
+                bool itemsAdded = true;
                 for (int i = 0; i < infos.Length; i++)
                 {
                     // Each line gets a fresh GID just before it is inserted.
                     infos[i].GID = Utils.GID;
-                    provider.Add(infos[i]);
+                    if (!provider.Add(infos[i]))
+                    {
+                        itemsAdded = false;
+                        break;
+                    }
+                }
+                if (!itemsAdded)
+                {
+                    BaseProcess.RollBackTrans();
+                    BaseProcess.Msg("损溢制单保存失败，发生了系统错误，操作已经回滚！");
+                    DialogResult = DialogResult.Cancel;
+                    return;
                 }
                 BaseProcess.CommitTrans();
                 BaseProcess.Msg("损溢制单保存成功");
@@ -354,7 +366,7 @@ namespace RetailShop.ProductDepot
                 Utils.GetRichTextBoxString("规格") + "\\cell " +
                 Utils.GetRichTextBoxString("单价") + "\\cell " +
                 Utils.GetRichTextBoxString("数量") + "\\cell " +
-                Utils.GetRichTextBoxString("总价") + "\\row"
+                Utils.GetRichTextBoxString("总价") + "\\cell\\row"
                 );
 
             for (int i = 0; i < dgvItemList.Rows.Count; i++)
@@ -367,7 +379,7 @@ namespace RetailShop.ProductDepot
                 Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["vProductSpec"].Value.ToString()) + "\\cell " +
                 Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitPrice"].Value.ToString()) + "\\cell " +
                 Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString()) + "\\cell " +
-                Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString()) + "\\row"
+                Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString()) + "\\cell\\row"
                 );
                 sumTransferAmt += Utils.GetDecimal(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString());
                 sumTotalFee += Utils.GetDecimal(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString());
@@ -381,7 +393,7 @@ namespace RetailShop.ProductDepot
                Utils.GetRichTextBoxString("------") + "\\cell " +
                Utils.GetRichTextBoxString("------") + "\\cell " +
                Utils.GetRichTextBoxString(sumTransferAmt.ToString()) + "\\cell " +
-               Utils.GetRichTextBoxString(sumTotalFee.ToString("C", GBL_NFI)) + "\\row"
+               Utils.GetRichTextBoxString(sumTotalFee.ToString("C", GBL_NFI)) + "\\cell\\row"
                );
 
             buildrtfstring.Append("\\ql\\ulnone\\b0\\f0\\fs20 " + Utils.GetRichTextBoxString("应收金额：" + txtShouldGet.Text + "      实收金额：" + txtHasGet.Text) + "\\par");
