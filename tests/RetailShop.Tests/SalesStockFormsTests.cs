@@ -265,6 +265,35 @@ namespace RetailShop.Tests
             }
         }
 
+        // Picks a product and an amount in the split or bundle form's product picker.
+        private static void PickProduct(Form f, string code, string amount)
+        {
+            Modal(() => Click(f, "btnSelectProduct"), d =>
+            {
+                DataGridView grid = Field<DataGridView>(d, "dgvProductList");
+                grid.CurrentCell = Row(grid, "ProductCode", code).Cells["ProductCode"];
+                Field<TextBox>(d, "txtAmt").Text = amount;
+                Click(d, "btnConfirm");
+            });
+        }
+
+        [Fact]
+        public void SplitAmountIsCappedToTheStockOfThePickedProductOnly()
+        {
+            string depot = SeedDepotAndProduct("6905", 2, 0);
+            Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) select 'p6906','6906','矿泉水6906','KQS',TypeID,'瓶',1,AccountID from FZ_Product where ProductCode='6905'");
+            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values('pb6906','p6906',{0},6,1.5,{1})", depot, ShopDb.Account);
+            using (var f = new RetailShop.ProductDepot.FrmProductSplit())
+            {
+                f.Show();
+                Select(Field<ComboBox>(f, "cboOutStore"), depot);
+                PickProduct(f, "6905", "5");
+                Assert.Equal("2", Field<TextBox>(f, "txtSplitAmt").Text);
+                PickProduct(f, "6906", "4");
+                Assert.Equal("4", Field<TextBox>(f, "txtSplitAmt").Text);
+            }
+        }
+
         [Fact]
         public void BundleAmountTypedInIsKeptAndPricesTheBundle()
         {

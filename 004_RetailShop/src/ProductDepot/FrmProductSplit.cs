@@ -111,6 +111,7 @@ namespace RetailShop.ProductDepot
                 {
                     // The quantity is filled in before the lookup so that GetProductInfo computes
                     // the split fee from the chosen amount.
+                    txtProdcutCode.Tag = null;
                     txtSplitAmt.Text = frm.SelectedAmt.ToString();
                     txtProdcutCode.Text = strCode;
                     GetProductInfo(strCode);
@@ -418,12 +419,24 @@ namespace RetailShop.ProductDepot
             if (bll.Add(info))
             {
                 ProductTransferItem itemBll = new ProductTransferItem();
+                bool bItemsOk = true;
                 for (int i = 0; i < items.Length; i++)
                 {
                     // Each item gets its own GID just before insertion.
                     items[i].GID = Utils.GID;
 
-                    itemBll.Add(items[i]);
+                    if (!itemBll.Add(items[i]))
+                    {
+                        bItemsOk = false;
+                        break;
+                    }
+                }
+                if (!bItemsOk)
+                {
+                    BaseProcess.RollBackTrans();
+                    BaseProcess.Msg("拆分制单失败，发生了系统错误，操作已经回滚！");
+                    this.DialogResult = DialogResult.Cancel;
+                    return;
                 }
                 BaseProcess.CommitTrans();
                 // Saving only records the bill. Stock changes when the bill is approved.
@@ -476,6 +489,11 @@ namespace RetailShop.ProductDepot
                 lblProductName.Text = info.ProductName;
 
                 lblCostPrice.Text = Utils.RoundDecimal(bInfo.AvgCostPrice, 2).ToString();
+
+                if (Utils.GetDecimal(txtSplitAmt.Text) > bInfo.Balance)
+                {
+                    txtSplitAmt.Text = bInfo.Balance.ToString();
+                }
 
                 // The split fee is the quantity times the unrounded average cost, rounded to two
                 // places. For example, 4 × 2.345 = 9.38.
