@@ -160,6 +160,24 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void StockStatCountsStockThatDidNotMoveInTheMonth()
+        {
+            string depot = Gid();
+            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'四号库',0,{1})", depot, ShopDb.Account);
+            Sql("insert into FZ_ProductBalanceChange(GID,ProductID,DepotID,Increase,CurrentBalance,AvgCostPrice,InputTime,AccountID) values({0},'p-st1',{1},5,5,2,{2},{3})", Gid(), depot, new DateTime(2001, 3, 10), ShopDb.Account);
+            using (var f = new RetailShop.ProductDepot.FrmProductStat())
+            {
+                f.Show();
+                Select(Ctl<ComboBox>(f, "cboDepot"), depot);
+                foreach (string box in new[] { "nudStartYear", "nudEndYear" }) Ctl<NumericUpDown>(f, box).Value = 2001;
+                foreach (string box in new[] { "nudStartMonth", "nudEndMonth" }) Ctl<NumericUpDown>(f, box).Value = 4;
+                Click(f, "btnStat");
+                DataGridViewRow april = Ctl<DataGridView>(f, "dgvList").Rows[0];
+                Assert.Equal(new[] { 5m, 10m }, new[] { (decimal)april.Cells["ProductBalance"].Value, (decimal)april.Cells["BalanceTotalValue"].Value });
+            }
+        }
+
+        [Fact]
         public void FinanceSummariesShowWhatDepositSaleAndMiscIncomeWrote()
         {
             Func<string, decimal, string, FinanceBalanceInfoT, string, bool> add = (code, amt, pay, type, kind) => new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = amt, Payment = pay, FinanceTypeValue = type, BalanceType = kind }));

@@ -44,7 +44,6 @@ namespace RetailShop.ProductDepot
             // Balance rows need a time after this start of day on the 1st, so rows in the first
             // minute of the month don't seed a balance.
             DateTime startDate = Convert.ToDateTime(nudStartYear.Value + "-" + nudStartMonth.Value + "-1 0:01:01.001");
-            DateTime oriStart = startDate;
             // DaysInMonth gives the real last day, including a 29th of February in leap years.
             DateTime endDate = Convert.ToDateTime(nudEndYear.Value + "-" + nudEndMonth.Value + "-" + DateTime.DaysInMonth((int)nudEndYear.Value, (int)nudEndMonth.Value) + " 23:59:59.999");
             ProductDepotInfo selDepot = (ProductDepotInfo)cboDepot.SelectedItem;
@@ -66,9 +65,10 @@ namespace RetailShop.ProductDepot
 
             string[] monthArr = (string[])monthList.ToArray(typeof(string));
             ProductBalanceChange bbc = new ProductBalanceChange();
-            // The whole range is fetched in one call, and each month then filters these rows in
+            // All rows up to the end of the range are fetched in one call, so a balance from
+            // before the range carries into its months. Each month then filters these rows in
             // memory. Every month scans every row.
-            DataTable dt = bbc.Stat(oriStart, endDate, selDepot.GID);
+            DataTable dt = bbc.Stat(DateTime.MinValue, endDate, selDepot.GID);
 
             for (int i = 0; i < monthArr.Length; i++)
             {
@@ -128,10 +128,9 @@ namespace RetailShop.ProductDepot
                     string strKey = dt.Rows[j]["ProductID"] + "-" + dt.Rows[j]["DepotID"];
                     if (htOBalance.ContainsKey(strKey))
                     {
-                        // A pair is only added once it has a row inside this month, then replaced
-                        // by any later row before month end. So each entry holds the pair's last
-                        // balance of the month, and pairs with no row this month add nothing to
-                        // the totals.
+                        // A pair is added at its first row up to month end, then replaced by any
+                        // later row before month end. So each entry holds the pair's last balance
+                        // as of month end, including pairs with no row this month.
                         if (time > ((BalanceInfo)htOBalance[strKey]).InputTime && time < endTime)
                         {
                             BalanceInfo info = new BalanceInfo();
@@ -141,7 +140,7 @@ namespace RetailShop.ProductDepot
                             htOBalance[strKey] = info;
                         }
                     }
-                    else if(time > beginTime && time < endTime)
+                    else if(time < endTime)
                     {
                         BalanceInfo info = new BalanceInfo();
                         info.Balance = (decimal)dt.Rows[j]["CurrentBalance"];
