@@ -688,7 +688,13 @@ namespace RetailShop.ProductDepot
 							for (int j = 0; j < array.Length; j++)
 							{
 								array[j].GID = Utils.GID;
-								productTransferItem.Add(array[j]);
+								if (!productTransferItem.Add(array[j]))
+								{
+									BaseProcess.RollBackTrans();
+									BaseProcess.Msg("领用制单失败，发生了系统错误，操作已经回滚！");
+									base.DialogResult = DialogResult.Cancel;
+									return;
+								}
 							}
 							// The commit happens only after every line has been added in the loop.
 							BaseProcess.CommitTrans();
@@ -761,7 +767,7 @@ namespace RetailShop.ProductDepot
 				Utils.GetRichTextBoxString("数量"),
 				"\\cell ",
 				Utils.GetRichTextBoxString("总价"),
-				"\\row"
+				"\\cell\\row"
 			}));
 			decimal totalAmt = 0m;
 			decimal totalFee = 0m;
@@ -783,7 +789,7 @@ namespace RetailShop.ProductDepot
 				rowParts[11] = Utils.GetRichTextBoxString(this.dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString());
 				rowParts[12] = "\\cell ";
 				rowParts[13] = Utils.GetRichTextBoxString(this.dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString());
-				rowParts[14] = "\\row";
+				rowParts[14] = "\\cell\\row";
 				stringBuilder.Append(string.Concat(rowParts));
 				// Totals are recomputed from the grid rather than read from the text boxes. The
 				// fee is formatted as currency using GBL_NFI, while the amount uses plain
@@ -807,7 +813,7 @@ namespace RetailShop.ProductDepot
 				Utils.GetRichTextBoxString(totalAmt.ToString()),
 				"\\cell ",
 				Utils.GetRichTextBoxString(totalFee.ToString("C", BaseForm.GBL_NFI)),
-				"\\row"
+				"\\cell\\row"
 			}));
 			stringBuilder.Append("\\ql\\ulnone\\b0\\f0\\fs20 " + Utils.GetRichTextBoxString("应收金额：" + this.txtShouldGet.Text + "      实收金额：" + this.txtHasGet.Text) + "\\par");
 			// Closes the group opened by {\rtf1.
