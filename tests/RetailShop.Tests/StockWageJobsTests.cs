@@ -414,6 +414,12 @@ namespace RetailShop.Tests
             Execute(MakeSlip(new RetailShop.ProductDepot.FrmProductUse(), "领用制单成功", line(3), "cboOutStore", a));
             Execute(MakeSlip(new RetailShop.ProductDepot.FrmProductAlloc(), "调拔制单成功", line(5), "cboOutStore", a, "cboInStore", b));
             Assert.Equal(new[] { 10m, 5m }, new[] { Shown(a, "7001"), Shown(b, "7001") });
+            using (var r = new RetailShop.ProductDepot.Report.FrmProductAllocReport())
+            {
+                r.Show();
+                Click(r, "btnSearch");
+                Assert.Equal(10m, Row(Ctl<DataGridView>(r, "dgvReport"), "vProductName", "薯片").Cells["TotalFee"].Value);
+            }
             var loss = new RetailShop.ProductDepot.FrmProductLoss();
             loss.Show();
             Ctl<ComboBox>(loss, "cboType").Text = "产品报损";

@@ -178,7 +178,7 @@ namespace RetailShop.ProductDepot.Report
                      Items[k].UnitPrice ,//单价
                      Items[k].ProductSpec,//规格
                     Items[k].ProductColor,//颜色
-                    "","","","","", 
+                    "","","","",
                      Items[k].TotalPrice //总金额
 
                     });
