@@ -119,7 +119,7 @@ namespace RetailShop.ProductDepot.Report
             // The totals add up item lines only, never the bill header rows, so a bill's own
             // TotalFee is not counted twice.
             this.dgvReport.Rows.Add("合计", "", "", "", totalInDepotAmt, totalOutDepotAmt, totalDiff,
-                "", "", "", "","","", "", totalFee);
+                "", "", "", "","","", "", "", totalFee);
             IsWorking = false;
         }
 
