@@ -309,7 +309,8 @@ namespace RetailShop.ReportData.SumReport
             saiAll.ShopName = "所有店面";
             saiAll.ID = 0;
 
-            SoftAccountInfo saiLocal = ControlLibs.BaseForm.GBL_SoftAccount;
+            SoftAccountInfo saiLocal = new SoftAccountInfo();
+            saiLocal.ID = ControlLibs.BaseForm.GBL_SoftAccount.ID;
             saiLocal.ShopName = "本店";
 
             ArrayList al = new System.Collections.ArrayList();
