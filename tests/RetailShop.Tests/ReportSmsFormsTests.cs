@@ -221,6 +221,32 @@ namespace RetailShop.Tests
         }
 
         [Fact]
+        public void ProjectReminderTemplateKeepsItsProjectWhenSavedFromTheList()
+        {
+            SmsTemplateInfo t = ShopDb.Blank(new SmsTemplateInfo { GID = Utils.GID, TypeName = "项目提醒", ProjectTypeID = Utils.GID, TempContent = "{姓名}您好，请按时回店护理", Enabled = 1 });
+            Assert.True(new SmsTemplate().Add(t));
+            List<string> messages = new List<string>();
+            Sta(() =>
+            {
+                using (Sms.FrmSmsTemplateList frm = new Sms.FrmSmsTemplateList())
+                {
+                    frm.Show();
+                    DataGridView grid = Find<DataGridView>(frm, "dgvTemplateList");
+                    grid.Rows[Column(grid, "GID").IndexOf(t.GID)].Selected = true;
+                    System.Windows.Forms.Timer timer = AnswerDialogs(messages, dlg =>
+                    {
+                        Find<Button>(dlg, "btnSave").PerformClick();
+                        if (dlg.Visible) dlg.Close();
+                    });
+                    Find<Button>(frm, "btnModify").PerformClick();
+                    timer.Stop();
+                }
+            });
+            Assert.Contains("保存成功", messages);
+            Assert.Equal(t.GID, new SmsTemplate().GetProjectTypeItem(t.ProjectTypeID).GID);
+        }
+
+        [Fact]
         public void BirthdayListShowsPoliciesAndEnablesOnlyOne()
         {
             PloyBirth ploy = new PloyBirth();

@@ -120,7 +120,7 @@ namespace RetailShop.Sms
             SmsTemplateInfo _sti = new SmsTemplateInfo();
             _sti.TypeName = Utils.SafeString(this.cboTypeName.Text);
             _sti.DelayAmt = Utils.GetInt(this.txtDelayAmt.Text);
-            _sti.ProjectTypeID = "";
+            _sti.ProjectTypeID = this.SelectProjectTypeID;
 
             _sti.TempContent = Utils.SafeString(this.txtTempContent.Text);
             if (_sti.TempContent == null || _sti.TempContent == "")
