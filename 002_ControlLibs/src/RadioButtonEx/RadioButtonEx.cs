@@ -6,8 +6,8 @@ using System.Drawing;
 namespace ControlLibs.RadioButtonEx
 {
     /// <summary>
-    /// Button that swallows left-button down or double-click messages named in Permission before
-    /// the control sees them.
+    /// Button that swallows left-button down, space key or double-click messages named in
+    /// Permission before the control sees them.
     /// </summary>
     [ToolboxBitmap(typeof(RadioButton))]
     public class RadioButtonEx : RadioButton
@@ -40,6 +40,11 @@ namespace ControlLibs.RadioButtonEx
             private const int WM_LBUTTONDOWN = 0x0201;
             // Left mouse button double-clicked
             private const int WM_LBUTTONDBLCLK = 0x0203;
+            // Key down and key up
+            private const int WM_KEYDOWN = 0x0100;
+            private const int WM_KEYUP = 0x0101;
+            // Space key
+            private const int VK_SPACE = 0x20;
 
             #endregion
             public RadioButtonEx rbe;
@@ -82,6 +87,10 @@ namespace ControlLibs.RadioButtonEx
                                             break;
                                         case "click":
                                             if (message.Msg == WM_LBUTTONDOWN)
+                                            {
+                                                return;
+                                            }
+                                            if ((message.Msg == WM_KEYDOWN || message.Msg == WM_KEYUP) && message.WParam.ToInt64() == VK_SPACE)
                                             {
                                                 return;
                                             }
