@@ -7,15 +7,18 @@ namespace ControlLibs
     /// <summary>
     /// Message filter shared by the Ex controls that have no filter of their own. It applies the
     /// same Permission rules as TextBoxEx: entries "name:action,action" split by '|', where
-    /// "click" drops WM_LBUTTONDOWN and "doubleclick" drops WM_LBUTTONDBLCLK.
+    /// "click" drops WM_LBUTTONDOWN (and the space key on a button) and "doubleclick" drops
+    /// WM_LBUTTONDBLCLK.
     /// </summary>
     internal class PermissionWindow : NativeWindow
     {
         private readonly Func<string> permission;
+        private readonly bool button;
 
         public PermissionWindow(Control owner, Func<string> permission)
         {
             this.permission = permission;
+            this.button = owner is ButtonBase;
             // A recreated handle is hooked again, like the other Ex controls do in
             // OnHandleCreated.
             owner.HandleCreated += delegate { this.AssignHandle(owner.Handle); };
@@ -44,6 +47,8 @@ namespace ControlLibs
                                 break;
                             case "click":
                                 if (message.Msg == Win32.WM_LBUTTONDOWN)
+                                    return;
+                                if (button && (message.Msg == Win32.WM_KEYDOWN || message.Msg == Win32.WM_KEYUP) && message.WParam.ToInt64() == Win32.VK_SPACE)
                                     return;
                                 break;
                         }

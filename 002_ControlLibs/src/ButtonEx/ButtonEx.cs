@@ -6,7 +6,8 @@ using System.Drawing;
 namespace ControlLibs.ButtonEx
 {
     /// <summary>
-    /// Button whose left-button down or double-click messages are dropped according to Permission.
+    /// Button whose left-button down, space key or double-click messages are dropped according to
+    /// Permission.
     /// </summary>
     [ToolboxBitmap(typeof(Button))]
     public class ButtonEx : Button
