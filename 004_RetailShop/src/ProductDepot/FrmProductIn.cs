@@ -907,14 +907,14 @@ namespace RetailShop.ProductDepot
             // ends at 3100 and the second spans 3100 to 4100, which is 1000 twips. The header and
             // every data row fill these seven cells in this order.
             sb.Append("\\trowd\\trgaph108\\trleft-108\\cellx3100\\cellx4100\\cellx5100\\cellx6100\\cellx7100\\cellx7800\\cellx9100\\pard");
-            sb.Append("\\intbl\\ulnone\\b0\\fs20 " + Utils.GetRichTextBoxString("产品名称") + "\\cell " + Utils.GetRichTextBoxString("单位") + "\\cell " + Utils.GetRichTextBoxString("颜色") + "\\cell " + Utils.GetRichTextBoxString("规格") + "\\cell " + Utils.GetRichTextBoxString("单价") + "\\cell " + Utils.GetRichTextBoxString("数量") + "\\cell " + Utils.GetRichTextBoxString("总价") + "\\row");
+            sb.Append("\\intbl\\ulnone\\b0\\fs20 " + Utils.GetRichTextBoxString("产品名称") + "\\cell " + Utils.GetRichTextBoxString("单位") + "\\cell " + Utils.GetRichTextBoxString("颜色") + "\\cell " + Utils.GetRichTextBoxString("规格") + "\\cell " + Utils.GetRichTextBoxString("单价") + "\\cell " + Utils.GetRichTextBoxString("数量") + "\\cell " + Utils.GetRichTextBoxString("总价") + "\\cell\\row");
 
             decimal totalAmt = new decimal(0);
             decimal totalFee = new decimal(0);
             for (int i = 0; i < dgvItemList.Rows.Count; i++)
             {
                 sb.Append("\\intbl\\ulnone\\b0\\fs20 " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["vProductName"].Value.ToString()) + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitName"].Value.ToString()) + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["vProductColor"].Value.ToString()) + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["vProductSpec"].Value.ToString()) + "\\cell "
-                    + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitPrice"].Value.ToString()) + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString()) + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString()) + "\\row");
+                    + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitPrice"].Value.ToString()) + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString()) + "\\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString()) + "\\cell\\row");
                 // The quantity total adds amounts across products regardless of their units.
                 totalAmt += Utils.GetDecimal(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString());
                 totalFee += Utils.GetDecimal(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString());
@@ -922,7 +922,7 @@ namespace RetailShop.ProductDepot
             // Only the fee total is formatted as currency using GBL_NFI; the quantity total is
             // printed as a plain number.
             sb.Append("\\intbl\\ulnone\\b0\\fs20 " + Utils.GetRichTextBoxString("本单合计") + "\\cell " + Utils.GetRichTextBoxString("------") + "\\cell " + Utils.GetRichTextBoxString("------") + "\\cell " + Utils.GetRichTextBoxString("------") + "\\cell "
-                    + Utils.GetRichTextBoxString("------") + "\\cell " + Utils.GetRichTextBoxString(totalAmt.ToString()) + "\\cell " + Utils.GetRichTextBoxString(totalFee.ToString("C", GBL_NFI)) + "\\row");
+                    + Utils.GetRichTextBoxString("------") + "\\cell " + Utils.GetRichTextBoxString(totalAmt.ToString()) + "\\cell " + Utils.GetRichTextBoxString(totalFee.ToString("C", GBL_NFI)) + "\\cell\\row");
 
             // The payable and paid amounts are printed exactly as the text boxes show them, not
             // recomputed from the lines.
