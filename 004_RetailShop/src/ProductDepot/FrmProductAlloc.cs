@@ -828,7 +828,7 @@ private System.Windows.Forms.DataGridViewTextBoxColumn UnitAmt;
             RTFString.Append(@"\trowd\trgaph108\trleft-108\cellx3100\cellx4100\cellx5100\cellx6100\cellx7100\cellx7800\cellx9100\pard");        //分栏
             RTFString.Append(@"\intbl\ulnone\b0\fs20 " + Utils.GetRichTextBoxString("产品名称") + @"\cell " + Utils.GetRichTextBoxString("单位") + @"\cell " + Utils.GetRichTextBoxString("颜色") + @"\cell "
                 + Utils.GetRichTextBoxString("规格") + @"\cell " + Utils.GetRichTextBoxString("单价") + @"\cell " + Utils.GetRichTextBoxString("数量") + @"\cell "
-                + Utils.GetRichTextBoxString("总价") + @"\row");
+                + Utils.GetRichTextBoxString("总价") + @"\cell\row");
 
             decimal UnitAmt = new decimal(0);
             decimal Total = new decimal(0);
@@ -836,7 +836,7 @@ private System.Windows.Forms.DataGridViewTextBoxColumn UnitAmt;
             {
                 RTFString.Append(@"\intbl\ulnone\b0\fs20 " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["vProductName"].Value.ToString()) + @"\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitName"].Value.ToString()) + @"\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["vProductColor"].Value.ToString()) + @"\cell "
                     + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["vProductSpec"].Value.ToString()) + @"\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitPrice"].Value.ToString()) + @"\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString()) + @"\cell "
-                    + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString()) + @"\row");
+                    + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString()) + @"\cell\row");
 
                 // Quantities are summed as plain decimals, while the total is formatted as
                 // currency with GBL_NFI. Item rows print their raw cell text.
@@ -845,7 +845,7 @@ private System.Windows.Forms.DataGridViewTextBoxColumn UnitAmt;
             }
             RTFString.Append(@"\intbl\ulnone\b0\fs20 " + Utils.GetRichTextBoxString("本单合计") + @"\cell " + Utils.GetRichTextBoxString("------") + @"\cell " + Utils.GetRichTextBoxString("------") + @"\cell " + Utils.GetRichTextBoxString("------") + @"\cell "
                     + Utils.GetRichTextBoxString("------") + @"\cell " + Utils.GetRichTextBoxString(UnitAmt.ToString()) + @"\cell "
-                    + Utils.GetRichTextBoxString(Total.ToString("C", GBL_NFI)) + @"\row");
+                    + Utils.GetRichTextBoxString(Total.ToString("C", GBL_NFI)) + @"\cell\row");
 
             RTFString.Append(@"\ql\ulnone\b0\f0\fs20 " + Utils.GetRichTextBoxString("应收金额：" + this.txtShouldGet.Text + "      实收金额：" + this.txtHasGet.Text) + @"\par");
                     
