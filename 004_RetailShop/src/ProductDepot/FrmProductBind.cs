@@ -205,7 +205,7 @@ namespace RetailShop.ProductDepot
             sb.Append(@"\trowd\trgaph108\trleft-108\cellx3100\cellx4100\cellx5100\cellx6100\cellx7100\cellx7800\cellx9100\pard");
             sb.Append(@"\intbl\ulnone\b0\fs20 " + Utils.GetRichTextBoxString("产品名称") + @"\cell " + Utils.GetRichTextBoxString("单位") + @"\cell " +
                 Utils.GetRichTextBoxString("颜色") + @"\cell " + Utils.GetRichTextBoxString("规格") + @"\cell " + Utils.GetRichTextBoxString("单价") +
-                @"\cell " + Utils.GetRichTextBoxString("数量") + @"\cell " + Utils.GetRichTextBoxString("总价") + @"\row");
+                @"\cell " + Utils.GetRichTextBoxString("数量") + @"\cell " + Utils.GetRichTextBoxString("总价") + @"\cell\row");
 
             // The quantity total adds amounts across different products. The fee total is
             // formatted as currency with GBL_NFI.
@@ -221,14 +221,14 @@ namespace RetailShop.ProductDepot
                     Utils.GetRichTextBoxString(this.dgvItemList.Rows[i].Cells["UnitPrice"].Value.ToString()) + @"\cell " +
                     Utils.GetRichTextBoxString(this.dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString()) + @"\cell " +
                     Utils.GetRichTextBoxString(this.dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString()) +
-                    @"\row");
+                    @"\cell\row");
                 totalAmt += Utils.GetDecimal(this.dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString());
                 TotalFee += Utils.GetDecimal(this.dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString());
             }
             sb.Append(@"\intbl\ulnone\b0\fs20 " + Utils.GetRichTextBoxString("本单合计") + @"\cell " + Utils.GetRichTextBoxString("------") + @"\cell " +
                 Utils.GetRichTextBoxString("------") + @"\cell " + Utils.GetRichTextBoxString("------") + @"\cell " +
                 Utils.GetRichTextBoxString("------") + @"\cell " + Utils.GetRichTextBoxString(totalAmt.ToString()) + @"\cell " +
-                Utils.GetRichTextBoxString(TotalFee.ToString("C", ControlLibs.BaseForm.GBL_NFI)) + @"\row");
+                Utils.GetRichTextBoxString(TotalFee.ToString("C", ControlLibs.BaseForm.GBL_NFI)) + @"\cell\row");
 
             // Due and paid are taken from the text boxes as they stand, not recomputed.
             sb.Append(@"\ql\ulnone\b0\f0\fs20 " + Utils.GetRichTextBoxString("应收金额：" + this.txtShouldGet.Text + "      实收金额：" + this.txtHasGet.Text) + @"\par");
