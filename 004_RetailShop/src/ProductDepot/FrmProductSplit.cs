@@ -254,7 +254,7 @@ namespace RetailShop.ProductDepot
                 + @"\cell " + Utils.GetRichTextBoxString("单价")
                 + @"\cell " + Utils.GetRichTextBoxString("数量")
                 + @"\cell " + Utils.GetRichTextBoxString("总价")
-                + @"\row");
+                + @"\cell\row");
 
             decimal msum = 0;
             decimal mTotal = 0;
@@ -268,7 +268,7 @@ namespace RetailShop.ProductDepot
                     + @"\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["UnitPrice"].Value.ToString())
                     + @"\cell " +Utils.GetRichTextBoxString( dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString())
                     + @"\cell " + Utils.GetRichTextBoxString(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString())
-                    + @"\row");
+                    + @"\cell\row");
 
                 msum += Utils.GetDecimal(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString());
                 mTotal += Utils.GetDecimal(dgvItemList.Rows[i].Cells["TotalFee"].Value.ToString());
@@ -283,7 +283,7 @@ namespace RetailShop.ProductDepot
                 + @"\cell " + Utils.GetRichTextBoxString("------")
                 + @"\cell " + Utils.GetRichTextBoxString(msum.ToString())
                 + @"\cell " + Utils.GetRichTextBoxString((mTotal.ToString("C", GBL_NFI)))
-                + @"\row");
+                + @"\cell\row");
             sbString.Append(@"\ql\ulnone\b0\f0\fs20 " + Utils.GetRichTextBoxString("应收金额："
         + this.txtShouldGet.Text + @"      实收金额：" + txtHasGet.Text) + @"\par");
 
