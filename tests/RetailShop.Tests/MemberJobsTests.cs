@@ -225,6 +225,14 @@ namespace RetailShop.Tests
             Assert.Equal(0m, Income(d.GID, "会员还款"));
         }
 
+        [Fact]
+        public void MemberFileKeepsTheShopsOwnName()
+        {
+            ControlLibs.BaseForm.GBL_SoftAccount.ShopName = "东门店";
+            Run(() => { using (var frm = new RetailShop.Member.FrmMemberList()) frm.Show(); });
+            Assert.Equal("东门店", ControlLibs.BaseForm.GBL_SoftAccount.ShopName);
+        }
+
         // 会员档案: search, then on the chosen member loss and unloss, password change and clear,
         // card exchange and renewal, grade change, cancel and reinstate, return with refund.
         [Fact]

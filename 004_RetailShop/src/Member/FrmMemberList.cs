@@ -898,7 +898,8 @@ namespace RetailShop.Member
             // chosen.
             Temp1.ShopName = "所有店面";
             Temp1.ID = 0;
-            SoftAccountInfo Temp2 = GBL_SoftAccount;
+            SoftAccountInfo Temp2 = new SoftAccountInfo();
+            Temp2.ID = GBL_SoftAccount.ID;
             // The current account's entry is shown as "本店" rather than its own shop name.
             Temp2.ShopName = "本店";
             ArrayList Temp = new ArrayList();
