@@ -50,7 +50,8 @@ namespace RetailShop.ReportData.SumReport
             item.ShopName = "所有店面";
             item.ID = 0;
 
-            SoftAccountInfo accountInfo = GBL_SoftAccount;
+            SoftAccountInfo accountInfo = new SoftAccountInfo();
+            accountInfo.ID = GBL_SoftAccount.ID;
             accountInfo.ShopName = "本店";
             ArrayList list = new ArrayList();
             list.Add(accountInfo);
