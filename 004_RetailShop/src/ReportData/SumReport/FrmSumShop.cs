@@ -44,7 +44,8 @@ namespace RetailShop.ReportData.SumReport
             PublicEntity.SoftAccountInfo siTemp = new PublicEntity.SoftAccountInfo();
             siTemp.ShopName = "所有店面";
             siTemp.ID = 0;
-            PublicEntity.SoftAccountInfo siTemp1 = GBL_SoftAccount;
+            PublicEntity.SoftAccountInfo siTemp1 = new PublicEntity.SoftAccountInfo();
+            siTemp1.ID = GBL_SoftAccount.ID;
             siTemp1.ShopName = "本店";
             // The current shop is listed first, then the other branches. Skipping the current ID
             // keeps it from appearing twice. If GBL_Subbranch is null, only the current shop is
