@@ -770,7 +770,13 @@ private System.Windows.Forms.DataGridViewTextBoxColumn UnitAmt;
                 for (int i = 0; i < Items.Length; i++)
                 {
                     Items[i].GID = Utils.GID;
-                    transferItem.Add(Items[i]);
+                    if (!transferItem.Add(Items[i]))
+                    {
+                        BaseProcess.RollBackTrans();
+                        BaseProcess.Msg("调拔制单失败，发生了系统错误，操作已经回滚！");
+                        this.DialogResult = DialogResult.Cancel;
+                        return;
+                    }
                 }
 
                 BaseProcess.CommitTrans();
