@@ -388,6 +388,7 @@ namespace RetailShop.Business
                             BillItem bi = new BillItem();
                             bi.Delete(pID);
                         }
+                        this.dgvBillItem.Rows.Remove(this.dgvBillItem.CurrentRow);
                         if (pItemType == "项目")
                         {
                             if (CM_bjsi != null)
