@@ -146,8 +146,7 @@ namespace RetailShop.Business
                             if (items[i].GID == "")
                             {
                                 items[i].GID = Utils.GID;
-                                // When Add returns false, no performance is saved for this row and
-                                // the loop goes on.
+                                // When Add returns false, the whole save is rolled back.
                                 if (bitem.Add(items[i]))//保存账单明细
                                 {
                                     if (items[i].ItemType == 0)//项目
@@ -248,6 +247,10 @@ namespace RetailShop.Business
                                             }
                                         }
                                     }
+                                }
+                                else
+                                {
+                                    throw new InvalidOperationException();
                                 }
                             }
                         }
@@ -418,6 +421,10 @@ namespace RetailShop.Business
                                             }
                                         }
                                     }
+                                }
+                                else
+                                {
+                                    throw new InvalidOperationException();
                                 }
                             }
                             else//原有账单明细
