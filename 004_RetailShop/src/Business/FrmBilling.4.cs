@@ -322,6 +322,11 @@ namespace RetailShop.Business
                 }
             }
 
+            if (PreInputFee > oo2.BalanceFee)
+            {
+                BaseProcess.Msg("当前折扣套餐余额【" + oo2.BalanceFee + "】\n\n不足支付【" + Utils.RoundDecimal(PreInputFee,4).ToString() + "】\n\n在结账前需要额外充值！");
+                return false;
+            }
             return true;
         }
 
