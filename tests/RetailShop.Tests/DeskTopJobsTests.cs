@@ -165,6 +165,15 @@ namespace RetailShop.Tests
                     Sql("update FZ_Member set BirthType='Solar',BirthMonth={0},BirthDay=1 where GID={1}", DateTime.Now.Month, s[1]);
                     Swipe(pos, "95502");
                     Assert.Equal(5m, Price(pos));
+                    // a day window matches whole dates: billed on 3-14, a birthday on 3-14 has it, one on 3-1 not
+                    Sql("update FZ_PloyBirth set IsBirthMonth=0,Interval=0 where GID={0}", birth);
+                    Field<DateTimePicker>(pos, "dtpBillDate").Value = new DateTime(2024, 3, 14);
+                    Sql("update FZ_Member set BirthMonth=3,BirthDay=14 where GID={0}", s[1]);
+                    Swipe(pos, "95502");
+                    Assert.Equal(5m, Price(pos));
+                    Sql("update FZ_Member set BirthDay=1 where GID={0}", s[1]);
+                    Swipe(pos, "95502");
+                    Assert.Equal(7m, Price(pos));
                     Assert.Contains("检索不到相应的会员", Modal(() => Swipe(pos, "123")));
                     Assert.Equal("非会员", Field<Label>(pos, "lblMemberName").Text);
                 }

@@ -693,7 +693,7 @@ namespace RetailShop.Business
                         if (mi.BirthType == "Lunar")
                         {
                             FuncUtility.ChineseDate cdt = new FuncUtility.ChineseDate(dt.Year, dt.Month, dt.Day,null);
-                            if (dc.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1 &&
+                            if (dc.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1 &&
                             (pbi.ProductProperty.IndexOf(ProductID) > -1 || pbi.ProductProperty == "all"))
                             {
                                 if (pbi.ProductDiscount > 1)
@@ -708,7 +708,7 @@ namespace RetailShop.Business
                         }
                         else
                         {
-                            if (dd.IndexOf(mi.BirthMonth + "-" + mi.BirthDay) > -1)
+                            if (dd.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1)
                             {
                                 // The product must appear in the policy's ProductProperty, or
                                 // ProductProperty must be "all".
