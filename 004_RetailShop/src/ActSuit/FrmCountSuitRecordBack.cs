@@ -86,7 +86,8 @@ namespace RetailShop.ActSuit
             {
                 #region 会员业务加锁
                 // The business lock is only taken when several clients share the data. Results 0,
-                // 2 and 3 stop before any transaction starts; any other outcome continues.
+                // 2 and 3, and a lock dialog closed without a result, stop before any transaction
+                // starts; any other outcome continues.
                 if (!BaseProcess.IsSingleClient)
                 {
                     FrmBizLock fbl = new FrmBizLock(memberInfo);
@@ -108,6 +109,10 @@ namespace RetailShop.ActSuit
                             BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
                             return;
                         }
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
                 #endregion
