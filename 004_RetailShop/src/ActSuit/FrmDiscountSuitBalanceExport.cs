@@ -190,6 +190,10 @@ namespace RetailShop.ActSuit
                                 return;
                         }
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
 
                 //开启事物
