@@ -66,9 +66,9 @@ namespace RetailShop.ActSuit
             if (DataProcess.BaseProcess.Confirm("确定充值吗？"))
             {
                 #region 业务加锁
-                // The lock is taken only when several clients share data. Results 0, 2 and 3 stop
-                // here before anything is written. Any other result, or the lock dialog closing
-                // without OK, carries on to the transaction.
+                // The lock is taken only when several clients share data. Results 0, 2 and 3, or
+                // the lock dialog closing without OK, stop here before anything is written. Any
+                // other result carries on to the transaction.
                 if (!DataProcess.BaseProcess.IsSingleClient)
                 {
                     RetailShop.CommForms.FrmBizLock frm = new CommForms.FrmBizLock(this.pubmi);
@@ -88,6 +88,10 @@ namespace RetailShop.ActSuit
                             default:
                                 break;
                         }
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
                 #endregion
