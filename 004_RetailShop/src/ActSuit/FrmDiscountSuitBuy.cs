@@ -277,7 +277,8 @@ namespace RetailShop.ActSuit
                 {
                     // Result 0 means communication failed, 2 means the lock was refused, and 3
                     // means another store has the member busy; each of these aborts before
-                    // anything is written. Any other result lets the sale continue.
+                    // anything is written, and so does a lock dialog closed without a result. Any
+                    // other result lets the sale continue.
                     RetailShop.CommForms.FrmBizLock form = new RetailShop.CommForms.FrmBizLock(pubmi);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -300,6 +301,10 @@ namespace RetailShop.ActSuit
 
                             return;
                         }
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
 
