@@ -273,8 +273,8 @@ namespace RetailShop.ActSuit
 
                 DataProcess.Member m_procee = new DataProcess.Member();
 
-                // Only a multi-client setup takes the member lock. Results 0, 2 and 3 stop the
-                // sale before any transaction begins.
+                // Only a multi-client setup takes the member lock. Results 0, 2 and 3, and a lock
+                // dialog closed without a result, stop the sale before any transaction begins.
                 if (!BaseProcess.IsSingleClient)
                 {
                     FrmBizLock fbl = new FrmBizLock(pubmi);
@@ -299,6 +299,10 @@ namespace RetailShop.ActSuit
                             return;
                         }
                         
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
 
