@@ -602,8 +602,8 @@ namespace RetailShop.Business
             if (mi != null && !string.IsNullOrEmpty(mi.MemberName) && !BaseProcess.IsSingleClient)
             {
                 CommForms.FrmBizLock frm = new CommForms.FrmBizLock(this.mi);
-                // BizResult is inspected only when the lock dialog returns OK. Results 0, 2 and 3
-                // stop the checkout. Any other result, or a dialog closed without OK, lets the
+                // BizResult is inspected only when the lock dialog returns OK. Results 0, 2 and 3,
+                // or a dialog closed without OK, stop the checkout. Any other result lets the
                 // checkout continue.
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
@@ -627,6 +627,11 @@ namespace RetailShop.Business
                         return;
                     }
 
+                }
+                else
+                {
+                    IsCheckOuting = false;
+                    return;
                 }
             }//检查会员锁结束
             #endregion
