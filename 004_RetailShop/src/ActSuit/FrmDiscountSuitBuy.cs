@@ -449,6 +449,10 @@ namespace RetailShop.ActSuit
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new RetailShop.CommForms.FrmBizUnlock(pubmi).ShowDialog(this);
+                        }
 
                         BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                         this.DialogResult = DialogResult.Cancel;
@@ -457,6 +461,10 @@ namespace RetailShop.ActSuit
                 else
                 {
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new RetailShop.CommForms.FrmBizUnlock(pubmi).ShowDialog(this);
+                    }
 
                     BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                     this.DialogResult = DialogResult.Cancel;
