@@ -470,6 +470,10 @@ namespace RetailShop.ActSuit
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(pubmi).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                         DialogResult = DialogResult.Cancel;
                     }                    
@@ -477,6 +481,10 @@ namespace RetailShop.ActSuit
                 else
                 {
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new FrmBizUnlock(pubmi).ShowDialog(this);
+                    }
                     BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                     DialogResult = DialogResult.Cancel;
                 }
