@@ -80,6 +80,10 @@ namespace RetailShop.Member
                         return;
                     }
                 }
+                else
+                {
+                    return;
+                }
             }
 
             DataProcess.BaseProcess.StartTrans();
