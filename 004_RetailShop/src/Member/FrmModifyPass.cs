@@ -134,6 +134,10 @@ namespace RetailShop.Member
                 catch
                 {
                     DataProcess.BaseProcess.RollBackTrans();
+                    if (!DataProcess.BaseProcess.IsSingleClient)
+                    {
+                        new CommForms.FrmBizUnlock(mi).ShowDialog(this);
+                    }
                     DataProcess.BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     DialogResult = DialogResult.Cancel;
                     return;
@@ -166,6 +170,10 @@ namespace RetailShop.Member
             else
             {
                 DataProcess.BaseProcess.RollBackTrans();
+                if (!DataProcess.BaseProcess.IsSingleClient)
+                {
+                    new CommForms.FrmBizUnlock(mi).ShowDialog(this);
+                }
                 DataProcess.BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 DialogResult = DialogResult.Cancel;
             }
