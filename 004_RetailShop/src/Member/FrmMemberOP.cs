@@ -507,7 +507,8 @@ namespace RetailShop.Member
                 if (!BaseProcess.IsSingleClient)
                 {
                     // The member is locked across shops before the transaction starts. Results 0,
-                    // 2 and 3 stop the save. Any other result goes on to Update.
+                    // 2 and 3, or closing the lock dialog, stop the save. Any other result goes on
+                    // to Update.
                     FrmBizLock fbl = new FrmBizLock(tmi);
                     if (fbl.ShowDialog(this) == DialogResult.OK)
                     {
@@ -523,6 +524,10 @@ namespace RetailShop.Member
                                 BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
                                 return;
                         }
+                    }
+                    else
+                    {
+                        return;
                     }
 
                 }
