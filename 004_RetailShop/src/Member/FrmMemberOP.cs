@@ -556,8 +556,8 @@ namespace RetailShop.Member
                         mli.OperatorName = GBL_OperatorName;
                         tempml.Add(mli);
 
-                        // The lock is released only after a successful commit. When the update
-                        // fails or throws, the unlock dialog is never shown.
+                        // The lock is released after the commit, or after the rollback when the
+                        // update fails or throws.
                         BaseProcess.CommitTrans();
 
 
@@ -589,6 +589,10 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(tmi).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         this.DialogResult = DialogResult.Cancel;
                     }
@@ -597,6 +601,10 @@ namespace RetailShop.Member
                 catch
                 {
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new FrmBizUnlock(tmi).ShowDialog(this);
+                    }
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                 }
