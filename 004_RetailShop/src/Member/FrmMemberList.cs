@@ -185,6 +185,10 @@ namespace RetailShop.Member
                                 return;
                             }
                         }
+                        else
+                        {
+                            return;
+                        }
                     }
                     // The transaction starts only after the lock step. A lock failure (result 0, 2
                     // or 3) returns before anything is written, so there is nothing to roll back
@@ -277,6 +281,10 @@ namespace RetailShop.Member
                                 BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            return;
                         }
                     }
                     BaseProcess.StartTrans();
@@ -410,6 +418,10 @@ namespace RetailShop.Member
                             return;
                         }
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 //执行操作就可以了
                 BaseProcess.StartTrans();
@@ -518,6 +530,10 @@ namespace RetailShop.Member
                                 return;
                             }
                         }
+                        else
+                        {
+                            return;
+                        }
                     }
                     BaseProcess.StartTrans();
                     if (MemberProc.SetSignOut(MemberInfo.GID))
@@ -597,6 +613,10 @@ namespace RetailShop.Member
                                 BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            return;
                         }
                     }
                     // Restoring a signed-out member uses the same SetCardNormal call as clearing a
