@@ -220,6 +220,10 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
+                            if (!BaseProcess.IsSingleClient)
+                            {
+                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                            }
                             BaseProcess.Msg("发生系统错误，操作已经回滚");
                             return;
                         }
@@ -254,6 +258,10 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，操作已经回滚");
                     }
                 }
@@ -311,6 +319,10 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
+                            if (!BaseProcess.IsSingleClient)
+                            {
+                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                            }
                             BaseProcess.Msg("发生系统错误，操作已经回滚");
                             return;
                         }
@@ -338,6 +350,10 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，操作已经回滚");
                     }
                 }
@@ -450,6 +466,10 @@ namespace RetailShop.Member
                     catch
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         return;
                     }
@@ -475,6 +495,10 @@ namespace RetailShop.Member
                 else
                 {
                     BaseProcess.RollBackTrans();
+                    if (!BaseProcess.IsSingleClient)
+                    {
+                        new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                    }
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 }
                 // Unlike the other actions, this refresh runs after both success and rollback.
@@ -559,6 +583,10 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
+                            if (!BaseProcess.IsSingleClient)
+                            {
+                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                            }
                             BaseProcess.Msg("发生系统错误，操作已经回滚！");
                             return;
                         }
@@ -585,6 +613,10 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     }
                 }
@@ -645,6 +677,10 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
+                            if (!BaseProcess.IsSingleClient)
+                            {
+                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                            }
                             BaseProcess.Msg("发生系统错误，操作已经回滚！");
                             return;
                         }
@@ -671,6 +707,10 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
+                        if (!BaseProcess.IsSingleClient)
+                        {
+                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
+                        }
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     }
                 }
