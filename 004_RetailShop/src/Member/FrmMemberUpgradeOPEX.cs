@@ -152,6 +152,10 @@ namespace RetailShop.Member
 							return;
 						}
 					}
+					else
+					{
+						return;
+					}
 				}
 
 				//1.生成单据号
