@@ -167,6 +167,8 @@ namespace RetailShop.Member
 				// The upgrade, the log row and the queued message share one transaction, so they
 				// commit together or not at all.
 				BaseProcess.StartTrans();//开启事务
+				try
+				{
 				if(bllMem.Upgrade(this.mi,mgi.GID,BillCode,"会员晋级【例外】",iScoreDecease,GBL_OperatorID,GBL_OperatorName))
 				{
 					//3.写卡变更记录行为日志
@@ -266,6 +268,12 @@ namespace RetailShop.Member
 					BaseProcess.RollBackTrans();//回滚事务
 					BaseProcess.Msg("发生系统错误，变更失败！");
 					this.DialogResult = DialogResult.Cancel;
+				}
+				}
+				catch
+				{
+					BaseProcess.RollBackTrans();
+					throw;
 				}
 			}
 		}
