@@ -266,6 +266,10 @@ namespace RetailShop.Member
 					// This is reached only when Upgrade returns false. The bill code made above is
 					// then unused.
 					BaseProcess.RollBackTrans();//回滚事务
+					if(!BaseProcess.IsSingleClient)
+					{
+						new FrmBizUnlock(this.mi).ShowDialog(this);
+					}
 					BaseProcess.Msg("发生系统错误，变更失败！");
 					this.DialogResult = DialogResult.Cancel;
 				}
@@ -273,6 +277,10 @@ namespace RetailShop.Member
 				catch
 				{
 					BaseProcess.RollBackTrans();
+					if(!BaseProcess.IsSingleClient)
+					{
+						new FrmBizUnlock(this.mi).ShowDialog(this);
+					}
 					throw;
 				}
 			}
