@@ -180,6 +180,7 @@ namespace RetailShop.PloyConfig
                 if (tn.Checked)
                 {
                     NodeChildUnCheck(tn);
+                    if (!tn.Checked) tn.Checked = true;
                 }
             }
         }
@@ -211,6 +212,7 @@ namespace RetailShop.PloyConfig
                 if (tn.Checked)
                 {
                     NodeChildUnCheck(tn);
+                    if (!tn.Checked) tn.Checked = true;
                 }
             }
         }
