@@ -339,6 +339,7 @@ namespace RetailShop.PloyConfig
 				if(tn.Checked==true)
 				{
 					NodeChildUnCheck(tn);
+					if(tn.Checked==false) tn.Checked=true;
 				}
 			}
 		}
@@ -367,6 +368,7 @@ namespace RetailShop.PloyConfig
 				if(tn.Checked==true)
 				{
 					NodeChildUnCheck(tn);
+					if(tn.Checked==false) tn.Checked=true;
 				}
 			}	
 		}
