@@ -56,8 +56,8 @@ namespace RetailShop.Business
 
             if (MemberID != "")
             {
-                PloyBirth PropertyPolicyBirth = new PloyBirth();
-                PloyBirthInfo PolicyBirthInfo = PropertyPolicyBirth.GetEnabledItem();
+                PloyBirth ployBirth = new PloyBirth();
+                PloyBirthInfo PolicyBirthInfo = ployBirth.GetEnabledItem();
                 if (PolicyBirthInfo.PloyName != null && PolicyBirthInfo.PloyName != "")
                 {
                     DateTime CurrentTime = this.dtpInputTime.Value;
@@ -109,8 +109,8 @@ namespace RetailShop.Business
                     {
                         int Interval = PolicyBirthInfo.Interval;
 
-                        string ChineseDateProtect = "";
-                        string SolarDateProtect = "";
+                        string lunarDays = "";
+                        string solarDays = "";
                         // Builds ":month-day:" tokens for every day within Interval days either
                         // side of the input date. The colons on both sides stop ":1-2:" from
                         // matching inside ":11-2:". With Interval 1 on 5 March the solar list is
@@ -120,13 +120,13 @@ namespace RetailShop.Business
                         {
                             DateTime DDD = CurrentTime.AddDays(i);
                             ChineseDate SS = new ChineseDate(DDD.Year, DDD.Month, DDD.Day, null);
-                            ChineseDateProtect += ":" + SS.ChineseMonth + "-" + SS.ChineseDay + ":";
-                            SolarDateProtect += ":" + DDD.Month + "-" + DDD.Day + ":";
+                            lunarDays += ":" + SS.ChineseMonth + "-" + SS.ChineseDay + ":";
+                            solarDays += ":" + DDD.Month + "-" + DDD.Day + ":";
                         }
                         if (OMemberInfo.BirthType == "Lunar")
                         {
                             ChineseDate MCDate = new ChineseDate(CurrentTime.Year, CurrentTime.Month, CurrentTime.Day, null);
-                            if (ChineseDateProtect.IndexOf(":" + OMemberInfo.BirthMonth + "-" + OMemberInfo.BirthDay + ":") > -1)
+                            if (lunarDays.IndexOf(":" + OMemberInfo.BirthMonth + "-" + OMemberInfo.BirthDay + ":") > -1)
                             {
                                 if (PolicyBirthInfo.ProductProperty.IndexOf(ProductID) > -1 || PolicyBirthInfo.ProductProperty == "all")
                                 {
@@ -143,7 +143,7 @@ namespace RetailShop.Business
                         }
                         else
                         {
-                            if (SolarDateProtect.IndexOf(":" + OMemberInfo.BirthMonth + "-" + OMemberInfo.BirthDay + ":") > -1)
+                            if (solarDays.IndexOf(":" + OMemberInfo.BirthMonth + "-" + OMemberInfo.BirthDay + ":") > -1)
                             {
                                 if (PolicyBirthInfo.ProductProperty.IndexOf(ProductID) > -1 || PolicyBirthInfo.ProductProperty == "all")
                                 {
@@ -164,8 +164,8 @@ namespace RetailShop.Business
 
             if (MemberID != "")
             {
-                ProductDiscount PropertyPolicyProduct = new ProductDiscount();
-                ProductDiscountInfo PolicyProductInfo = PropertyPolicyProduct.GetItem(ProductID, OMemberInfo.GradeID);
+                ProductDiscount productDiscount = new ProductDiscount();
+                ProductDiscountInfo PolicyProductInfo = productDiscount.GetItem(ProductID, OMemberInfo.GradeID);
                 if (PolicyProductInfo.GradeName != null && PolicyProductInfo.GradeName != "")
                 {
                     // A product rule for the member's grade marks the offer as priority and takes
@@ -183,8 +183,8 @@ namespace RetailShop.Business
                 }
                 else
                 {
-                    MemberGrade PropertyPolicyGrade = new MemberGrade();
-                    MemberGradeInfo PolicyGradeInfo = PropertyPolicyGrade.GetItem(OMemberInfo.GradeID);
+                    MemberGrade memberGrade = new MemberGrade();
+                    MemberGradeInfo PolicyGradeInfo = memberGrade.GetItem(OMemberInfo.GradeID);
                     if (PolicyGradeInfo.GradeName != null && PolicyGradeInfo.GradeName != "")
                     {
                         if (PolicyGradeInfo.ProductDiscount > 1)
@@ -200,14 +200,14 @@ namespace RetailShop.Business
             }
 
             // The time-of-day activity applies whether or not a member is set.
-            PloyDiscount PropertyPolicyDiscount = new PloyDiscount();
-            PloyDiscountInfo PolicyDiscountInfo = PropertyPolicyDiscount.GetEnabledItem();
+            PloyDiscount ployDiscount = new PloyDiscount();
+            PloyDiscountInfo PolicyDiscountInfo = ployDiscount.GetEnabledItem();
             if (PolicyDiscountInfo.PloyName != null && PolicyDiscountInfo.PloyName != "")
             {
                 // The activity hour comes from the system clock, not from the bill's input time.
                 // It runs from 0 to 23, and EffectHours lists hours as ":hour:" tokens.
-                string HourProtect = DateTime.Now.Hour.ToString();
-                if (PolicyDiscountInfo.EffectHours.IndexOf(":" + HourProtect + ":") > -1)
+                string currentHour = DateTime.Now.Hour.ToString();
+                if (PolicyDiscountInfo.EffectHours.IndexOf(":" + currentHour + ":") > -1)
                 {
                     if (PolicyDiscountInfo.ProductProperty == "all")
                     {
@@ -272,26 +272,26 @@ namespace RetailShop.Business
 
 
             MemberCountSuit Suit = new MemberCountSuit();
-            Entity.MemberCountSuitInfo NewRecord = Suit.GetItem(SuitRecordID);
-            if (NewRecord.BillCode == null || NewRecord.BillCode == "")
+            Entity.MemberCountSuitInfo suitRecord = Suit.GetItem(SuitRecordID);
+            if (suitRecord.BillCode == null || suitRecord.BillCode == "")
             {
                 BaseProcess.Msg("计次套餐包卡记录已经不存在！"); return false;
             }
             // A record whose expiry time equals the current time already counts as expired.
-            if (NewRecord.ExpiredTime <= DateTime.Now)
+            if (suitRecord.ExpiredTime <= DateTime.Now)
             {
                 BaseProcess.Msg("当前会员所包套餐已经过期"); return false;
             }
 
             CountSuit MCountSuit = new CountSuit();
-            CountSuitInfo OCountSuitInfo = MCountSuit.GetItem(NewRecord.SuitID);
+            CountSuitInfo OCountSuitInfo = MCountSuit.GetItem(suitRecord.SuitID);
             // When the suit definition cannot be found, the month limit is not applied.
             if (OCountSuitInfo.GID != null && OCountSuitInfo.GID != "")
             {
                 int CurrentMonth = DateTime.Now.Month;
-                string MonthProtect = CurrentMonth.ToString();
+                string currentMonthText = CurrentMonth.ToString();
                 // TimeLimit is either "all" or a list of ":month:" tokens with months 1 to 12.
-                if (OCountSuitInfo.TimeLimit != "all" && OCountSuitInfo.TimeLimit.IndexOf(":" + MonthProtect + ":") == -1)
+                if (OCountSuitInfo.TimeLimit != "all" && OCountSuitInfo.TimeLimit.IndexOf(":" + currentMonthText + ":") == -1)
                 {
                     BaseProcess.Msg("套餐【" + OCountSuitInfo.SuitName + "】设置为当月不可使用"); return false;
                 }
@@ -302,12 +302,12 @@ namespace RetailShop.Business
 
             // Type 0 limits each project separately. Every other type shares one BalanceCount
             // across all projects of the record.
-            if (NewRecord.SuitType == 0)
+            if (suitRecord.SuitType == 0)
             {
                 // ProjectProperty rows are separated by "|" and read as "projectID:x:count". Only
                 // rows with exactly three fields are used, and the last matching row wins. A
                 // project that is not listed has 0 uses left.
-                string[] Rows = NewRecord.ProjectProperty.Split('|');
+                string[] Rows = suitRecord.ProjectProperty.Split('|');
                 int ProjectCount = 0;
                 for (int i = 0; i < Rows.Length; i++)
                 {
@@ -329,9 +329,9 @@ namespace RetailShop.Business
                 return true;
             }
             // With BalanceCount 5 and 3 entered, adding 3 makes 6, which is over 5 and refused.
-            if (SelectedCount + CurrentPreAddCount > NewRecord.BalanceCount)
+            if (SelectedCount + CurrentPreAddCount > suitRecord.BalanceCount)
             {
-                BaseProcess.Msg("当前循环计次套餐中剩余【" + NewRecord.BalanceCount.ToString() + "】次" + "\n\n" + "已录入【" + SelectedCount + "】次" + "\n\n" + "尝试再录入【" + CurrentPreAddCount.ToString() + "】次" + "\n\n" + "套餐次数不足！"); return false;
+                BaseProcess.Msg("当前循环计次套餐中剩余【" + suitRecord.BalanceCount.ToString() + "】次" + "\n\n" + "已录入【" + SelectedCount + "】次" + "\n\n" + "尝试再录入【" + CurrentPreAddCount.ToString() + "】次" + "\n\n" + "套餐次数不足！"); return false;
             }
             return true;
         }
@@ -349,20 +349,20 @@ namespace RetailShop.Business
                 int SelectedCount = 0;
                 for (int i = 0; i < this.dgvBillItem.Rows.Count; i++)
                 {
-                    string FirstProtect = this.dgvBillItem.Rows[i].Cells["pItemType"].Value.ToString();
-                    string SecondProtect = this.dgvBillItem.Rows[i].Cells["pConsumeType"].Value.ToString();
-                    string ThirdProtect = this.dgvBillItem.Rows[i].Cells["pItemID"].Value.ToString();
-                    string ForthProtect = this.dgvBillItem.Rows[i].Cells["pSuitRefererID"].Value.ToString();
-                    int FifthProtect = Utils.GetInt(this.dgvBillItem.Rows[i].Cells["pUsage"].Value.ToString());
-                    if (FirstProtect == "项目" && ForthProtect == SuitRecordID)
+                    string itemType = this.dgvBillItem.Rows[i].Cells["pItemType"].Value.ToString();
+                    string consumeType = this.dgvBillItem.Rows[i].Cells["pConsumeType"].Value.ToString();
+                    string itemID = this.dgvBillItem.Rows[i].Cells["pItemID"].Value.ToString();
+                    string suitRefererID = this.dgvBillItem.Rows[i].Cells["pSuitRefererID"].Value.ToString();
+                    int usage = Utils.GetInt(this.dgvBillItem.Rows[i].Cells["pUsage"].Value.ToString());
+                    if (itemType == "项目" && suitRefererID == SuitRecordID)
                     {
-                        if (SecondProtect == "普通计次" && ThirdProtect == ProjectID)
+                        if (consumeType == "普通计次" && itemID == ProjectID)
                         {
-                            SelectedCount += FifthProtect;
+                            SelectedCount += usage;
                         }
-                        if (SecondProtect == "循环计次")
+                        if (consumeType == "循环计次")
                         {
-                            SelectedCount += FifthProtect;
+                            SelectedCount += usage;
                         }
                     }
                 }
@@ -380,12 +380,12 @@ namespace RetailShop.Business
         /// <returns></returns>
         private bool IsProductEnough(string DepotID, string ProductID)
         {
-            ProductBalance PropertyProduct = new ProductBalance();
+            ProductBalance productBalance = new ProductBalance();
             // Stock is read for this depot only.
-            decimal product = PropertyProduct.GetBalance(DepotID, ProductID);
+            decimal stockBalance = productBalance.GetBalance(DepotID, ProductID);
 
             
-            decimal productOld = 0;
+            decimal billedAmount = 0;
             if (this.dgvBillItem.Rows.Count > 0)
             {
                 for (int i = 0; i < this.dgvBillItem.Rows.Count; i++)
@@ -393,22 +393,22 @@ namespace RetailShop.Business
                     // Rows with an empty usage, type or item cell are left out of the total.
                     if (this.dgvBillItem.Rows[i].Cells["pUsage"].Value != null && this.dgvBillItem.Rows[i].Cells["pItemType"].Value != null && this.dgvBillItem.Rows[i].Cells["pItemID"].Value != null)
                     {
-                        string FirstProtect = this.dgvBillItem.Rows[i].Cells["pItemType"].Value.ToString();
-                        string ThirdProtect = this.dgvBillItem.Rows[i].Cells["pItemID"].Value.ToString();
-                        decimal FifthProtect = Utils.GetDecimal(this.dgvBillItem.Rows[i].Cells["pUsage"].Value.ToString());
+                        string itemType = this.dgvBillItem.Rows[i].Cells["pItemType"].Value.ToString();
+                        string itemID = this.dgvBillItem.Rows[i].Cells["pItemID"].Value.ToString();
+                        decimal usage = Utils.GetDecimal(this.dgvBillItem.Rows[i].Cells["pUsage"].Value.ToString());
 
-                        if (FirstProtect == "产品" && ThirdProtect == ProductID)
+                        if (itemType == "产品" && itemID == ProductID)
                         {
-                            productOld += FifthProtect;
+                            billedAmount += usage;
                         }
                     }
                 }
             }
 
-            // The quantity about to be added is not part of productOld, and stock must be strictly
+            // The quantity about to be added is not part of billedAmount, and stock must be strictly
             // greater than what the bill already holds. With 5 in stock, 4 entered passes and 5
             // entered fails.
-            if (product > productOld) return true;
+            if (stockBalance > billedAmount) return true;
             return false;
         }
 
