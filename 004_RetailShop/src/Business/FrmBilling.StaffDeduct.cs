@@ -33,8 +33,8 @@ namespace RetailShop.Business
                         // store.
                         if (vPID != null && vPID != "")
                         {
-                            BillItem oo = new BillItem();
-                            oo.Delete(vPID);
+                            BillItem billItem = new BillItem();
+                            billItem.Delete(vPID);
                         }
 
                         //删除相应的服务人员和销售人员
@@ -56,8 +56,8 @@ namespace RetailShop.Business
                                         // the array only, with no store delete.
                                         if (CM_bjsi[VRow].GID != "")
                                         {
-                                            BillProjectServer oo = new BillProjectServer();
-                                            oo.Delete(CM_bjsi[VRow].GID);
+                                            BillProjectServer billProjectServer = new BillProjectServer();
+                                            billProjectServer.Delete(CM_bjsi[VRow].GID);
                                         }
                                     }
                                     else
@@ -260,34 +260,34 @@ namespace RetailShop.Business
         //判断折扣套餐是否足以支付
         private bool IsDiscountSuitEnough(string SuitRefererID, decimal PreInputFee)
         {
-            MemberDiscountSuit oo1 = new MemberDiscountSuit();
-            MemberDiscountSuitInfo oo2 = oo1.GetItem(SuitRefererID);
-            if (oo2.BillCode == null || oo2.BillCode == "")
+            MemberDiscountSuit memberDiscountSuit = new MemberDiscountSuit();
+            MemberDiscountSuitInfo suitInfo = memberDiscountSuit.GetItem(SuitRefererID);
+            if (suitInfo.BillCode == null || suitInfo.BillCode == "")
             {
                 BaseProcess.Msg("套餐已经不存在");
                 return false;
             }
             // An expiry time equal to the current moment already counts as expired.
-            if (oo2.ExpiredTime <= DateTime.Now)
+            if (suitInfo.ExpiredTime <= DateTime.Now)
             {
                 BaseProcess.Msg("当前套餐已经过期");
                 return false;
             }
             //再判断该会员是否在适用的时间范围内
-            DiscountSuit oo3 = new DiscountSuit();
-            DiscountSuitInfo oo4 = oo3.GetItem(oo2.SuitID);
+            DiscountSuit discountSuit = new DiscountSuit();
+            DiscountSuitInfo discountSuitInfo = discountSuit.GetItem(suitInfo.SuitID);
             // If the package definition cannot be found, the month restriction is skipped rather
             // than refusing the package.
-            if (oo4.GID != null && oo4.GID != "")
+            if (discountSuitInfo.GID != null && discountSuitInfo.GID != "")
             {
                 string vCurrMonth = DateTime.Now.Month.ToString();
                 // TimeLimit is either "all" or a colon-wrapped month list. For example, ":1:2:3:"
                 // admits March through ":3:", and the colons keep month 1 from matching inside
                 // ":11:" or ":12:".
-                if (oo4.TimeLimit != "all" &&
-                    oo4.TimeLimit.IndexOf(":" + vCurrMonth + ":") == -1)
+                if (discountSuitInfo.TimeLimit != "all" &&
+                    discountSuitInfo.TimeLimit.IndexOf(":" + vCurrMonth + ":") == -1)
                 {
-                    BaseProcess.Msg("套餐【" + oo4.SuitName + "】设置为当月不可使用");
+                    BaseProcess.Msg("套餐【" + discountSuitInfo.SuitName + "】设置为当月不可使用");
                     return false;
                 }
             }
@@ -309,11 +309,11 @@ namespace RetailShop.Business
                 }
 
                 //加上预录入费用
-                if (vTotalFee + PreInputFee > oo2.BalanceFee)
+                if (vTotalFee + PreInputFee > suitInfo.BalanceFee)
                 {
                     // The amount asked for is rounded to four places in the message only. The
                     // comparison above uses the exact value.
-                    BaseProcess.Msg("当前折扣套餐余额【" + oo2.BalanceFee + "】\n\n不足支付【" + Utils.RoundDecimal(vTotalFee + PreInputFee,4).ToString() + "】\n\n在结账前需要额外充值！");
+                    BaseProcess.Msg("当前折扣套餐余额【" + suitInfo.BalanceFee + "】\n\n不足支付【" + Utils.RoundDecimal(vTotalFee + PreInputFee,4).ToString() + "】\n\n在结账前需要额外充值！");
                     return false;
                 }
                 else
@@ -322,9 +322,9 @@ namespace RetailShop.Business
                 }
             }
 
-            if (PreInputFee > oo2.BalanceFee)
+            if (PreInputFee > suitInfo.BalanceFee)
             {
-                BaseProcess.Msg("当前折扣套餐余额【" + oo2.BalanceFee + "】\n\n不足支付【" + Utils.RoundDecimal(PreInputFee,4).ToString() + "】\n\n在结账前需要额外充值！");
+                BaseProcess.Msg("当前折扣套餐余额【" + suitInfo.BalanceFee + "】\n\n不足支付【" + Utils.RoundDecimal(PreInputFee,4).ToString() + "】\n\n在结账前需要额外充值！");
                 return false;
             }
             return true;
@@ -413,26 +413,26 @@ namespace RetailShop.Business
             string ConsumeType, string TurnType, string Gender, string SuitRefererID, ref int IsNetCost
             )
         {
-            decimal vRS;
+            decimal deductScale;
 
             //获取员工资料
-            Staff oo = new Staff();
-            StaffInfo vEI = oo.GetItem(StaffID);
+            Staff staff = new Staff();
+            StaffInfo staffInfo = staff.GetItem(StaffID);
 
             // An unknown staff ID yields a rate of 0 instead of failing.
-            if (vEI.StaffName == null || vEI.StaffName == "")
+            if (staffInfo.StaffName == null || staffInfo.StaffName == "")
             {
                 return 0;
             }
 
-            vRS = 0;
+            deductScale = 0;
 
             //根据轮单搜索价格
-            ProjectDeduct oo1 = new ProjectDeduct();
-            ProjectDeductInfo nEI = oo1.GetItem(vEI.GradeID, ProjectID,ProcessID);
+            ProjectDeduct deduct = new ProjectDeduct();
+            ProjectDeductInfo deductInfo = deduct.GetItem(staffInfo.GradeID, ProjectID,ProcessID);
 
             // Without a deduct rule for this staff grade, project and process, the rate is 0.
-            if (nEI.GID != null && nEI.GID != "")
+            if (deductInfo.GID != null && deductInfo.GID != "")
             {
                 // Membership is decided by the form's MemberID, not by any argument. Non-members
                 // get the UnMember rates whatever the consume type.
@@ -443,11 +443,11 @@ namespace RetailShop.Business
                     {
                         if (TurnType == "轮单")
                         {
-                            vRS = nEI.MemberLoop;
+                            deductScale = deductInfo.MemberLoop;
                         }
                         else
                         {
-                            vRS = nEI.MemberUnLoop;
+                            deductScale = deductInfo.MemberUnLoop;
                         }
                     }
 
@@ -458,33 +458,33 @@ namespace RetailShop.Business
                         // plain member rate for the turn type applies.
                         if (SuitRefererID != null && SuitRefererID != "")
                         {
-                            MemberCountSuit oo2 = new MemberCountSuit();
-                            MemberCountSuitInfo mi2 = oo2.GetItem(SuitRefererID);
-                            if (mi2.GID != null && mi2.GID != "")
+                            MemberCountSuit suit = new MemberCountSuit();
+                            MemberCountSuitInfo suitInfo = suit.GetItem(SuitRefererID);
+                            if (suitInfo.GID != null && suitInfo.GID != "")
                             {
                                 // CountSuitDeduct holds "|"-separated entries of the form
                                 // "SuitID:rate1:rate2", such as "S1:0.3:0.25|S2:0.2:0.15". For
                                 // package S1 this gives 0.3 when TurnType is "轮单" and 0.25
                                 // otherwise.
-                                string[] va1 = nEI.CountSuitDeduct.Split('|');
-                                decimal vTemp1 = -1;
+                                string[] entries = deductInfo.CountSuitDeduct.Split('|');
+                                decimal suitScale = -1;
                                 // The loop does not break, so if the same SuitID appears twice,
                                 // the last well-formed entry wins. Entries without exactly three
                                 // fields are ignored.
-                                for (int VN = 0; VN < va1.Length; VN++)
+                                for (int n = 0; n < entries.Length; n++)
                                 {
-                                    if (va1[VN].StartsWith(mi2.SuitID + ":"))
+                                    if (entries[n].StartsWith(suitInfo.SuitID + ":"))
                                     {
-                                        string[] va2 = va1[VN].Split(':');
-                                        if (va2.Length == 3)
+                                        string[] parts = entries[n].Split(':');
+                                        if (parts.Length == 3)
                                         {
                                             if (TurnType == "轮单")
                                             {
-                                                vTemp1 = Utils.GetDecimal(va2[1]);
+                                                suitScale = Utils.GetDecimal(parts[1]);
                                             }
                                             else
                                             {
-                                                vTemp1 = Utils.GetDecimal(va2[2]);
+                                                suitScale = Utils.GetDecimal(parts[2]);
                                             }
                                         }
                                     }
@@ -492,19 +492,19 @@ namespace RetailShop.Business
                                 // -1 marks "no entry for this package", so the rate falls back to
                                 // MemberLoop or MemberUnLoop. A stored negative rate is treated
                                 // the same way.
-                                if (vTemp1 >= 0)
+                                if (suitScale >= 0)
                                 {
-                                    vRS = vTemp1;
+                                    deductScale = suitScale;
                                 }
                                 else
                                 {
                                     if (TurnType == "轮单")
                                     {
-                                        vRS = nEI.MemberLoop;
+                                        deductScale = deductInfo.MemberLoop;
                                     }
                                     else
                                     {
-                                        vRS = nEI.MemberUnLoop;
+                                        deductScale = deductInfo.MemberUnLoop;
                                     }
                                 }
                             }
@@ -512,11 +512,11 @@ namespace RetailShop.Business
                             {
                                 if (TurnType == "轮单")
                                 {
-                                    vRS = nEI.MemberLoop;
+                                    deductScale = deductInfo.MemberLoop;
                                 }
                                 else
                                 {
-                                    vRS = nEI.MemberUnLoop;
+                                    deductScale = deductInfo.MemberUnLoop;
                                 }
                             }
                         }
@@ -524,11 +524,11 @@ namespace RetailShop.Business
                         {
                             if (TurnType == "轮单")
                             {
-                                vRS = nEI.MemberLoop;
+                                deductScale = deductInfo.MemberLoop;
                             }
                             else
                             {
-                                vRS = nEI.MemberUnLoop;
+                                deductScale = deductInfo.MemberUnLoop;
                             }
                         }
                     }
@@ -538,43 +538,43 @@ namespace RetailShop.Business
                     {
                         if (SuitRefererID != null && SuitRefererID != "")
                         {
-                            MemberDiscountSuit oo2 = new MemberDiscountSuit();
-                            MemberDiscountSuitInfo mi2 = oo2.GetItem(SuitRefererID);
-                            if (mi2.GID != null && mi2.GID != "")
+                            MemberDiscountSuit suit = new MemberDiscountSuit();
+                            MemberDiscountSuitInfo suitInfo = suit.GetItem(SuitRefererID);
+                            if (suitInfo.GID != null && suitInfo.GID != "")
                             {
-                                string[] va1 = nEI.DiscountSuitDeduct.Split('|');
-                                decimal vTemp1 = -1;
-                                for (int VN = 0; VN < va1.Length; VN++)
+                                string[] entries = deductInfo.DiscountSuitDeduct.Split('|');
+                                decimal suitScale = -1;
+                                for (int n = 0; n < entries.Length; n++)
                                 {
-                                    if (va1[VN].StartsWith(mi2.SuitID + ":"))
+                                    if (entries[n].StartsWith(suitInfo.SuitID + ":"))
                                     {
-                                        string[] va2 = va1[VN].Split(':');
-                                        if (va2.Length == 3)
+                                        string[] parts = entries[n].Split(':');
+                                        if (parts.Length == 3)
                                         {
                                             if (TurnType == "轮单")
                                             {
-                                                vTemp1 = Utils.GetDecimal(va2[1]);
+                                                suitScale = Utils.GetDecimal(parts[1]);
                                             }
                                             else
                                             {
-                                                vTemp1 = Utils.GetDecimal(va2[2]);
+                                                suitScale = Utils.GetDecimal(parts[2]);
                                             }
                                         }
                                     }
                                 }
-                                if (vTemp1 >= 0)
+                                if (suitScale >= 0)
                                 {
-                                    vRS = vTemp1;
+                                    deductScale = suitScale;
                                 }
                                 else
                                 {
                                     if (TurnType == "轮单")
                                     {
-                                        vRS = nEI.MemberLoop;
+                                        deductScale = deductInfo.MemberLoop;
                                     }
                                     else
                                     {
-                                        vRS = nEI.MemberUnLoop;
+                                        deductScale = deductInfo.MemberUnLoop;
                                     }
                                 }
                             }
@@ -582,11 +582,11 @@ namespace RetailShop.Business
                             {
                                 if (TurnType == "轮单")
                                 {
-                                    vRS = nEI.MemberLoop;
+                                    deductScale = deductInfo.MemberLoop;
                                 }
                                 else
                                 {
-                                    vRS = nEI.MemberUnLoop;
+                                    deductScale = deductInfo.MemberUnLoop;
                                 }
                             }
                         }
@@ -594,11 +594,11 @@ namespace RetailShop.Business
                         {
                             if (TurnType == "轮单")
                             {
-                                vRS = nEI.MemberLoop;
+                                deductScale = deductInfo.MemberLoop;
                             }
                             else
                             {
-                                vRS = nEI.MemberUnLoop;
+                                deductScale = deductInfo.MemberUnLoop;
                             }
                         }
                     }
@@ -607,18 +607,18 @@ namespace RetailShop.Business
                 {
                     if (TurnType == "轮单")
                     {
-                        vRS = nEI.UnMemberLoop;
+                        deductScale = deductInfo.UnMemberLoop;
                     }
                     else
                     {
-                        vRS = nEI.UnMemberUnLoop;
+                        deductScale = deductInfo.UnMemberUnLoop;
                     }
                 }
 
                 // IsNetCost is written only when a deduct rule exists. On the early returns of 0
                 // the caller's value is left as it was.
-                IsNetCost = nEI.IsReduceCost;
-                return vRS;
+                IsNetCost = deductInfo.IsReduceCost;
+                return deductScale;
             }
             else
             {
@@ -630,22 +630,22 @@ namespace RetailShop.Business
         private decimal CalculateProductDeductScale(string ProductID, string StaffID, string ConsumeType, string Gender, 
             string SuitRefererID, ref int IsNetCost)
         {
-            decimal vRS;
-            Staff oo = new Staff();
-            StaffInfo vEI = oo.GetItem(StaffID);
-            if (vEI.StaffName == null || vEI.StaffName == "")
+            decimal deductScale;
+            Staff staff = new Staff();
+            StaffInfo staffInfo = staff.GetItem(StaffID);
+            if (staffInfo.StaffName == null || staffInfo.StaffName == "")
             {
                 return 0;
             }
 
-            vRS = 0;
+            deductScale = 0;
 
-            ProductDeduct oo1 = new ProductDeduct();
-            ProductDeductInfo nEI = oo1.GetItem(vEI.GradeID, ProductID);
+            ProductDeduct deduct = new ProductDeduct();
+            ProductDeductInfo deductInfo = deduct.GetItem(staffInfo.GradeID, ProductID);
 
             // Without a deduct rule for this grade and product, the rate is 0 and IsNetCost is not
             // touched.
-            if (nEI.GID != null && nEI.GID != "")
+            if (deductInfo.GID != null && deductInfo.GID != "")
             {
                 // Members on a consume type other than "普通消费" or "折扣套餐" get 0. Non-members always
                 // get DeductScale.
@@ -654,7 +654,7 @@ namespace RetailShop.Business
                     //普通消费
                     if (ConsumeType == "普通消费")
                     {
-                        vRS = nEI.DeductScale;
+                        deductScale = deductInfo.DeductScale;
                     }
 
                     //折扣消费
@@ -662,53 +662,53 @@ namespace RetailShop.Business
                     {
                         if (SuitRefererID != null && SuitRefererID != "")
                         {
-                            MemberDiscountSuit oo2 = new MemberDiscountSuit();
-                            MemberDiscountSuitInfo mi2 = oo2.GetItem(SuitRefererID);
-                            if (mi2.GID != null && mi2.GID != "")
+                            MemberDiscountSuit suit = new MemberDiscountSuit();
+                            MemberDiscountSuitInfo suitInfo = suit.GetItem(SuitRefererID);
+                            if (suitInfo.GID != null && suitInfo.GID != "")
                             {
                                 // Product entries have only two fields, "SuitID:rate", and a
                                 // single rate covers both turn types. A three-field project-style
                                 // entry is ignored here.
-                                string[] va1 = nEI.DiscountSuitDeduct.Split('|');
-                                decimal vTemp1 = -1;
-                                for (int VN = 0; VN < va1.Length; VN++)
+                                string[] entries = deductInfo.DiscountSuitDeduct.Split('|');
+                                decimal suitScale = -1;
+                                for (int n = 0; n < entries.Length; n++)
                                 {
-                                    if (va1[VN].StartsWith(mi2.SuitID + ":"))
+                                    if (entries[n].StartsWith(suitInfo.SuitID + ":"))
                                     {
-                                        string[] va2 = va1[VN].Split(':');
-                                        if (va2.Length == 2)
+                                        string[] parts = entries[n].Split(':');
+                                        if (parts.Length == 2)
                                         {
-                                            vTemp1 = Utils.GetDecimal(va2[1]);
+                                            suitScale = Utils.GetDecimal(parts[1]);
                                         }
                                     }
                                 }
-                                if (vTemp1 >= 0)
+                                if (suitScale >= 0)
                                 {
-                                    vRS = vTemp1;
+                                    deductScale = suitScale;
                                 }
                                 else
                                 {
-                                    vRS = nEI.DeductScale;
+                                    deductScale = deductInfo.DeductScale;
                                 }
                             }
                             else
                             {
-                                vRS = nEI.DeductScale;
+                                deductScale = deductInfo.DeductScale;
                             }
                         }
                         else
                         {
-                            vRS = nEI.DeductScale;
+                            deductScale = deductInfo.DeductScale;
                         }
                     }
                 }
                 else
                 {
-                    vRS = nEI.DeductScale;
+                    deductScale = deductInfo.DeductScale;
                 }
 
-                IsNetCost = nEI.IsReduceCost;
-                return vRS;
+                IsNetCost = deductInfo.IsReduceCost;
+                return deductScale;
             }
 
             return 0;
