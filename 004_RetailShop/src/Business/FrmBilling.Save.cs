@@ -535,14 +535,14 @@ namespace RetailShop.Business
         }
 
         /// <summary>
-        /// Works out the candidate fees for one project line: birthday (Fee1), member special
-        /// (Fee2), time-of-day plan (Fee3) and grade (Fee4). The user picks one in
-        /// FrmDiscountConfirm. Each candidate starts at OrignFee, so a promotion that does not
-        /// apply offers no reduction. Cancelling the dialog returns OrignFee.
+        /// Works out the candidate fees for one project line: birthday (birthFee), member special
+        /// (projectDiscountFee), time-of-day plan (ployDiscountFee) and grade (gradeFee). The user
+        /// picks one in FrmDiscountConfirm. Each candidate starts at OrignFee, so a promotion that
+        /// does not apply offers no reduction. Cancelling the dialog returns OrignFee.
         /// </summary>
         private decimal GetDeductProjectFee(string MemberID, string ProjectID, decimal OrignFee)
         {
-            decimal Fee1 = OrignFee, Fee2 = OrignFee, Fee3 = OrignFee, Fee4 = OrignFee,Fee =0;
+            decimal birthFee = OrignFee, projectDiscountFee = OrignFee, ployDiscountFee = OrignFee, gradeFee = OrignFee,Fee =0;
 
             bool IsAct = false;
             // A zero fee returns 0 at once, with no lookups and no dialog.
@@ -593,9 +593,9 @@ namespace RetailShop.Business
                                 if (PBI.ProjectProperty.IndexOf(ProjectID) > -1 || PBI.ProjectProperty == "all")
                                 {
                                     if (PBI.ProjectDiscount > 1)
-                                        Fee1 = PBI.ProjectDiscount;
+                                        birthFee = PBI.ProjectDiscount;
                                     else
-                                        Fee1 = OrignFee * PBI.ProjectDiscount;
+                                        birthFee = OrignFee * PBI.ProjectDiscount;
                                 }
                             }
                         }
@@ -607,9 +607,9 @@ namespace RetailShop.Business
                                 if (PBI.ProjectProperty.IndexOf(ProjectID) > -1 || PBI.ProjectProperty == "all")
                                 {
                                     if (PBI.ProjectDiscount > 1)
-                                        Fee1 = PBI.ProjectDiscount;
+                                        birthFee = PBI.ProjectDiscount;
                                     else
-                                        Fee1 = OrignFee * PBI.ProjectDiscount;
+                                        birthFee = OrignFee * PBI.ProjectDiscount;
                                 }
                             }
                         }
@@ -644,9 +644,9 @@ namespace RetailShop.Business
                                 if (PBI.ProjectProperty.IndexOf(ProjectID) > -1 || PBI.ProjectProperty == "all")
                                 {
                                     if (PBI.ProjectDiscount > 1)
-                                        Fee1 = PBI.ProjectDiscount;
+                                        birthFee = PBI.ProjectDiscount;
                                     else
-                                        Fee1 = OrignFee * PBI.ProjectDiscount;
+                                        birthFee = OrignFee * PBI.ProjectDiscount;
                                 }
                             }                            
                         }
@@ -658,9 +658,9 @@ namespace RetailShop.Business
                                 if (PBI.ProjectProperty.IndexOf(ProjectID) > -1 || PBI.ProjectProperty == "all")
                                 {
                                     if (PBI.ProjectDiscount > 1)
-                                        Fee1 = PBI.ProjectDiscount;
+                                        birthFee = PBI.ProjectDiscount;
                                     else
-                                        Fee1 = OrignFee * PBI.ProjectDiscount;
+                                        birthFee = OrignFee * PBI.ProjectDiscount;
                                 }
                             }
                         }                      
@@ -673,16 +673,16 @@ namespace RetailShop.Business
                 //会员特殊折扣
                 ProjectDiscount PD = new ProjectDiscount();
                 // A per-project discount for the member's grade takes precedence over the general
-                // grade discount. When it exists, Fee4 stays at OrignFee and IsAct is passed to
+                // grade discount. When it exists, gradeFee stays at OrignFee and IsAct is passed to
                 // the dialog.
                 ProjectDiscountInfo pdi = PD.GetItem(ProjectID, mi.GradeID);
                 if (pdi.GradeName != null && pdi.GradeName != "")
                 {
                     IsAct = true;
                     if (pdi.Scale > 1)
-                        Fee2 = pdi.Scale;
+                        projectDiscountFee = pdi.Scale;
                     else
-                        Fee2 = OrignFee * pdi.Scale;
+                        projectDiscountFee = OrignFee * pdi.Scale;
                 }
                 else
                 {
@@ -692,17 +692,17 @@ namespace RetailShop.Business
                     if (mgi.GradeName != null && mgi.GradeName != "")
                     {
                         if (mgi.ProjectDiscount > 1)
-                            Fee4 = mgi.ProjectDiscount;
+                            gradeFee = mgi.ProjectDiscount;
                         else
-                            Fee4 = OrignFee * mgi.ProjectDiscount;
+                            gradeFee = OrignFee * mgi.ProjectDiscount;
                     }
                 }
             }
 
             //流行方案折扣
-            PloyDiscount PDInfo = new PloyDiscount();
+            PloyDiscount ployDiscount = new PloyDiscount();
             // The time-of-day plan is checked for members and walk-ins alike.
-            PloyDiscountInfo pai = PDInfo.GetEnabledItem();
+            PloyDiscountInfo pai = ployDiscount.GetEnabledItem();
             if (pai.PloyName != null && pai.PloyName != "")
             {//流行方案纳入优惠经营范围
                 // The hour comes from the system clock, 0 to 23 without padding, and is matched as
@@ -714,23 +714,23 @@ namespace RetailShop.Business
                     if (pai.ProjectProperty == "all")
                     {
                         if (pai.ProjectDiscount > 1)
-                            Fee3 = pai.ProjectDiscount;
+                            ployDiscountFee = pai.ProjectDiscount;
                         else
-                            Fee3 = OrignFee * pai.ProjectDiscount;
+                            ployDiscountFee = OrignFee * pai.ProjectDiscount;
                     }
                     else if (pai.ProjectProperty.IndexOf(ProjectID + ":") > -1)
                     {
                         if (pai.ProjectDiscount > 1)
-                            Fee3 = pai.ProjectDiscount;
+                            ployDiscountFee = pai.ProjectDiscount;
                         else
-                            Fee3 = OrignFee * pai.ProjectDiscount;
+                            ployDiscountFee = OrignFee * pai.ProjectDiscount;
                     }
                 }
             }
 
             // The dialog receives every candidate; a candidate equal to OrignFee means that
             // promotion did not apply.
-            FrmDiscountConfirm fdc = new FrmDiscountConfirm(OrignFee,Fee1,Fee2,Fee3,Fee4,IsAct);
+            FrmDiscountConfirm fdc = new FrmDiscountConfirm(OrignFee,birthFee,projectDiscountFee,ployDiscountFee,gradeFee,IsAct);
             if (fdc.ShowDialog(this) == DialogResult.OK)
             {
                 Fee = fdc.DeductFee;
