@@ -18,14 +18,14 @@ namespace RetailShop.Business
     /// </summary>
     private void dgvBillItem_CellEndEdit(object sender, DataGridViewCellEventArgs e)
     {
-      DataGridView dataGridView = (DataGridView) this.dgvBillItem;
+      DataGridView dataGridView = this.dgvBillItem;
       if (dataGridView.Columns[e.ColumnIndex].Name == "pUsage")
       {
         Decimal num1 = 1M;
         // Only null or the exact text "0" resets quantity to 1. A value such as "0.00" goes on to
         // GetDecimal unchanged.
         if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null || dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() == "0")
-          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 1;
+          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 1;
         else
           num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
         dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
@@ -41,14 +41,14 @@ namespace RetailShop.Business
           if (str1 != "" && !this.IsCountSuitEnough(dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), str1))
           {
             num1 = 1M;
-            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 1;
+            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 1;
           }
         }
         // The line total uses the discounted unit price (pDeductFee), not pOrignPrice. For
         // example, 68 × 3 = 204.0000.
         num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value.ToString());
         Decimal num4 = num2 * num1;
-        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = (object) Utils.RoundDecimal(num4, 4);
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = Utils.RoundDecimal(num4, 4);
         if (str2 == "折扣套餐" && str1 != "")
           this.IsDiscountSuitEnough(str1, 0M);
         // SumInfo runs after pTotalFee is written, so it reads the new line total.
@@ -61,7 +61,7 @@ namespace RetailShop.Business
         // Only null falls back to 1 (full price). An entered 0 is kept, which makes the unit price
         // and total 0.
         if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
-          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 1;
+          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 1;
         else
           num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
         dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
@@ -73,8 +73,8 @@ namespace RetailShop.Business
         // 0.85 = 68.0000, then 68.0000 × 3 = 204.0000.
         Decimal num4 = Utils.RoundDecimal(num3 * num1, 4);
         Decimal num5 = Utils.RoundDecimal(num4 * num2, 4);
-        dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value = (object) num4;
-        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = (object) num5;
+        dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value = num4;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = num5;
         this.SumInfo();
         if (str2 == "折扣套餐" && str1 != "")
           this.IsDiscountSuitEnough(str1, 0M);
@@ -85,7 +85,7 @@ namespace RetailShop.Business
         Decimal num1 = 0M;
         // A null unit price is stored as 0. The discount and total then come out as 0.
         if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
-          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) 0;
+          dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 0;
         else
           num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
         dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
@@ -99,8 +99,8 @@ namespace RetailShop.Business
         if (num3 > 0M)
           num4 = Utils.RoundDecimal(num1 / num3, 4);
         Decimal num5 = Utils.RoundDecimal(num1 * num2, 4);
-        dataGridView.Rows[e.RowIndex].Cells["pDiscount"].Value = (object) num4;
-        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = (object) num5;
+        dataGridView.Rows[e.RowIndex].Cells["pDiscount"].Value = num4;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = num5;
         this.SumInfo();
         if (str2 == "折扣套餐" && str1 != "")
           this.IsDiscountSuitEnough(str1, 0M);
@@ -115,7 +115,7 @@ namespace RetailShop.Business
     /// </summary>
     private void dgvBillStaffs_CellEndEdit(object sender, DataGridViewCellEventArgs e)
     {
-      DataGridView dataGridView = (DataGridView)this.dgvBillStaffs;
+      DataGridView dataGridView = this.dgvBillStaffs;
       // An emptied cell is ignored, so neither the grid nor the cached arrays change.
       if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
         return;
@@ -137,7 +137,7 @@ namespace RetailShop.Business
           if (staffCode.StaffName == null || staffCode.StaffName == "" || staffCode.StaffID == null || staffCode.StaffID == "")
           {
             BaseProcess.Msg("没有检索到流水牌");
-            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) "";
+            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
           }
           else
           {
@@ -147,24 +147,24 @@ namespace RetailShop.Business
             DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell) dataGridView.Rows[e.RowIndex].Cells["sRunningType"];
             cell.Items.Clear();
             for (int index = 0; index < typeList.Length; ++index)
-              cell.Items.Add((object) typeList[index]);
-            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = (object) staffCode.StaffName;
-            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = (object) staffCode.TypeName;
-            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = (object) staffCode.StaffID;
+              cell.Items.Add(typeList[index]);
+            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = staffCode.StaffName;
+            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = staffCode.TypeName;
+            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = staffCode.StaffID;
             string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
             string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
             // Consume type and package come from the current bill-item row. The staff grid is
             // assumed to show the staff of that selected line.
-            string consumeType = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pConsumeType"].Value.ToString();
-            string suitRefererID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pSuitRefererID"].Value.ToString();
+            string consumeType = this.dgvBillItem.CurrentRow.Cells["pConsumeType"].Value.ToString();
+            string suitRefererID = this.dgvBillItem.CurrentRow.Cells["pSuitRefererID"].Value.ToString();
             string turnType = dataGridView.CurrentRow.Cells["sTurnType"].Value.ToString();
             int isNet = Utils.GetInt(dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value.ToString());
             Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
             // isNet is passed by ref, and the calculation may change it. The returned value is
             // written to the cell and the cache.
             Decimal num3 = this.CalculateProjectDeductScale(itemID, staffCode.StaffID, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
-            dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = (object) isNet;
-            dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = (object) num3;
+            dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = isNet;
+            dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num3;
             // Cache entries are keyed by project ID, item tag and process ID. Every matching entry
             // is updated, and the rebuilt array keeps all entries in their original order.
             if (this.CM_bjsi != null)
@@ -185,7 +185,7 @@ namespace RetailShop.Business
                   // TurnType is 0 only for "轮单"; any other text, including empty, gives 1.
                   this.CM_bjsi[index].TurnType = turnType == "轮单" ? 0 : 1;
                 }
-                arrayList.Add((object) this.CM_bjsi[index]);
+                arrayList.Add(this.CM_bjsi[index]);
               }
               this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
             }
@@ -205,7 +205,7 @@ namespace RetailShop.Business
             {
               if (this.CM_bjsi[index].ProjectID == str2 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str3)
                 this.CM_bjsi[index].RunningTypeName = str1;
-              arrayList.Add((object) this.CM_bjsi[index]);
+              arrayList.Add(this.CM_bjsi[index]);
             }
             this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
           }
@@ -216,14 +216,14 @@ namespace RetailShop.Business
           string staffId = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
           string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
           string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
-          string consumeType = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pConsumeType"].Value.ToString();
-          string suitRefererID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pSuitRefererID"].Value.ToString();
+          string consumeType = this.dgvBillItem.CurrentRow.Cells["pConsumeType"].Value.ToString();
+          string suitRefererID = this.dgvBillItem.CurrentRow.Cells["pSuitRefererID"].Value.ToString();
           string turnType = dataGridView.CurrentRow.Cells["sTurnType"].Value.ToString();
           int isNet = Utils.GetInt(dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value.ToString());
           Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
           Decimal num1 = this.CalculateProjectDeductScale(itemID, staffId, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
-          dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = (object) isNet;
-          dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = (object) num1;
+          dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = isNet;
+          dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num1;
           if (this.CM_bjsi != null)
           {
             ArrayList arrayList = new ArrayList();
@@ -235,7 +235,7 @@ namespace RetailShop.Business
                 this.CM_bjsi[index].IsNet = isNet;
                 this.CM_bjsi[index].TurnType = turnType == "轮单" ? 0 : 1;
               }
-              arrayList.Add((object) this.CM_bjsi[index]);
+              arrayList.Add(this.CM_bjsi[index]);
             }
             this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
           }
@@ -253,7 +253,7 @@ namespace RetailShop.Business
             {
               if (this.CM_bjsi[index].ProjectID == str1 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str2)
                 this.CM_bjsi[index].PerforAmt = num1;
-              arrayList.Add((object) this.CM_bjsi[index]);
+              arrayList.Add(this.CM_bjsi[index]);
             }
             this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
           }
@@ -271,7 +271,7 @@ namespace RetailShop.Business
             {
               if (this.CM_bjsi[index].ProjectID == str1 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str2)
                 this.CM_bjsi[index].DeductScale = num1;
-              arrayList.Add((object) this.CM_bjsi[index]);
+              arrayList.Add(this.CM_bjsi[index]);
             }
             this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
           }
@@ -287,7 +287,7 @@ namespace RetailShop.Business
           if (staffCode.StaffName == null || staffCode.StaffName == "" || staffCode.StaffID == null || staffCode.StaffID == "")
           {
             BaseProcess.Msg("没有检索到流水牌");
-            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (object) "";
+            dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
           }
           else
           {
@@ -295,17 +295,17 @@ namespace RetailShop.Business
             // ID is set to "".
             DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell) dataGridView.Rows[e.RowIndex].Cells["sRunningType"];
             cell.Items.Clear();
-            cell.Items.Add((object) "销售");
-            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = (object) staffCode.StaffName;
-            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = (object) "销售";
-            dataGridView.Rows[e.RowIndex].Cells["sProcessName"].Value = (object) "销售";
-            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = (object) staffCode.StaffID;
-            dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value = (object) "";
-            string consumeType = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pConsumeType"].Value.ToString();
-            string suitRefererID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pSuitRefererID"].Value.ToString();
-            string itemID = ((DataGridView) this.dgvBillItem).CurrentRow.Cells["pItemID"].Value.ToString();
+            cell.Items.Add("销售");
+            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = staffCode.StaffName;
+            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = "销售";
+            dataGridView.Rows[e.RowIndex].Cells["sProcessName"].Value = "销售";
+            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = staffCode.StaffID;
+            dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value = "";
+            string consumeType = this.dgvBillItem.CurrentRow.Cells["pConsumeType"].Value.ToString();
+            string suitRefererID = this.dgvBillItem.CurrentRow.Cells["pSuitRefererID"].Value.ToString();
+            string itemID = this.dgvBillItem.CurrentRow.Cells["pItemID"].Value.ToString();
             // Performance defaults to the whole total of the selected product line.
-            Decimal num1 = Utils.GetDecimal(((DataGridView) this.dgvBillItem).CurrentRow.Cells["pTotalFee"].Value.ToString());
+            Decimal num1 = Utils.GetDecimal(this.dgvBillItem.CurrentRow.Cells["pTotalFee"].Value.ToString());
             Decimal num2 = 0M;
             int isNet = 0;
             // A duplicate staff member leaves the cache and the amount cells unchanged. The name,
@@ -317,10 +317,10 @@ namespace RetailShop.Business
             else
             {
               Decimal num3 = this.CalculateProductDeductScale(itemID, staffCode.StaffID, consumeType, this.cboGender.Text, suitRefererID, ref isNet);
-              dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value = (object) num1;
-              dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = (object) num3;
-              dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value = (object) itemID;
-              dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = (object) isNet;
+              dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value = num1;
+              dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num3;
+              dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value = itemID;
+              dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = isNet;
               // sItemTag holds the staff ID this row was last bound to (set below). Re-entering a
               // code therefore replaces that staff member's entry instead of adding another.
               string oldStaffID = "";
@@ -353,7 +353,7 @@ namespace RetailShop.Business
                       this.CM_bpsi[index].PerforAmt = num1;
                       this.CM_bpsi[index].StaffCode = staffCode.RunningCode;
                     }
-                    arrayList.Add((object) this.CM_bpsi[index]);
+                    arrayList.Add(this.CM_bpsi[index]);
                   }
                   this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
                 }
@@ -364,9 +364,9 @@ namespace RetailShop.Business
                 if (this.CM_bpsi != null)
                 {
                   for (int index = 0; index < this.CM_bpsi.Length; ++index)
-                    arrayList.Add((object) this.CM_bpsi[index]);
+                    arrayList.Add(this.CM_bpsi[index]);
                 }
-                arrayList.Add((object) new BillProductSellInfo()
+                arrayList.Add(new BillProductSellInfo()
                 {
                   GID = "",
                   DeductScale = num3,
@@ -381,7 +381,7 @@ namespace RetailShop.Business
               }
               // Records the bound staff ID so that a later code change on this row can find its
               // cache entry.
-              dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value = (object) staffCode.StaffID;
+              dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value = staffCode.StaffID;
             }
           }
         }
@@ -397,7 +397,7 @@ namespace RetailShop.Business
           {
             if (this.CM_bpsi[index].ProductID == str1 && this.CM_bpsi[index].StaffID == str2)
               this.CM_bpsi[index].PerforAmt = num1;
-            arrayList.Add((object) this.CM_bpsi[index]);
+            arrayList.Add(this.CM_bpsi[index]);
           }
           this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
         }
@@ -413,7 +413,7 @@ namespace RetailShop.Business
           {
             if (this.CM_bpsi[index].ProductID == str1 && this.CM_bpsi[index].StaffID == str2)
               this.CM_bpsi[index].DeductScale = num1;
-            arrayList.Add((object) this.CM_bpsi[index]);
+            arrayList.Add(this.CM_bpsi[index]);
           }
           this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
         }
