@@ -32,7 +32,6 @@ namespace RetailShop.Business
         string str1 = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
         string str2 = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
         Decimal num2 = 0M;
-        Decimal num3 = 0M;
         // Only these two consume types are checked against the package balance. If
         // IsCountSuitEnough fails, the quantity is forced back to 1 in both the variable and the
         // cell.

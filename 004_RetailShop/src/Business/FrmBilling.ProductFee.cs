@@ -125,7 +125,6 @@ namespace RetailShop.Business
                         }
                         if (OMemberInfo.BirthType == "Lunar")
                         {
-                            ChineseDate MCDate = new ChineseDate(CurrentTime.Year, CurrentTime.Month, CurrentTime.Day, null);
                             if (lunarDays.IndexOf(":" + OMemberInfo.BirthMonth + "-" + OMemberInfo.BirthDay + ":") > -1)
                             {
                                 if (PolicyBirthInfo.ProductProperty.IndexOf(ProductID) > -1 || PolicyBirthInfo.ProductProperty == "all")

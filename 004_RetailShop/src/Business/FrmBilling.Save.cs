@@ -542,7 +542,7 @@ namespace RetailShop.Business
         /// </summary>
         private decimal GetDeductProjectFee(string MemberID, string ProjectID, decimal OrignFee)
         {
-            decimal birthFee = OrignFee, projectDiscountFee = OrignFee, ployDiscountFee = OrignFee, gradeFee = OrignFee,Fee =0;
+            decimal birthFee = OrignFee, projectDiscountFee = OrignFee, ployDiscountFee = OrignFee, gradeFee = OrignFee;
 
             bool IsAct = false;
             // A zero fee returns 0 at once, with no lookups and no dialog.
@@ -636,7 +636,6 @@ namespace RetailShop.Business
                         if (mi.BirthType == "Lunar")
                         {
                             //农历生日
-                            ChineseDate NowDate = new ChineseDate(dtNow.Year, dtNow.Month, dtNow.Day);
                             // A lunar birthday is looked up among the lunar tokens only, and a
                             // Gregorian one among the Gregorian tokens only.
                             if (ChMonthDay.IndexOf(":" + mi.BirthMonth + "-" + mi.BirthDay + ":") > -1)
@@ -733,13 +732,11 @@ namespace RetailShop.Business
             FrmDiscountConfirm fdc = new FrmDiscountConfirm(OrignFee,birthFee,projectDiscountFee,ployDiscountFee,gradeFee,IsAct);
             if (fdc.ShowDialog(this) == DialogResult.OK)
             {
-                Fee = fdc.DeductFee;
-                return Fee;
+                return fdc.DeductFee;
             }
             else
             {
-                Fee = OrignFee;
-                return Fee;
+                return OrignFee;
             }
         }
     }
