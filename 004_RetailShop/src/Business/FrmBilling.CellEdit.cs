@@ -130,26 +130,26 @@ namespace RetailShop.Business
         {
           string str1 = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
           DataProcess.Running running = new DataProcess.Running();
-          RunningInfo staffCode = running.GetItemByStaffCode(str1);
+          RunningInfo runningInfo = running.GetItemByStaffCode(str1);
           // A hit needs both a staff name and a staff ID. Otherwise the user is told and the
           // entered code is cleared.
-          if (staffCode.StaffName == null || staffCode.StaffName == "" || staffCode.StaffID == null || staffCode.StaffID == "")
+          if (runningInfo.StaffName == null || runningInfo.StaffName == "" || runningInfo.StaffID == null || runningInfo.StaffID == "")
           {
             BaseProcess.Msg("没有检索到流水牌");
             dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
           }
           else
           {
-            string[] typeList = running.GetTypeList(staffCode.StaffID);
+            string[] typeList = running.GetTypeList(runningInfo.StaffID);
             // The combo items are replaced with this staff member's types before Value is set. A
             // combo cell value that is not in Items raises a grid DataError.
             DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell) dataGridView.Rows[e.RowIndex].Cells["sRunningType"];
             cell.Items.Clear();
             for (int index = 0; index < typeList.Length; ++index)
               cell.Items.Add(typeList[index]);
-            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = staffCode.StaffName;
-            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = staffCode.TypeName;
-            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = staffCode.StaffID;
+            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = runningInfo.StaffName;
+            dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = runningInfo.TypeName;
+            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = runningInfo.StaffID;
             string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
             string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
             // Consume type and package come from the current bill-item row. The staff grid is
@@ -161,7 +161,7 @@ namespace RetailShop.Business
             Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
             // isNet is passed by ref, and the calculation may change it. The returned value is
             // written to the cell and the cache.
-            Decimal num3 = this.CalculateProjectDeductScale(itemID, staffCode.StaffID, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
+            Decimal num3 = this.CalculateProjectDeductScale(itemID, runningInfo.StaffID, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
             dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = isNet;
             dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num3;
             // Cache entries are keyed by project ID, item tag and process ID. Every matching entry
@@ -173,14 +173,14 @@ namespace RetailShop.Business
               {
                 if (this.CM_bjsi[index].ProjectID == itemID && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == processID)
                 {
-                  this.CM_bjsi[index].StaffID = staffCode.StaffID;
-                  this.CM_bjsi[index].RunningID = staffCode.GID;
+                  this.CM_bjsi[index].StaffID = runningInfo.StaffID;
+                  this.CM_bjsi[index].RunningID = runningInfo.GID;
                   this.CM_bjsi[index].DeductScale = num3;
                   this.CM_bjsi[index].IsNet = isNet;
                   this.CM_bjsi[index].PerforAmt = num2;
-                  this.CM_bjsi[index].RunningCode = staffCode.RunningCode;
-                  this.CM_bjsi[index].RunningTypeName = staffCode.TypeName;
-                  this.CM_bjsi[index].StaffName = staffCode.StaffName;
+                  this.CM_bjsi[index].RunningCode = runningInfo.RunningCode;
+                  this.CM_bjsi[index].RunningTypeName = runningInfo.TypeName;
+                  this.CM_bjsi[index].StaffName = runningInfo.StaffName;
                   // TurnType is 0 only for "轮单"; any other text, including empty, gives 1.
                   this.CM_bjsi[index].TurnType = turnType == "轮单" ? 0 : 1;
                 }
@@ -282,8 +282,8 @@ namespace RetailShop.Business
         {
           string str1 = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
           DataProcess.Running running = new DataProcess.Running();
-          RunningInfo staffCode = running.GetItemByStaffCode(str1);
-          if (staffCode.StaffName == null || staffCode.StaffName == "" || staffCode.StaffID == null || staffCode.StaffID == "")
+          RunningInfo runningInfo = running.GetItemByStaffCode(str1);
+          if (runningInfo.StaffName == null || runningInfo.StaffName == "" || runningInfo.StaffID == null || runningInfo.StaffID == "")
           {
             BaseProcess.Msg("没有检索到流水牌");
             dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
@@ -295,10 +295,10 @@ namespace RetailShop.Business
             DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell) dataGridView.Rows[e.RowIndex].Cells["sRunningType"];
             cell.Items.Clear();
             cell.Items.Add("销售");
-            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = staffCode.StaffName;
+            dataGridView.Rows[e.RowIndex].Cells["sStaffName"].Value = runningInfo.StaffName;
             dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value = "销售";
             dataGridView.Rows[e.RowIndex].Cells["sProcessName"].Value = "销售";
-            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = staffCode.StaffID;
+            dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value = runningInfo.StaffID;
             dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value = "";
             string consumeType = this.dgvBillItem.CurrentRow.Cells["pConsumeType"].Value.ToString();
             string suitRefererID = this.dgvBillItem.CurrentRow.Cells["pSuitRefererID"].Value.ToString();
@@ -309,13 +309,13 @@ namespace RetailShop.Business
             int isNet = 0;
             // A duplicate staff member leaves the cache and the amount cells unchanged. The name,
             // ID and process cells above have already been overwritten.
-            if (this.IsExistProductSaleMan(staffCode.StaffID, itemID))
+            if (this.IsExistProductSaleMan(runningInfo.StaffID, itemID))
             {
               BaseProcess.Msg("销售人员列表中已经存在此员工");
             }
             else
             {
-              Decimal num3 = this.CalculateProductDeductScale(itemID, staffCode.StaffID, consumeType, this.cboGender.Text, suitRefererID, ref isNet);
+              Decimal num3 = this.CalculateProductDeductScale(itemID, runningInfo.StaffID, consumeType, this.cboGender.Text, suitRefererID, ref isNet);
               dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value = num1;
               dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num3;
               dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value = itemID;
@@ -345,12 +345,12 @@ namespace RetailShop.Business
                   {
                     if (this.CM_bpsi[index].ProductID == itemID && this.CM_bpsi[index].StaffID == oldStaffID)
                     {
-                      this.CM_bpsi[index].StaffID = staffCode.StaffID;
-                      this.CM_bpsi[index].StaffName = staffCode.StaffName;
+                      this.CM_bpsi[index].StaffID = runningInfo.StaffID;
+                      this.CM_bpsi[index].StaffName = runningInfo.StaffName;
                       this.CM_bpsi[index].DeductScale = num3;
                       this.CM_bpsi[index].IsNet = isNet;
                       this.CM_bpsi[index].PerforAmt = num1;
-                      this.CM_bpsi[index].StaffCode = staffCode.RunningCode;
+                      this.CM_bpsi[index].StaffCode = runningInfo.RunningCode;
                     }
                     arrayList.Add(this.CM_bpsi[index]);
                   }
@@ -372,15 +372,15 @@ namespace RetailShop.Business
                   IsNet = isNet,
                   PerforAmt = num1,
                   ProductID = itemID,
-                  StaffCode = staffCode.RunningCode,
-                  StaffID = staffCode.StaffID,
-                  StaffName = staffCode.StaffName
+                  StaffCode = runningInfo.RunningCode,
+                  StaffID = runningInfo.StaffID,
+                  StaffName = runningInfo.StaffName
                 });
                 this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
               }
               // Records the bound staff ID so that a later code change on this row can find its
               // cache entry.
-              dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value = staffCode.StaffID;
+              dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value = runningInfo.StaffID;
             }
           }
         }
