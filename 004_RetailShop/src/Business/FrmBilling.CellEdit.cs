@@ -21,89 +21,89 @@ namespace RetailShop.Business
       DataGridView dataGridView = this.dgvBillItem;
       if (dataGridView.Columns[e.ColumnIndex].Name == "pUsage")
       {
-        Decimal num1 = 1M;
+        Decimal usage = 1M;
         // Only null or the exact text "0" resets quantity to 1. A value such as "0.00" goes on to
         // GetDecimal unchanged.
         if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null || dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() == "0")
           dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 1;
         else
-          num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+          usage = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
         dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
-        string str1 = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
-        string str2 = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
-        Decimal num2 = 0M;
+        string suitRefererID = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
+        string consumeType = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
+        Decimal deductFee = 0M;
         // Only these two consume types are checked against the package balance. If
         // IsCountSuitEnough fails, the quantity is forced back to 1 in both the variable and the
         // cell.
-        if (str2 == "普通计次" || str2 == "循环计次")
+        if (consumeType == "普通计次" || consumeType == "循环计次")
         {
-          if (str1 != "" && !this.IsCountSuitEnough(dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), str1))
+          if (suitRefererID != "" && !this.IsCountSuitEnough(dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), suitRefererID))
           {
-            num1 = 1M;
+            usage = 1M;
             dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 1;
           }
         }
         // The line total uses the discounted unit price (pDeductFee), not pOrignPrice. For
         // example, 68 × 3 = 204.0000.
-        num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value.ToString());
-        Decimal num4 = num2 * num1;
-        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = Utils.RoundDecimal(num4, 4);
-        if (str2 == "折扣套餐" && str1 != "")
-          this.IsDiscountSuitEnough(str1, 0M);
+        deductFee = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value.ToString());
+        Decimal totalFee = deductFee * usage;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = Utils.RoundDecimal(totalFee, 4);
+        if (consumeType == "折扣套餐" && suitRefererID != "")
+          this.IsDiscountSuitEnough(suitRefererID, 0M);
         // SumInfo runs after pTotalFee is written, so it reads the new line total.
         this.SumInfo();
-        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), num4);
+        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), totalFee);
       }
       if (dataGridView.Columns[e.ColumnIndex].Name == "pDiscount")
       {
-        Decimal num1 = 1M;
+        Decimal discount = 1M;
         // Only null falls back to 1 (full price). An entered 0 is kept, which makes the unit price
         // and total 0.
         if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
           dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 1;
         else
-          num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+          discount = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
         dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
-        string str1 = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
-        string str2 = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
-        Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pUsage"].Value.ToString());
-        Decimal num3 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pOrignPrice"].Value.ToString());
+        string suitRefererID = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
+        string consumeType = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
+        Decimal usage = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pUsage"].Value.ToString());
+        Decimal origPrice = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pOrignPrice"].Value.ToString());
         // The unit price is rounded to 4 places before multiplying by quantity. For example, 80 ×
         // 0.85 = 68.0000, then 68.0000 × 3 = 204.0000.
-        Decimal num4 = Utils.RoundDecimal(num3 * num1, 4);
-        Decimal num5 = Utils.RoundDecimal(num4 * num2, 4);
-        dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value = num4;
-        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = num5;
+        Decimal deductFee = Utils.RoundDecimal(origPrice * discount, 4);
+        Decimal totalFee = Utils.RoundDecimal(deductFee * usage, 4);
+        dataGridView.Rows[e.RowIndex].Cells["pDeductFee"].Value = deductFee;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = totalFee;
         this.SumInfo();
-        if (str2 == "折扣套餐" && str1 != "")
-          this.IsDiscountSuitEnough(str1, 0M);
-        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), num5);
+        if (consumeType == "折扣套餐" && suitRefererID != "")
+          this.IsDiscountSuitEnough(suitRefererID, 0M);
+        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), totalFee);
       }
       if (dataGridView.Columns[e.ColumnIndex].Name == "pDeductFee")
       {
-        Decimal num1 = 0M;
+        Decimal deductFee = 0M;
         // A null unit price is stored as 0. The discount and total then come out as 0.
         if (dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
           dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 0;
         else
-          num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+          deductFee = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
         dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString();
-        string str1 = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
-        string str2 = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
-        Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pUsage"].Value.ToString());
-        Decimal num3 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pOrignPrice"].Value.ToString());
-        Decimal num4 = 0M;
+        string suitRefererID = dataGridView.Rows[e.RowIndex].Cells["pSuitRefererID"].Value.ToString();
+        string consumeType = dataGridView.Rows[e.RowIndex].Cells["pConsumeType"].Value.ToString();
+        Decimal usage = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pUsage"].Value.ToString());
+        Decimal origPrice = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["pOrignPrice"].Value.ToString());
+        Decimal discount = 0M;
         // With no original price, the discount stays 0 rather than dividing by zero. Otherwise,
         // for example, 68 / 80 = 0.8500.
-        if (num3 > 0M)
-          num4 = Utils.RoundDecimal(num1 / num3, 4);
-        Decimal num5 = Utils.RoundDecimal(num1 * num2, 4);
-        dataGridView.Rows[e.RowIndex].Cells["pDiscount"].Value = num4;
-        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = num5;
+        if (origPrice > 0M)
+          discount = Utils.RoundDecimal(deductFee / origPrice, 4);
+        Decimal totalFee = Utils.RoundDecimal(deductFee * usage, 4);
+        dataGridView.Rows[e.RowIndex].Cells["pDiscount"].Value = discount;
+        dataGridView.Rows[e.RowIndex].Cells["pTotalFee"].Value = totalFee;
         this.SumInfo();
-        if (str2 == "折扣套餐" && str1 != "")
-          this.IsDiscountSuitEnough(str1, 0M);
-        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), num5);
+        if (consumeType == "折扣套餐" && suitRefererID != "")
+          this.IsDiscountSuitEnough(suitRefererID, 0M);
+        this.UpdatePerfor(dataGridView.Rows[e.RowIndex].Cells["pItemType"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemID"].Value.ToString(), dataGridView.Rows[e.RowIndex].Cells["pItemTag"].Value.ToString(), totalFee);
       }
     }
 
@@ -120,17 +120,17 @@ namespace RetailShop.Business
         return;
       // The mode comes from the grid setting, not from the row. A grid that allows adding rows is
       // handled as product sales staff; otherwise it is handled as service staff.
-      string str = "项目";
+      string staffMode = "项目";
       if (dataGridView.AllowUserToAddRows)
-        str = "产品";
-      if (str == "项目")
+        staffMode = "产品";
+      if (staffMode == "项目")
       {
         string itemTag = dataGridView.Rows[e.RowIndex].Cells["sItemTag"].Value.ToString();
         if (dataGridView.Columns[e.ColumnIndex].Name == "sStaffCode")
         {
-          string str1 = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+          string staffCode = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
           DataProcess.Running running = new DataProcess.Running();
-          RunningInfo runningInfo = running.GetItemByStaffCode(str1);
+          RunningInfo runningInfo = running.GetItemByStaffCode(staffCode);
           // A hit needs both a staff name and a staff ID. Otherwise the user is told and the
           // entered code is cleared.
           if (runningInfo.StaffName == null || runningInfo.StaffName == "" || runningInfo.StaffID == null || runningInfo.StaffID == "")
@@ -158,12 +158,12 @@ namespace RetailShop.Business
             string suitRefererID = this.dgvBillItem.CurrentRow.Cells["pSuitRefererID"].Value.ToString();
             string turnType = dataGridView.CurrentRow.Cells["sTurnType"].Value.ToString();
             int isNet = Utils.GetInt(dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value.ToString());
-            Decimal num2 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
+            Decimal perforAmt = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
             // isNet is passed by ref, and the calculation may change it. The returned value is
             // written to the cell and the cache.
-            Decimal num3 = this.CalculateProjectDeductScale(itemID, runningInfo.StaffID, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
+            Decimal deductScale = this.CalculateProjectDeductScale(itemID, runningInfo.StaffID, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
             dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = isNet;
-            dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num3;
+            dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = deductScale;
             // Cache entries are keyed by project ID, item tag and process ID. Every matching entry
             // is updated, and the rebuilt array keeps all entries in their original order.
             if (this.CM_bjsi != null)
@@ -175,9 +175,9 @@ namespace RetailShop.Business
                 {
                   this.CM_bjsi[index].StaffID = runningInfo.StaffID;
                   this.CM_bjsi[index].RunningID = runningInfo.GID;
-                  this.CM_bjsi[index].DeductScale = num3;
+                  this.CM_bjsi[index].DeductScale = deductScale;
                   this.CM_bjsi[index].IsNet = isNet;
-                  this.CM_bjsi[index].PerforAmt = num2;
+                  this.CM_bjsi[index].PerforAmt = perforAmt;
                   this.CM_bjsi[index].RunningCode = runningInfo.RunningCode;
                   this.CM_bjsi[index].RunningTypeName = runningInfo.TypeName;
                   this.CM_bjsi[index].StaffName = runningInfo.StaffName;
@@ -194,16 +194,16 @@ namespace RetailShop.Business
         // recomputed.
         if (dataGridView.Columns[e.ColumnIndex].Name == "sRunningType")
         {
-          string str1 = dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value.ToString();
-          string str2 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
-          string str3 = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+          string runningType = dataGridView.Rows[e.RowIndex].Cells["sRunningType"].Value.ToString();
+          string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
           if (this.CM_bjsi != null)
           {
             ArrayList arrayList = new ArrayList();
             for (int index = 0; index < this.CM_bjsi.Length; ++index)
             {
-              if (this.CM_bjsi[index].ProjectID == str2 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str3)
-                this.CM_bjsi[index].RunningTypeName = str1;
+              if (this.CM_bjsi[index].ProjectID == itemID && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == processID)
+                this.CM_bjsi[index].RunningTypeName = runningType;
               arrayList.Add(this.CM_bjsi[index]);
             }
             this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
@@ -220,9 +220,9 @@ namespace RetailShop.Business
           string turnType = dataGridView.CurrentRow.Cells["sTurnType"].Value.ToString();
           int isNet = Utils.GetInt(dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value.ToString());
           Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
-          Decimal num1 = this.CalculateProjectDeductScale(itemID, staffId, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
+          Decimal deductScale = this.CalculateProjectDeductScale(itemID, staffId, processID, consumeType, turnType, this.cboGender.Text, suitRefererID, ref isNet);
           dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = isNet;
-          dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num1;
+          dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = deductScale;
           if (this.CM_bjsi != null)
           {
             ArrayList arrayList = new ArrayList();
@@ -230,7 +230,7 @@ namespace RetailShop.Business
             {
               if (this.CM_bjsi[index].ProjectID == itemID && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == processID)
               {
-                this.CM_bjsi[index].DeductScale = num1;
+                this.CM_bjsi[index].DeductScale = deductScale;
                 this.CM_bjsi[index].IsNet = isNet;
                 this.CM_bjsi[index].TurnType = turnType == "轮单" ? 0 : 1;
               }
@@ -242,16 +242,16 @@ namespace RetailShop.Business
         // A manual performance amount goes straight into the cache without recalculating anything.
         if (dataGridView.Columns[e.ColumnIndex].Name == "sPerforAmt")
         {
-          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
-          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
-          string str2 = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+          Decimal perforAmt = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
+          string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
           if (this.CM_bjsi != null)
           {
             ArrayList arrayList = new ArrayList();
             for (int index = 0; index < this.CM_bjsi.Length; ++index)
             {
-              if (this.CM_bjsi[index].ProjectID == str1 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str2)
-                this.CM_bjsi[index].PerforAmt = num1;
+              if (this.CM_bjsi[index].ProjectID == itemID && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == processID)
+                this.CM_bjsi[index].PerforAmt = perforAmt;
               arrayList.Add(this.CM_bjsi[index]);
             }
             this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
@@ -260,16 +260,16 @@ namespace RetailShop.Business
         // A manual commission rate overrides the calculated one in the cache only.
         if (dataGridView.Columns[e.ColumnIndex].Name == "sDeductScale")
         {
-          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value.ToString());
-          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
-          string str2 = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
+          Decimal deductScale = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value.ToString());
+          string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string processID = dataGridView.Rows[e.RowIndex].Cells["sProcessID"].Value.ToString();
           if (this.CM_bjsi != null)
           {
             ArrayList arrayList = new ArrayList();
             for (int index = 0; index < this.CM_bjsi.Length; ++index)
             {
-              if (this.CM_bjsi[index].ProjectID == str1 && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == str2)
-                this.CM_bjsi[index].DeductScale = num1;
+              if (this.CM_bjsi[index].ProjectID == itemID && this.CM_bjsi[index].ItemTag == itemTag && this.CM_bjsi[index].ProcessID == processID)
+                this.CM_bjsi[index].DeductScale = deductScale;
               arrayList.Add(this.CM_bjsi[index]);
             }
             this.CM_bjsi = (BillProjectServerInfo[]) arrayList.ToArray(typeof (BillProjectServerInfo));
@@ -280,9 +280,9 @@ namespace RetailShop.Business
       {
         if (dataGridView.Columns[e.ColumnIndex].Name == "sStaffCode")
         {
-          string str1 = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+          string staffCode = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
           DataProcess.Running running = new DataProcess.Running();
-          RunningInfo runningInfo = running.GetItemByStaffCode(str1);
+          RunningInfo runningInfo = running.GetItemByStaffCode(staffCode);
           if (runningInfo.StaffName == null || runningInfo.StaffName == "" || runningInfo.StaffID == null || runningInfo.StaffID == "")
           {
             BaseProcess.Msg("没有检索到流水牌");
@@ -304,7 +304,7 @@ namespace RetailShop.Business
             string suitRefererID = this.dgvBillItem.CurrentRow.Cells["pSuitRefererID"].Value.ToString();
             string itemID = this.dgvBillItem.CurrentRow.Cells["pItemID"].Value.ToString();
             // Performance defaults to the whole total of the selected product line.
-            Decimal num1 = Utils.GetDecimal(this.dgvBillItem.CurrentRow.Cells["pTotalFee"].Value.ToString());
+            Decimal totalFee = Utils.GetDecimal(this.dgvBillItem.CurrentRow.Cells["pTotalFee"].Value.ToString());
             Decimal num2 = 0M;
             int isNet = 0;
             // A duplicate staff member leaves the cache and the amount cells unchanged. The name,
@@ -315,9 +315,9 @@ namespace RetailShop.Business
             }
             else
             {
-              Decimal num3 = this.CalculateProductDeductScale(itemID, runningInfo.StaffID, consumeType, this.cboGender.Text, suitRefererID, ref isNet);
-              dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value = num1;
-              dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = num3;
+              Decimal deductScale = this.CalculateProductDeductScale(itemID, runningInfo.StaffID, consumeType, this.cboGender.Text, suitRefererID, ref isNet);
+              dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value = totalFee;
+              dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value = deductScale;
               dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value = itemID;
               dataGridView.Rows[e.RowIndex].Cells["sIsNet"].Value = isNet;
               // sItemTag holds the staff ID this row was last bound to (set below). Re-entering a
@@ -347,9 +347,9 @@ namespace RetailShop.Business
                     {
                       this.CM_bpsi[index].StaffID = runningInfo.StaffID;
                       this.CM_bpsi[index].StaffName = runningInfo.StaffName;
-                      this.CM_bpsi[index].DeductScale = num3;
+                      this.CM_bpsi[index].DeductScale = deductScale;
                       this.CM_bpsi[index].IsNet = isNet;
-                      this.CM_bpsi[index].PerforAmt = num1;
+                      this.CM_bpsi[index].PerforAmt = totalFee;
                       this.CM_bpsi[index].StaffCode = runningInfo.RunningCode;
                     }
                     arrayList.Add(this.CM_bpsi[index]);
@@ -368,9 +368,9 @@ namespace RetailShop.Business
                 arrayList.Add(new BillProductSellInfo()
                 {
                   GID = "",
-                  DeductScale = num3,
+                  DeductScale = deductScale,
                   IsNet = isNet,
-                  PerforAmt = num1,
+                  PerforAmt = totalFee,
                   ProductID = itemID,
                   StaffCode = runningInfo.RunningCode,
                   StaffID = runningInfo.StaffID,
@@ -388,14 +388,14 @@ namespace RetailShop.Business
         // from a tag-code lookup.
         if (dataGridView.Columns[e.ColumnIndex].Name == "sPerforAmt" && dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value != null && dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value != null)
         {
-          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
-          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
-          string str2 = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
+          Decimal perforAmt = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sPerforAmt"].Value.ToString());
+          string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string staffID = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
           ArrayList arrayList = new ArrayList();
           for (int index = 0; index < this.CM_bpsi.Length; ++index)
           {
-            if (this.CM_bpsi[index].ProductID == str1 && this.CM_bpsi[index].StaffID == str2)
-              this.CM_bpsi[index].PerforAmt = num1;
+            if (this.CM_bpsi[index].ProductID == itemID && this.CM_bpsi[index].StaffID == staffID)
+              this.CM_bpsi[index].PerforAmt = perforAmt;
             arrayList.Add(this.CM_bpsi[index]);
           }
           this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
@@ -404,14 +404,14 @@ namespace RetailShop.Business
         // only.
         if (dataGridView.Columns[e.ColumnIndex].Name == "sDeductScale" && dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value != null && dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value != null)
         {
-          Decimal num1 = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value.ToString());
-          string str1 = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
-          string str2 = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
+          Decimal deductScale = Utils.GetDecimal(dataGridView.Rows[e.RowIndex].Cells["sDeductScale"].Value.ToString());
+          string itemID = dataGridView.Rows[e.RowIndex].Cells["sItemID"].Value.ToString();
+          string staffID = dataGridView.Rows[e.RowIndex].Cells["sStaffID"].Value.ToString();
           ArrayList arrayList = new ArrayList();
           for (int index = 0; index < this.CM_bpsi.Length; ++index)
           {
-            if (this.CM_bpsi[index].ProductID == str1 && this.CM_bpsi[index].StaffID == str2)
-              this.CM_bpsi[index].DeductScale = num1;
+            if (this.CM_bpsi[index].ProductID == itemID && this.CM_bpsi[index].StaffID == staffID)
+              this.CM_bpsi[index].DeductScale = deductScale;
             arrayList.Add(this.CM_bpsi[index]);
           }
           this.CM_bpsi = (BillProductSellInfo[]) arrayList.ToArray(typeof (BillProductSellInfo));
