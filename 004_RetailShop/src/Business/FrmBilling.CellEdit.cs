@@ -305,7 +305,6 @@ namespace RetailShop.Business
             string itemID = this.dgvBillItem.CurrentRow.Cells["pItemID"].Value.ToString();
             // Performance defaults to the whole total of the selected product line.
             Decimal totalFee = Utils.GetDecimal(this.dgvBillItem.CurrentRow.Cells["pTotalFee"].Value.ToString());
-            Decimal num2 = 0M;
             int isNet = 0;
             // A duplicate staff member leaves the cache and the amount cells unchanged. The name,
             // ID and process cells above have already been overwritten.
