@@ -22,9 +22,9 @@ namespace RetailShop.Business
         {
             // The code is looked up by its pinyin abbreviation. On a miss the text is cleared, and
             // the add button checks for empty text, so a stale Tag cannot be added.
-            string str = Utils.SafeString(this.cboProjectCode.Text);
+            string projectCode = Utils.SafeString(this.cboProjectCode.Text);
             Project project = new Project();
-            ProjectInfo item = project.GetItemByPinYin(str);
+            ProjectInfo item = project.GetItemByPinYin(projectCode);
             if ((item.ProjectName != null) && (item.ProjectName != ""))
             {
                 this.btnProjectAdd.Tag = item;
@@ -88,7 +88,7 @@ namespace RetailShop.Business
                     // billing below.
                     if ((confirm.ShowDialog(this) == DialogResult.OK) && (confirm.PropertyString != ""))
                     {
-                        decimal num5;
+                        decimal suitDiscount;
                         if (confirm.CountGID != "")
                         {
                             // PropertyString must hold at least four ':'-separated fields. Field 1
@@ -132,83 +132,83 @@ namespace RetailShop.Business
                         }
                         if (confirm.DiscountGID != "")
                         {
-                            num5 = Utils.RoundDecimal(Utils.GetDecimal(confirm.PropertyString), 4);
-                            BillItemInfo info2 = new BillItemInfo();
-                            info2.GID = "";
-                            info2.ConsumeType = 3;
+                            suitDiscount = Utils.RoundDecimal(Utils.GetDecimal(confirm.PropertyString), 4);
+                            BillItemInfo discountItem = new BillItemInfo();
+                            discountItem.GID = "";
+                            discountItem.ConsumeType = 3;
                             // A value above 1 is a fixed package price. A value of 1 or less is a
                             // rate on the sale price. For example, 0.8 on a price of 100 gives 80,
                             // while 50 gives 50 whatever the price. A value of exactly 1 means
                             // full price.
-                            if (num5 > 1M)
+                            if (suitDiscount > 1M)
                             {
-                                info2.DeductFee = num5;
+                                discountItem.DeductFee = suitDiscount;
                             }
                             else
                             {
-                                info2.DeductFee = tag.SalePrice * num5;
+                                discountItem.DeductFee = tag.SalePrice * suitDiscount;
                             }
-                            info2.ItemID = tag.GID;
-                            info2.ItemName = tag.ProjectName;
-                            info2.ItemTag = Utils.GID;
-                            info2.ItemType = 0;
-                            info2.OrignFee = tag.SalePrice;
-                            info2.SuitRefererID = confirm.DiscountGID;
-                            info2.UsageAmt = 1M;
-                            if (info2.OrignFee > 0M)
+                            discountItem.ItemID = tag.GID;
+                            discountItem.ItemName = tag.ProjectName;
+                            discountItem.ItemTag = Utils.GID;
+                            discountItem.ItemType = 0;
+                            discountItem.OrignFee = tag.SalePrice;
+                            discountItem.SuitRefererID = confirm.DiscountGID;
+                            discountItem.UsageAmt = 1M;
+                            if (discountItem.OrignFee > 0M)
                             {
-                                info2.Discount = Utils.RoundDecimal(info2.DeductFee / info2.OrignFee, 4);
+                                discountItem.Discount = Utils.RoundDecimal(discountItem.DeductFee / discountItem.OrignFee, 4);
                             }
                             else
                             {
-                                info2.Discount = 1M;
+                                discountItem.Discount = 1M;
                             }
-                            info2.TotalFee = Utils.RoundDecimal(info2.DeductFee * info2.UsageAmt, 4);
+                            discountItem.TotalFee = Utils.RoundDecimal(discountItem.DeductFee * discountItem.UsageAmt, 4);
                             this.cboProjectCode.Text = "";
                             this.txtProjectName.Text = "";
                             this.txtProjectPrice.Text = "0.00";
                             this.txtProjectUsage.Text = "1";
                             this.btnProjectAdd.Tag = null;
-                            this.ProjectAdd(info2, tag);
+                            this.ProjectAdd(discountItem, tag);
                             return;
                         }
                     }
                     // This is reached on cancel, on an empty PropertyString, or when neither
                     // package ID is set. Project quantities must be whole numbers of at least 1.
-                    int int5 = Utils.GetInt(this.txtProjectUsage.Text);
-                    if (int5 < 1)
+                    int usage = Utils.GetInt(this.txtProjectUsage.Text);
+                    if (usage < 1)
                     {
                         this.txtProjectUsage.Focus();
                         BaseProcess.Msg("请填写数量");
                     }
                     else
                     {
-                        BillItemInfo info3 = new BillItemInfo();
-                        info3.GID = "";
-                        info3.ConsumeType = 0;
-                        info3.DeductFee = this.GetDeductProjectFee(this.MemberID, tag.GID, tag.SalePrice);
-                        info3.ItemID = tag.GID;
-                        info3.ItemName = tag.ProjectName;
-                        info3.ItemTag = Utils.GID;
-                        info3.ItemType = 0;
-                        info3.OrignFee = tag.SalePrice;
-                        info3.SuitRefererID = "";
-                        info3.UsageAmt = int5;
-                        if (info3.OrignFee > 0M)
+                        BillItemInfo item = new BillItemInfo();
+                        item.GID = "";
+                        item.ConsumeType = 0;
+                        item.DeductFee = this.GetDeductProjectFee(this.MemberID, tag.GID, tag.SalePrice);
+                        item.ItemID = tag.GID;
+                        item.ItemName = tag.ProjectName;
+                        item.ItemTag = Utils.GID;
+                        item.ItemType = 0;
+                        item.OrignFee = tag.SalePrice;
+                        item.SuitRefererID = "";
+                        item.UsageAmt = usage;
+                        if (item.OrignFee > 0M)
                         {
-                            info3.Discount = Utils.RoundDecimal(info3.DeductFee / info3.OrignFee, 4);
+                            item.Discount = Utils.RoundDecimal(item.DeductFee / item.OrignFee, 4);
                         }
                         else
                         {
-                            info3.Discount = 1M;
+                            item.Discount = 1M;
                         }
-                        info3.TotalFee = Utils.RoundDecimal(info3.DeductFee * info3.UsageAmt, 4);
+                        item.TotalFee = Utils.RoundDecimal(item.DeductFee * item.UsageAmt, 4);
                         this.cboProjectCode.Text = "";
                         this.txtProjectName.Text = "";
                         this.txtProjectPrice.Text = "0.00";
                         this.txtProjectUsage.Text = "1";
                         this.btnProjectAdd.Tag = null;
-                        this.ProjectAdd(info3, tag);
+                        this.ProjectAdd(item, tag);
                     }
                 }
             }
@@ -218,30 +218,30 @@ namespace RetailShop.Business
         {
             // ItemType 0 is a project and anything else is a product. These label strings are
             // compared as keys when rows are read back, so changing them breaks those checks.
-            string str = (bii.ItemType == 0) ? "项目" : "产品";
-            string str2 = "";
+            string itemTypeName = (bii.ItemType == 0) ? "项目" : "产品";
+            string consumeTypeName = "";
             // Types 0 and 3 are ordinary and discount package. Types 1 and 2 are the count
             // packages checked below. Unknown values are labelled as ordinary.
             switch (bii.ConsumeType)
             {
                 case 0:
-                    str2 = "普通消费";
+                    consumeTypeName = "普通消费";
                     break;
 
                 case 1:
-                    str2 = "普通计次";
+                    consumeTypeName = "普通计次";
                     break;
 
                 case 2:
-                    str2 = "循环计次";
+                    consumeTypeName = "循环计次";
                     break;
 
                 case 3:
-                    str2 = "折扣套餐";
+                    consumeTypeName = "折扣套餐";
                     break;
 
                 default:
-                    str2 = "普通消费";
+                    consumeTypeName = "普通消费";
                     break;
             }
             // Count packages (types 1 and 2) need enough remaining uses for UsageAmt. Other types
@@ -255,7 +255,7 @@ namespace RetailShop.Business
                 {
                     // Values must follow the column order of dgvBillItem. ItemTag ties the row to
                     // its entries in CM_bjsi.
-                    this.dgvBillItem.Rows.Add(new object[] { bii.GID, bii.ItemID, pi.ProjectCode, bii.ItemName, str, str2, bii.OrignFee, bii.UsageAmt, bii.Discount, bii.DeductFee, bii.TotalFee, bii.ItemTag, bii.SuitRefererID });
+                    this.dgvBillItem.Rows.Add(new object[] { bii.GID, bii.ItemID, pi.ProjectCode, bii.ItemName, itemTypeName, consumeTypeName, bii.OrignFee, bii.UsageAmt, bii.Discount, bii.DeductFee, bii.TotalFee, bii.ItemTag, bii.SuitRefererID });
                     ArrayList list = new ArrayList();
                     bool flag = false;
                     if (this.CM_bjsi != null)
@@ -377,42 +377,42 @@ namespace RetailShop.Business
                     }
                     else
                     {
-                        decimal num = Utils.GetDecimal(this.txtProductUsage.Text);
+                        decimal usage = Utils.GetDecimal(this.txtProductUsage.Text);
                         // Only negative quantities are refused, so zero and fractional amounts
                         // pass.
-                        if (num < 0M)
+                        if (usage < 0M)
                         {
                             this.txtProductUsage.Focus();
                             BaseProcess.Msg("请填写数量");
                         }
                         else
                         {
-                            BillItemInfo info2 = new BillItemInfo();
-                            info2.GID = "";
-                            info2.ConsumeType = 0;
-                            info2.DeductFee = this.GetDeductProductFee(this.MemberID, tag.GID, tag.SalePrice);
-                            info2.ItemID = tag.GID;
-                            info2.ItemName = tag.ProductName;
-                            info2.ItemTag = Utils.GID;
-                            info2.ItemType = 1;
-                            info2.OrignFee = tag.SalePrice;
-                            info2.SuitRefererID = "";
-                            info2.UsageAmt = num;
-                            if (info2.OrignFee > 0M)
+                            BillItemInfo item = new BillItemInfo();
+                            item.GID = "";
+                            item.ConsumeType = 0;
+                            item.DeductFee = this.GetDeductProductFee(this.MemberID, tag.GID, tag.SalePrice);
+                            item.ItemID = tag.GID;
+                            item.ItemName = tag.ProductName;
+                            item.ItemTag = Utils.GID;
+                            item.ItemType = 1;
+                            item.OrignFee = tag.SalePrice;
+                            item.SuitRefererID = "";
+                            item.UsageAmt = usage;
+                            if (item.OrignFee > 0M)
                             {
-                                info2.Discount = Utils.RoundDecimal(info2.DeductFee / info2.OrignFee, 4);
+                                item.Discount = Utils.RoundDecimal(item.DeductFee / item.OrignFee, 4);
                             }
                             else
                             {
-                                info2.Discount = 1M;
+                                item.Discount = 1M;
                             }
-                            info2.TotalFee = Utils.RoundDecimal(info2.DeductFee * info2.UsageAmt, 4);
+                            item.TotalFee = Utils.RoundDecimal(item.DeductFee * item.UsageAmt, 4);
                             this.cboProductCode.Text = "";
                             this.txtProductName.Text = "";
                             this.txtProductPrice.Text = "0.00";
                             this.txtProductUsage.Text = "1";
                             this.btnProductAdd.Tag = null;
-                            this.ProductAdd(info2, tag);
+                            this.ProductAdd(item, tag);
                         }
                     }
                 }
@@ -429,28 +429,28 @@ namespace RetailShop.Business
             }
             else
             {
-                string str = (bii.ItemType == 0) ? "项目" : "产品";
-                string str2 = "";
+                string itemTypeName = (bii.ItemType == 0) ? "项目" : "产品";
+                string consumeTypeName = "";
                 switch (bii.ConsumeType)
                 {
                     case 0:
-                        str2 = "普通消费";
+                        consumeTypeName = "普通消费";
                         break;
 
                     case 1:
-                        str2 = "普通计次";
+                        consumeTypeName = "普通计次";
                         break;
 
                     case 2:
-                        str2 = "循环计次";
+                        consumeTypeName = "循环计次";
                         break;
 
                     case 3:
-                        str2 = "折扣套餐";
+                        consumeTypeName = "折扣套餐";
                         break;
 
                     default:
-                        str2 = "普通消费";
+                        consumeTypeName = "普通消费";
                         break;
                 }
                 if ((bii.ConsumeType != 3) || this.IsDiscountSuitEnough(bii.SuitRefererID, bii.TotalFee))
@@ -468,7 +468,7 @@ namespace RetailShop.Business
                             return;
                         }
                     }
-                    this.dgvBillItem.Rows.Add(new object[] { bii.GID, bii.ItemID, pi.ProductCode, bii.ItemName, str, str2, bii.OrignFee, bii.UsageAmt, bii.Discount, bii.DeductFee, bii.TotalFee, bii.ItemTag, bii.SuitRefererID });
+                    this.dgvBillItem.Rows.Add(new object[] { bii.GID, bii.ItemID, pi.ProductCode, bii.ItemName, itemTypeName, consumeTypeName, bii.OrignFee, bii.UsageAmt, bii.Discount, bii.DeductFee, bii.TotalFee, bii.ItemTag, bii.SuitRefererID });
                     this.dgvBillItem.Rows[this.dgvBillItem.Rows.Count - 1].Cells["pItemCode"].Selected = true;
                     this.dgvBillItem_SelectionChanged(null, null);
                     this.dgvBillStaffs.Focus();
@@ -481,17 +481,17 @@ namespace RetailShop.Business
         {
             if ((this.dgvBillItem != null) && (this.dgvBillItem.CurrentRow != null))
             {
-                string str = "";
-                string str2 = "";
-                string str3 = "";
+                string itemID = "";
+                string itemType = "";
+                string itemTag = "";
                 // The placeholder new row and partly filled rows have null cells. Without all
                 // three values, the staff grid is left as it is.
                 if ((this.dgvBillItem.CurrentRow.Cells["pItemID"].Value != null) && (this.dgvBillItem.CurrentRow.Cells["pItemType"].Value != null) && (this.dgvBillItem.CurrentRow.Cells["pItemTag"].Value != null))
                 {
-                    str = this.dgvBillItem.CurrentRow.Cells["pItemID"].Value.ToString();
-                    str2 = this.dgvBillItem.CurrentRow.Cells["pItemType"].Value.ToString();
-                    str3 = this.dgvBillItem.CurrentRow.Cells["pItemTag"].Value.ToString();
-                    if (str2 == "项目")
+                    itemID = this.dgvBillItem.CurrentRow.Cells["pItemID"].Value.ToString();
+                    itemType = this.dgvBillItem.CurrentRow.Cells["pItemType"].Value.ToString();
+                    itemTag = this.dgvBillItem.CurrentRow.Cells["pItemTag"].Value.ToString();
+                    if (itemType == "项目")
                     {
                         // Project rows get exactly their generated process slots: no added rows,
                         // and turn type editable. Product rows let staff be added freely, with
@@ -507,20 +507,20 @@ namespace RetailShop.Business
                             int num = 0;
                             for (int i = 0; i < this.CM_bjsi.Length; i++)
                             {
-                                if ((this.CM_bjsi[i].ProjectID == str) && (this.CM_bjsi[i].ItemTag == str3))
+                                if ((this.CM_bjsi[i].ProjectID == itemID) && (this.CM_bjsi[i].ItemTag == itemTag))
                                 {
-                                    string str4 = "";
+                                    string turnTypeName = "";
                                     // TurnType 0 shows the first label, and any other value shows
                                     // the second.
                                     if (this.CM_bjsi[i].TurnType == 0)
                                     {
-                                        str4 = "轮单";
+                                        turnTypeName = "轮单";
                                     }
                                     else
                                     {
-                                        str4 = "点单";
+                                        turnTypeName = "点单";
                                     }
-                                    this.dgvBillStaffs.Rows.Add(new object[] { this.CM_bjsi[i].GID, this.CM_bjsi[i].StaffID, this.CM_bjsi[i].RunningCode, this.CM_bjsi[i].StaffName, this.CM_bjsi[i].ProcessName, "", str4, this.CM_bjsi[i].PerforAmt, this.CM_bjsi[i].DeductScale, this.CM_bjsi[i].ProcessID, this.CM_bjsi[i].ProjectID, this.CM_bjsi[i].ItemTag, this.CM_bjsi[i].IsNet });
+                                    this.dgvBillStaffs.Rows.Add(new object[] { this.CM_bjsi[i].GID, this.CM_bjsi[i].StaffID, this.CM_bjsi[i].RunningCode, this.CM_bjsi[i].StaffName, this.CM_bjsi[i].ProcessName, "", turnTypeName, this.CM_bjsi[i].PerforAmt, this.CM_bjsi[i].DeductScale, this.CM_bjsi[i].ProcessID, this.CM_bjsi[i].ProjectID, this.CM_bjsi[i].ItemTag, this.CM_bjsi[i].IsNet });
                                     string[] typeList = running.GetTypeList(this.CM_bjsi[i].StaffID);
                                     DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell) this.dgvBillStaffs.Rows[num].Cells["sRunningType"];
                                     cell.Items.Clear();
@@ -568,7 +568,7 @@ namespace RetailShop.Business
                             {
                                 // Because a product appears once per bill, ProductID alone
                                 // identifies its staff entries.
-                                if (this.CM_bpsi[k].ProductID == str)
+                                if (this.CM_bpsi[k].ProductID == itemID)
                                 {
                                     this.dgvBillStaffs.Rows.Add(new object[] { this.CM_bpsi[k].GID, this.CM_bpsi[k].StaffID, this.CM_bpsi[k].StaffCode, this.CM_bpsi[k].StaffName, "销售", "", "", this.CM_bpsi[k].PerforAmt, this.CM_bpsi[k].DeductScale, "", this.CM_bpsi[k].ProductID, "", this.CM_bpsi[k].IsNet });
                                     DataGridViewComboBoxCell cell2 = (DataGridViewComboBoxCell) this.dgvBillStaffs.Rows[index].Cells["sRunningType"];
