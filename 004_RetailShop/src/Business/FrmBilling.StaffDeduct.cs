@@ -15,7 +15,7 @@ namespace RetailShop.Business
     public partial class FrmBilling : BaseForm
     {
         //启动删除操作
-        private void DataGridViewDeleteSomething()
+        private void DeleteSelectedGridRow()
         {
             if (dgvBillItem.Focused)
             {

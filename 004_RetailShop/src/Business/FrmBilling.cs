@@ -434,7 +434,7 @@ namespace RetailShop.Business
                     btnProductAdd_Click(null, null);
                     break;
                 case System.Windows.Forms.Keys.Delete:
-                   DataGridViewDeleteSomething();
+                   DeleteSelectedGridRow();
                     break;
                 default:
                     break;

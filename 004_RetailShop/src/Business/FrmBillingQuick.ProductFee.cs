@@ -352,7 +352,7 @@ namespace RetailShop.Business
                     this.txtRunningCode.Focus();
                     break;
                 case (Keys.Delete):
-                    DataGridViewDeleteSomething();
+                    DeleteSelectedGridRow();
                     break;
             }
         }
@@ -366,7 +366,7 @@ namespace RetailShop.Business
         /// the database and the in-memory arrays. The staff grid clears or removes the staff tied
         /// to the selected line.
         /// </summary>
-        private void DataGridViewDeleteSomething()
+        private void DeleteSelectedGridRow()
         {
             if (dgvBillItem.Focused)
             {
