@@ -96,7 +96,7 @@ namespace RetailShop.Business
                 return ;
             }
 
-            AddStaffByPromm(running.RunningCode);
+            AddStaffByRunningCode(running.RunningCode);
         }
 
         private void btnQuickRunning_Click(object sender, EventArgs e)
@@ -108,7 +108,7 @@ namespace RetailShop.Business
 
             if (ri.RunningCode != null && ri.RunningCode != "")
             {
-                AddStaffByPromm(ri.RunningCode);
+                AddStaffByRunningCode(ri.RunningCode);
             }
 
             // The box is cleared and refocused even when no staff matches, ready for the next
@@ -127,7 +127,7 @@ namespace RetailShop.Business
             }
         }
 
-        private void AddStaffByPromm(string RunningCode)
+        private void AddStaffByRunningCode(string RunningCode)
         {
 
             if (!dgvBillStaffs.AllowUserToAddRows)
