@@ -357,7 +357,7 @@ namespace RetailShop.Business
                     node.ForeColor = Color.Blue;
                     // Every item starts with the 在钟 icon. GetHashCode on this enum gives its
                     // underlying integer.
-                    node.ImageIndex = (int)ControlLibs.BaseInputType.RunningIcoType.在钟.GetHashCode();
+                    node.ImageIndex = ControlLibs.BaseInputType.RunningIcoType.在钟.GetHashCode();
                     lvRunning.Items.Add(node);
                 }
                 lvRunning.Groups.Add(lvg);
