@@ -135,7 +135,7 @@ namespace RetailShop.Business
                             suitDiscount = Utils.RoundDecimal(Utils.GetDecimal(confirm.PropertyString), 4);
                             BillItemInfo discountItem = new BillItemInfo();
                             discountItem.GID = "";
-                            discountItem.ConsumeType = 3;
+                            discountItem.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐;
                             // A value above 1 is a fixed package price. A value of 1 or less is a
                             // rate on the sale price. For example, 0.8 on a price of 100 gives 80,
                             // while 50 gives 50 whatever the price. A value of exactly 1 means
@@ -185,7 +185,7 @@ namespace RetailShop.Business
                     {
                         BillItemInfo item = new BillItemInfo();
                         item.GID = "";
-                        item.ConsumeType = 0;
+                        item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
                         item.DeductFee = this.GetDeductProjectFee(this.MemberID, tag.GID, tag.SalePrice);
                         item.ItemID = tag.GID;
                         item.ItemName = tag.ProjectName;
@@ -224,19 +224,19 @@ namespace RetailShop.Business
             // packages checked below. Unknown values are labelled as ordinary.
             switch (bii.ConsumeType)
             {
-                case 0:
+                case (int)ControlLibs.BaseInputType.ConsumeType.普通消费:
                     consumeTypeName = "普通消费";
                     break;
 
-                case 1:
+                case (int)ControlLibs.BaseInputType.ConsumeType.普通计次:
                     consumeTypeName = "普通计次";
                     break;
 
-                case 2:
+                case (int)ControlLibs.BaseInputType.ConsumeType.循环计次:
                     consumeTypeName = "循环计次";
                     break;
 
-                case 3:
+                case (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐:
                     consumeTypeName = "折扣套餐";
                     break;
 
@@ -247,11 +247,11 @@ namespace RetailShop.Business
             // Count packages (types 1 and 2) need enough remaining uses for UsageAmt. Other types
             // skip this check. Convert.ToInt32 rounds a decimal to the nearest integer, with
             // halves going to even.
-            if (((bii.ConsumeType != 1) && (bii.ConsumeType != 2)) || this.IsCountSuitEnough(bii.SuitRefererID, bii.ItemID, Convert.ToInt32(bii.UsageAmt)))
+            if (((bii.ConsumeType != (int)ControlLibs.BaseInputType.ConsumeType.普通计次) && (bii.ConsumeType != (int)ControlLibs.BaseInputType.ConsumeType.循环计次)) || this.IsCountSuitEnough(bii.SuitRefererID, bii.ItemID, Convert.ToInt32(bii.UsageAmt)))
             {
                 // A discount package must still cover the line's TotalFee. If either check fails,
                 // nothing is added and no message is shown here.
-                if ((bii.ConsumeType != 3) || this.IsDiscountSuitEnough(bii.SuitRefererID, bii.TotalFee))
+                if ((bii.ConsumeType != (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐) || this.IsDiscountSuitEnough(bii.SuitRefererID, bii.TotalFee))
                 {
                     // Values must follow the column order of dgvBillItem. ItemTag ties the row to
                     // its entries in CM_bjsi.
@@ -341,7 +341,7 @@ namespace RetailShop.Business
                     {
                         BillItemInfo item = new BillItemInfo();
                         item.GID = "";
-                        item.ConsumeType = 3;
+                        item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐;
                         // The rule matches projects: above 1 is a fixed price, and 1 or less is a
                         // rate on the sale price.
                         if (confirm.Discount > 1M)
@@ -389,7 +389,7 @@ namespace RetailShop.Business
                         {
                             BillItemInfo item = new BillItemInfo();
                             item.GID = "";
-                            item.ConsumeType = 0;
+                            item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
                             item.DeductFee = this.GetDeductProductFee(this.MemberID, tag.GID, tag.SalePrice);
                             item.ItemID = tag.GID;
                             item.ItemName = tag.ProductName;
@@ -433,19 +433,19 @@ namespace RetailShop.Business
                 string consumeTypeName = "";
                 switch (bii.ConsumeType)
                 {
-                    case 0:
+                    case (int)ControlLibs.BaseInputType.ConsumeType.普通消费:
                         consumeTypeName = "普通消费";
                         break;
 
-                    case 1:
+                    case (int)ControlLibs.BaseInputType.ConsumeType.普通计次:
                         consumeTypeName = "普通计次";
                         break;
 
-                    case 2:
+                    case (int)ControlLibs.BaseInputType.ConsumeType.循环计次:
                         consumeTypeName = "循环计次";
                         break;
 
-                    case 3:
+                    case (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐:
                         consumeTypeName = "折扣套餐";
                         break;
 
@@ -453,7 +453,7 @@ namespace RetailShop.Business
                         consumeTypeName = "普通消费";
                         break;
                 }
-                if ((bii.ConsumeType != 3) || this.IsDiscountSuitEnough(bii.SuitRefererID, bii.TotalFee))
+                if ((bii.ConsumeType != (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐) || this.IsDiscountSuitEnough(bii.SuitRefererID, bii.TotalFee))
                 {
                     // Stock is checked only when this setting is on. A depot must be selected, or
                     // the cast result is null and the next line throws.

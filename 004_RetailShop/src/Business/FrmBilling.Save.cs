@@ -62,21 +62,21 @@ namespace RetailShop.Business
                     switch (ConsumeType)
                     {
                         case "普通消费":
-                            CM_bi.ConsumeType = 0;
+                            CM_bi.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
                             ShouldPay = ShouldPay + CM_bi.TotalFee;
                             break;
                         case "普通计次":
-                            CM_bi.ConsumeType = 1;
+                            CM_bi.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通计次;
                             break;
                         case "循环计次":
-                            CM_bi.ConsumeType = 2;
+                            CM_bi.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.循环计次;
                             break;
                         case "折扣套餐":
-                            CM_bi.ConsumeType = 3;
+                            CM_bi.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐;
                             break;
                         default:
                             ShouldPay = ShouldPay + CM_bi.TotalFee;
-                            CM_bi.ConsumeType = 0;
+                            CM_bi.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
                             break;
                     }
                     CM_bi.SuitRefererID = dgvBillItem.Rows[i].Cells["pSuitRefererID"].Value.ToString();

@@ -285,7 +285,7 @@ namespace RetailShop.Business
 
                             BillItemInfo pii = new BillItemInfo();
                             pii.GID = "";
-                            pii.ConsumeType = 3;
+                            pii.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐;
                             // A value above 1 is taken as a fixed price, and a value of 1 or less
                             // as a fraction of the sale price. For example, with a sale price of
                             // 200, a value of 0.8 gives 160 and a value of 120 gives 120.
@@ -338,7 +338,7 @@ namespace RetailShop.Business
 
             BillItemInfo pi = new BillItemInfo();
             pi.GID = "";
-            pi.ConsumeType = 0;
+            pi.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
             pi.DeductFee = GetDeductProjectFee(MemberID, info.GID, info.SalePrice);
             pi.ItemID = info.GID;
             pi.ItemName = info.ProjectName;
@@ -524,7 +524,7 @@ namespace RetailShop.Business
                 {
                     BillItemInfo pi = new BillItemInfo();
                     pi.GID = "";
-                    pi.ConsumeType = 3;
+                    pi.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐;
                     if (frmPSC.Discount > 1)
                     {
                         pi.DeductFee = frmPSC.Discount;
@@ -570,7 +570,7 @@ namespace RetailShop.Business
 
             BillItemInfo pi1 = new BillItemInfo();
             pi1.GID = "";
-            pi1.ConsumeType = 0;
+            pi1.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
             pi1.DeductFee = GetDeductProductFee(MemberID, info.GID, info.SalePrice);
             pi1.ItemID = info.GID;
             pi1.ItemName = info.ProductName;

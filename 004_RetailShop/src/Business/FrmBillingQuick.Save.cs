@@ -59,21 +59,21 @@ namespace RetailShop.Business
                     switch (consumeType)
                     {
                         case "普通消费":
-                            item.ConsumeType = 0;
+                            item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
                             shouldPay = shouldPay + item.TotalFee;
                             break;
                         case "普通计次":
-                            item.ConsumeType = 1;
+                            item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通计次;
                             break;
                         case "循环计次":
-                            item.ConsumeType = 2;
+                            item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.循环计次;
                             break;
                         case "折扣套餐":
-                            item.ConsumeType = 3;
+                            item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐;
                             break;
                         default:
                             shouldPay = shouldPay + item.TotalFee;
-                            item.ConsumeType = 0;
+                            item.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
                             break;
                     }
                     item.SuitRefererID = dgvBillItem.Rows[i].Cells["pSuitRefererID"].Value.ToString();
