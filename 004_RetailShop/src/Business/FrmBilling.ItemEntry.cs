@@ -355,7 +355,7 @@ namespace RetailShop.Business
                         item.ItemID = tag.GID;
                         item.ItemName = tag.ProductName;
                         item.ItemTag = Utils.GID;
-                        item.ItemType = 1;
+                        item.ItemType = (int)ItemType.Product;
                         item.OrignFee = tag.SalePrice;
                         item.SuitRefererID = confirm.DiscountGID;
                         item.UsageAmt = 1M;
@@ -394,7 +394,7 @@ namespace RetailShop.Business
                             item.ItemID = tag.GID;
                             item.ItemName = tag.ProductName;
                             item.ItemTag = Utils.GID;
-                            item.ItemType = 1;
+                            item.ItemType = (int)ItemType.Product;
                             item.OrignFee = tag.SalePrice;
                             item.SuitRefererID = "";
                             item.UsageAmt = usage;

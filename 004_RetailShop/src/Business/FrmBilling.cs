@@ -600,7 +600,7 @@ namespace RetailShop.Business
                             biInfo.ItemID = prodInfo.GID;
                             biInfo.ItemName = prodInfo.ProductName;
                             biInfo.ItemTag = Utils.GID;
-                            biInfo.ItemType = 1;
+                            biInfo.ItemType = (int)ItemType.Product;
                             biInfo.OrignFee = prodInfo.SalePrice;
                             biInfo.SuitRefererID = suitGID;
                             biInfo.UsageAmt = 1;

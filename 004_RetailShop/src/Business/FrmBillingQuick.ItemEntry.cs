@@ -477,7 +477,7 @@ namespace RetailShop.Business
                             pi.ItemID = info.GID;
                             pi.ItemName = info.ProductName;
                             pi.ItemTag = Utils.GID;
-                            pi.ItemType = 1;
+                            pi.ItemType = (int)ItemType.Product;
                             pi.OrignFee = info.SalePrice;
                             pi.SuitRefererID = SuitID;
                             pi.UsageAmt = 1;
@@ -536,7 +536,7 @@ namespace RetailShop.Business
                     pi.ItemID = info.GID;
                     pi.ItemName = info.ProductName;
                     pi.ItemTag = Utils.GID;
-                    pi.ItemType = 1;
+                    pi.ItemType = (int)ItemType.Product;
                     pi.OrignFee = info.SalePrice;
                     pi.SuitRefererID = frmPSC.DiscountGID;
                     pi.UsageAmt = 1;
@@ -575,7 +575,7 @@ namespace RetailShop.Business
             pi1.ItemID = info.GID;
             pi1.ItemName = info.ProductName;
             pi1.ItemTag = Utils.GID;
-            pi1.ItemType = 1;
+            pi1.ItemType = (int)ItemType.Product;
             pi1.OrignFee = info.SalePrice;
             pi1.SuitRefererID = "";
             pi1.UsageAmt = usageAmt;
