@@ -285,7 +285,7 @@ namespace RetailShop.Business
                             item.DeductFee = bii.TotalFee;
                             item.DeductScale = 1M;
                             item.GID = "";
-                            item.IsNet = 0;
+                            item.IsNet = (int)ControlLibs.BaseInputType.YesOrNo.No;
                             item.ItemTag = bii.ItemTag;
                             item.PerforAmt = bii.TotalFee;
                             item.ProcessID = list2[j].GID;
@@ -298,8 +298,8 @@ namespace RetailShop.Business
                             item.StaffID = "";
                             item.StaffName = "";
                             item.StartTime = DateTime.Now;
-                            item.Status = 0;
-                            item.TurnType = 0;
+                            item.Status = (int)ControlLibs.BaseInputType.ProcessPressType.服务中;
+                            item.TurnType = (int)ControlLibs.BaseInputType.RoyaltyTurnType.工号绑定;
                             list.Add(item);
                         }
                     }

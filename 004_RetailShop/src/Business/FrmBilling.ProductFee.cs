@@ -301,7 +301,7 @@ namespace RetailShop.Business
 
             // Type 0 limits each project separately. Every other type shares one BalanceCount
             // across all projects of the record.
-            if (suitRecord.SuitType == 0)
+            if (suitRecord.SuitType == (int)ControlLibs.BaseInputType.SuitType.项目计次)
             {
                 // ProjectProperty rows are separated by "|" and read as "projectID:x:count". Only
                 // rows with exactly three fields are used, and the last matching row wins. A

@@ -178,11 +178,11 @@ namespace RetailShop.Business
             // Codes 1 and 2 map to the two gender texts, and any other value leaves the box as it
             // is. Both branches below may overwrite this: with the member's gender for a new bill,
             // or with the saved bill's gender on reload.
-            if (bi.Gender == 1)
+            if (bi.Gender == (int)ControlLibs.BaseInputType.MemberGender.女)
             {
                 cboGender.Text = "女性";
             }
-            if (bi.Gender == 2)
+            if (bi.Gender == (int)ControlLibs.BaseInputType.MemberGender.男)
             {
                 cboGender.Text ="男性";
             }
@@ -364,7 +364,7 @@ namespace RetailShop.Business
             {
                 for (int i = 0; i < dInfoArray.Length; i++)
                 {
-                    if (dInfoArray[i].IsDefault == 1)
+                    if (dInfoArray[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                     {
                         selectDepotInfo = dInfoArray[i];
                     }
