@@ -890,8 +890,8 @@ namespace RetailShop.Business
                 }
                 //增加员工提成
                 StaffDeduct staProc = new StaffDeduct();
-                BillProjectServer billProcProcemanceProc = new BillProjectServer();
-                BillProjectServerInfo[] SeverPerforInfo = billProcProcemanceProc.GetList(bmi.GID);
+                BillProjectServer billProcServerProc = new BillProjectServer();
+                BillProjectServerInfo[] SeverPerforInfo = billProcServerProc.GetList(bmi.GID);
                 BillProductSell billProcProductProc = new BillProductSell();
                 BillProductSellInfo[] ProductPerforInfo = billProcProductProc.GetList(bmi.GID);
                 Running runProc = new Running();
