@@ -438,7 +438,7 @@ namespace RetailShop.Business
                 decimal UsedCount = 0;
                 for (int i = 0; i < bii.Length; i++)
                 {
-                    if ((bii[i].ConsumeType == 1) || (bii[i].ConsumeType == 2))
+                    if ((bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次) || (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次))
                     {
                         UsedCount += bii[i].UsageAmt;
                         CountSuitFee += bii[i].TotalFee;
@@ -460,7 +460,7 @@ namespace RetailShop.Business
                 decimal UsedCost = 0;
                 for (int i = 0; i < bii.Length; i++)
                 {
-                    if (bii[i].ConsumeType == 3)
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                     {
                         UsedCost += bii[i].TotalFee;
                         DiscountSuitFee += bii[i].TotalFee;
@@ -515,7 +515,7 @@ namespace RetailShop.Business
             decimal TempTotal = 0;
             for (int i = 0; i < bii.Length; i++)
             {
-                if ((bii[i].ConsumeType == 1) || (bii[i].ConsumeType == 2))
+                if ((bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次) || (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次))
                 {
                     TempTotal += bii[i].TotalFee;
                 }
@@ -533,7 +533,7 @@ namespace RetailShop.Business
             decimal TempTotal = 0;
             for (int i = 0; i < bii.Length; i++)
             {
-                if (bii[i].ConsumeType == 3)
+                if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                 {
                     TempTotal += bii[i].TotalFee;
                 }
@@ -581,7 +581,7 @@ namespace RetailShop.Business
             // The bill is re-read from the store rather than trusted from bmi. A bill settled
             // elsewhere after this dialog opened is caught here, before any row is written.
             BillMainInfo tmp = billProc.GetItem(bmi.GID);
-            if (tmp.Status == 1)
+            if (tmp.Status == (int)StatusEnum.CashIn)
             {
                 BaseProcess.Msg("当前单据已经结账，无需再结");
                 this.DialogResult = DialogResult.Cancel;
@@ -967,7 +967,7 @@ namespace RetailShop.Business
                 for (int i = 0; i < bii.Length; i++)
                 {
                     //减去项目总次数
-                    if (bii[i].ConsumeType == 1)
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次)
                     {
                         MemberCountSuitInfo tempInfo = canCountProc.GetItem(bii[i].SuitRefererID);
                         if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1028,7 +1028,7 @@ namespace RetailShop.Business
                         }
                     }
                     //只减去次数（疗程）
-                    if (bii[i].ConsumeType == 2)
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次)
                     {
                         // ConsumeType 2 only lowers the package's BalanceCount. The per-item
                         // counts inside ProjectProperty are read for their value but never
@@ -1060,7 +1060,7 @@ namespace RetailShop.Business
                 decimal TotalDeduct = 0;
                 for (int i = 0; i < bii.Length; i++)
                 {
-                    if (bii[i].ConsumeType == 3)
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                     {
                         MemberDiscountSuitInfo tempInfo = disCountProc.GetItem(bii[i].SuitRefererID);
                         if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1144,7 +1144,7 @@ namespace RetailShop.Business
                 ProductBalance balaProc = new ProductBalance();
                 for (int i = 0; i < bii.Length; i++)
                 {
-                    if (bii[i].ItemType == 1)
+                    if (bii[i].ItemType == (int)ItemType.Product)
                     {
                         // Stock is reduced only for ItemType 1 lines. The reduction uses the
                         // line's DeductFee as the unit price, the bill's InputTime and the bill's
@@ -1483,11 +1483,11 @@ namespace RetailShop.Business
                 item.PrintString = Utils.CutString(bii[i].ItemName, 0, 16)
                     + "  " + bii[i].UsageAmt + "  " + bii[i].TotalFee.ToString("C", GBL_NFI);
                 ar.Add(item);
-                if ((bii[i].ConsumeType == 1) || (bii[i].ConsumeType == 2))
+                if ((bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次) || (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次))
                 {
                     IsShowCount = true;
                 }
-                if (bii[i].ConsumeType == 3)
+                if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                 {
                     IsShowDiscount = true;
                 }
@@ -1536,7 +1536,7 @@ namespace RetailShop.Business
             MemberDiscountSuit suitProc = new MemberDiscountSuit();
             for (int i = 0; i < bii.Length; i++)
             {
-                if (bii[i].ConsumeType == 3)
+                if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                 {
                     MemberDiscountSuitInfo tempInfo = suitProc.GetItem(bii[i].SuitRefererID);
                     if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1572,7 +1572,7 @@ namespace RetailShop.Business
             MemberDiscountSuit suitProc = new MemberDiscountSuit();
             for (int i = 0; i < bii.Length; i++)
             {
-                if (bii[i].ConsumeType == 3)
+                if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                 {
                     MemberDiscountSuitInfo tempInfo = suitProc.GetItem(bii[i].SuitRefererID);
                     if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1605,7 +1605,7 @@ namespace RetailShop.Business
             MemberCountSuit suitProc = new MemberCountSuit();
             for (int i = 0; i < bii.Length; i++)
             {
-                if ((bii[i].ConsumeType == 1) || (bii[i].ConsumeType == 2))
+                if ((bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次) || (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次))
                 {
                     MemberCountSuitInfo tempInfo = suitProc.GetItem(bii[i].SuitRefererID);
                     if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1638,7 +1638,7 @@ namespace RetailShop.Business
             MemberCountSuit suitProc = new MemberCountSuit();
             for (int i = 0; i < bii.Length; i++)
             {
-                if ((bii[i].ConsumeType == 1) || (bii[i].ConsumeType == 2))
+                if ((bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次) || (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次))
                 {
                     MemberCountSuitInfo tempInfo = suitProc.GetItem(bii[i].SuitRefererID);
                     if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1752,7 +1752,7 @@ namespace RetailShop.Business
                 {
                     // ConsumeType 0 lines go through the enabled score policy. Types 1 and 2 draw
                     // on a count package, and type 3 draws on a discount package.
-                    if (bii[i].ConsumeType == 0)
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通消费)
                     {
                         //相关积分规则
                         PloyScoreInfo info = scProc.GetEnabledItem();
@@ -1794,7 +1794,7 @@ namespace RetailShop.Business
                         }
                     }
                     //计次或疗程
-                    if ((bii[i].ConsumeType == 1) || (bii[i].ConsumeType == 2))
+                    if ((bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次) || (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次))
                     {
                         MemberCountSuitInfo tempInfo = tempCountSuit.GetItem(bii[i].SuitRefererID);
                         if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1834,7 +1834,7 @@ namespace RetailShop.Business
                         }
                     }
                     //折扣
-                    if (bii[i].ConsumeType == 3)
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                     {
                         MemberDiscountSuitInfo tempInfo = tempDisSuit.GetItem(bii[i].SuitRefererID);
                         if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
@@ -1875,7 +1875,7 @@ namespace RetailShop.Business
                 {
                     // For products, only ConsumeType 0 and 3 earn points. Product lines of type 1
                     // or 2 add nothing.
-                    if (bii[i].ConsumeType == 0)
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通消费)
                     {
                         //相关积分规则
                         PloyScoreInfo info = scProc.GetEnabledItem();
@@ -1911,7 +1911,7 @@ namespace RetailShop.Business
                             }
                         }
                     }
-                    if (bii[i].ConsumeType == 3)//折扣
+                    if (bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)//折扣
                     {
                         MemberDiscountSuitInfo tempInfo = tempDisSuit.GetItem(bii[i].SuitRefererID);
                         if ((tempInfo.BillCode != null) && (tempInfo.BillCode != ""))
