@@ -89,8 +89,8 @@ namespace RetailShop.Business
                 this.cboCountSuit.Enabled = false;
             }
             System.Collections.ArrayList all = new System.Collections.ArrayList();
-            MemberDiscountSuit mdmtSystem = new MemberDiscountSuit();
-            this.mdsi = mdmtSystem.GetMemberSuitList(this.MemberID);
+            MemberDiscountSuit memberDiscountSuit = new MemberDiscountSuit();
+            this.mdsi = memberDiscountSuit.GetMemberSuitList(this.MemberID);
             for (int j = 0; j < this.mdsi.Length; j++)
             {
                 // Only packages with remaining balance that have not expired are offered.
@@ -130,23 +130,23 @@ namespace RetailShop.Business
         }
         private void btnConfirm_Click(object sender, EventArgs e)
         {
-            string goid = ((MemberCountSuitInfo)this.cboCountSuit.SelectedItem).GID;
-            string moid = ((MemberDiscountSuitInfo)this.cboDiscountSuit.SelectedItem).GID;
+            string countSuitGID = ((MemberCountSuitInfo)this.cboCountSuit.SelectedItem).GID;
+            string discountSuitGID = ((MemberDiscountSuitInfo)this.cboDiscountSuit.SelectedItem).GID;
             // Confirming with neither package chosen acts like Cancel.
-            if (goid == "" && moid == "")
+            if (countSuitGID == "" && discountSuitGID == "")
             {
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
-            if (goid != "")
+            if (countSuitGID != "")
             {
-                this._CountGID = goid;
+                this._CountGID = countSuitGID;
                 MemberCountSuitInfo tmMCSI = new MemberCountSuitInfo();
                 if (this.mcsi != null)
                 {
                     for (int i = 0; i < this.mcsi.Length; i++)
                     {
-                        if (this.mcsi[i].GID == goid) { tmMCSI = this.mcsi[i]; }
+                        if (this.mcsi[i].GID == countSuitGID) { tmMCSI = this.mcsi[i]; }
                     }
                 }
                 // PropertyString becomes this project's "ID:money:count" entry plus ":1" for
@@ -168,15 +168,15 @@ namespace RetailShop.Business
                     this._PropertyString += ":2";
                 }
             }
-            if (moid != "")
+            if (discountSuitGID != "")
             {
-                this._DiscountGID = moid;
+                this._DiscountGID = discountSuitGID;
                 MemberDiscountSuitInfo tmMDSI = new MemberDiscountSuitInfo();
                 if (this.mdsi != null)
                 {
                     for (int i = 0; i < this.mdsi.Length; i++)
                     {
-                        if (this.mdsi[i].GID == moid) { tmMDSI = this.mdsi[i]; }
+                        if (this.mdsi[i].GID == discountSuitGID) { tmMDSI = this.mdsi[i]; }
                     }
                 }
                 // A discount package replaces any count result with its Discount value. The change
@@ -190,8 +190,8 @@ namespace RetailShop.Business
         {
             // Choosing a count package locks the discount combo. Going back to the placeholder
             // unlocks it.
-            string goid = ((MemberCountSuitInfo)this.cboCountSuit.SelectedItem).GID;
-            if (goid == "")
+            string countSuitGID = ((MemberCountSuitInfo)this.cboCountSuit.SelectedItem).GID;
+            if (countSuitGID == "")
             {
                 this.cboDiscountSuit.Enabled = true;
             }
@@ -203,8 +203,8 @@ namespace RetailShop.Business
 
         private void cboDiscountSuit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string moid = ((MemberDiscountSuitInfo)this.cboDiscountSuit.SelectedItem).GID;
-            if (moid == "")
+            string discountSuitGID = ((MemberDiscountSuitInfo)this.cboDiscountSuit.SelectedItem).GID;
+            if (discountSuitGID == "")
             {
                 this.cboCountSuit.Enabled = true;
             }
