@@ -85,7 +85,7 @@ namespace RetailShop.ActSuit
                     // from now.
                     this.dtpExpiredTime.Value = DateTime.Now.AddDays(info.ExpireLength);
 
-                    if (info.SuitType == 0)
+                    if (info.SuitType == (int)ControlLibs.BaseInputType.SuitType.项目计次)
                         this.lblSuitType.Text = "普通计次";
                     else
                         this.lblSuitType.Text = "循环计次";

@@ -28,7 +28,7 @@ namespace RetailShop.ActSuit
             lblBalanceCount.Text = _mcsi.BalanceCount.ToString();   //会员剩余计次数
             lblExpiredTime.Text = _mcsi.ExpiredTime.ToString();     //计次套餐卡有效期至
             // Type 0 packages count down remaining visits; other types count up the visits used.
-            if (_mcsi.SuitType == 0)
+            if (_mcsi.SuitType == (int)ControlLibs.BaseInputType.SuitType.项目计次)
                 dgvProjectList.Columns["ProjectCount"].HeaderText = "剩余次数";
             else
                 dgvProjectList.Columns["ProjectCount"].HeaderText = "已用次数";

@@ -34,7 +34,7 @@ namespace RetailShop.ActSuit
             this.SuitType = _mcsi.SuitType;
             // For type 0 the count column holds remaining uses, and for other types it holds used
             // uses. The double-click check depends on this.
-            if (_mcsi.SuitType == 0)
+            if (_mcsi.SuitType == (int)ControlLibs.BaseInputType.SuitType.项目计次)
             {
                 dgvProjectList.Columns["ProjectCount"].HeaderText = "剩余次数";
             }
@@ -165,7 +165,7 @@ namespace RetailShop.ActSuit
                     }
                     // Only type 0 limits each project by its own remaining count. Other types are
                     // checked only against the package balance.
-                    if (SuitType == 0)
+                    if (SuitType == (int)ControlLibs.BaseInputType.SuitType.项目计次)
                     {
                         //如果是限次类型的话
                         int PrjCount = Utils.GetInt(dgvProjectList.CurrentRow.Cells["ProjectCount"].Value.ToString());

@@ -159,7 +159,7 @@ namespace RetailShop.Business
                     if (strArr[j].StartsWith(this.ProjectID + ":")) { tmStr = strArr[j]; }
                 }
                 this._PropertyString = tmStr;
-                if (tmMCSI.SuitType == 0)
+                if (tmMCSI.SuitType == (int)ControlLibs.BaseInputType.SuitType.项目计次)
                 {
                     this._PropertyString += ":1";
                 }
