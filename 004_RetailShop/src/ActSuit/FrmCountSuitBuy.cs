@@ -54,11 +54,11 @@ namespace RetailShop.ActSuit
         private void BindSuit()
         {
             CountSuit cs = new CountSuit();
-            CountSuitInfo[] cias = cs.GetEnabledList();
+            CountSuitInfo[] suits = cs.GetEnabledList();
             CountSuitInfo info = new CountSuitInfo();
             info.GID = "";
             info.SuitName = "请选择套餐";
-            BaseProcess.FillComboBox(cboSuitList, "SuitName", "GID", cias, info, info);
+            BaseProcess.FillComboBox(cboSuitList, "SuitName", "GID", suits, info, info);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -335,19 +335,19 @@ namespace RetailShop.ActSuit
                         #region 业绩分配
                         if (this.txtStaffList.Tag != null)
                         {
-                            StaffInfo[] sients = (StaffInfo[])this.txtStaffList.Tag;
+                            StaffInfo[] staffs = (StaffInfo[])this.txtStaffList.Tag;
                             StaffDeduct sd = new StaffDeduct();
                             Staff s = new Staff();
                             // Entries are split on '|' and each entry on ':'. The second part of
                             // the entry is taken as the commission scale.
                             string deduct = info.DeductProperty;//"IC0100:30|IC0100:30|MG0100:45";
 
-                            string[] classses = deduct.Split('|');
+                            string[] deductEntries = deduct.Split('|');
 
-                            for (int i = 0; i < sients.Length; i++)
+                            for (int i = 0; i < staffs.Length; i++)
                             {
-                                StaffInfo sp = s.GetItem(sients[i].GID);
-                                if (sp.StaffName != null && sp.StaffName != "")
+                                StaffInfo staffInfo = s.GetItem(staffs[i].GID);
+                                if (staffInfo.StaffName != null && staffInfo.StaffName != "")
                                 {
                                     decimal scale = 0;
 
@@ -355,15 +355,15 @@ namespace RetailShop.ActSuit
                                     // in it, and a later match overrides an earlier one. For
                                     // "AA:30|BB:45" with GradeID "BB", the scale is 45. An entry
                                     // without exactly one colon leaves the scale unchanged.
-                                    for (int j = 0; j < classses.Length; j++)
+                                    for (int j = 0; j < deductEntries.Length; j++)
                                     {
-                                        if (classses[j].IndexOf(sp.GradeID) != -1)
+                                        if (deductEntries[j].IndexOf(staffInfo.GradeID) != -1)
                                         {
-                                            string[] sss = classses[j].Split(':');
+                                            string[] parts = deductEntries[j].Split(':');
 
-                                            if (sss.Length == 2)
+                                            if (parts.Length == 2)
                                             {
-                                                scale = Utils.GetDecimal(sss[1]);
+                                                scale = Utils.GetDecimal(parts[1]);
                                             }
                                         }
                                     }
@@ -372,12 +372,12 @@ namespace RetailShop.ActSuit
                                     // then 0.
                                     StaffDeductInfo sdi = new StaffDeductInfo();
                                     sdi.GID = Utils.GID;
-                                    sdi.StaffID = sp.GID;
-                                    sdi.StaffName = sp.StaffName;
+                                    sdi.StaffID = staffInfo.GID;
+                                    sdi.StaffName = staffInfo.StaffName;
                                     sdi.BillCode = mi.BillCode;
                                     // Temp holds the share of the fee the picker assigned to this
                                     // staff member.
-                                    sdi.TotalPerforAmt = (decimal)sients[i].Temp;
+                                    sdi.TotalPerforAmt = (decimal)staffs[i].Temp;
                                     sdi.DeductScale = scale;
                                     sdi.DeductType = 6;
                                     sdi.DeductAmt = Utils.GetDeductAmt(sdi.TotalPerforAmt, scale);

@@ -163,8 +163,8 @@ namespace RetailShop.ActSuit
                 return;
             }
             //根据主键获取包卡记录实体数据
-            DataProcess.MemberCountSuit bllhdlx = new DataProcess.MemberCountSuit();
-            MemberCountSuitInfo info = bllhdlx.GetItem(gid);
+            DataProcess.MemberCountSuit memberCountSuit = new DataProcess.MemberCountSuit();
+            MemberCountSuitInfo info = memberCountSuit.GetItem(gid);
             //判断是否存在
             if (info.BillCode == null || info.BillCode=="")
             {
@@ -192,8 +192,8 @@ namespace RetailShop.ActSuit
                 return;
             }
             //根据主键获取包卡记录实体数据
-            DataProcess.MemberCountSuit bllhdlx = new DataProcess.MemberCountSuit();
-            MemberCountSuitInfo info = bllhdlx.GetItem(gid);
+            DataProcess.MemberCountSuit memberCountSuit = new DataProcess.MemberCountSuit();
+            MemberCountSuitInfo info = memberCountSuit.GetItem(gid);
             //判断是否存在
             if (info.BillCode == null || info.BillCode == "")
             {
@@ -223,8 +223,8 @@ namespace RetailShop.ActSuit
                 return;
             }
             //根据主键获取包卡记录实体数据
-            DataProcess.MemberCountSuit bllhdlx = new DataProcess.MemberCountSuit();
-            MemberCountSuitInfo info = bllhdlx.GetItem(gid);
+            DataProcess.MemberCountSuit memberCountSuit = new DataProcess.MemberCountSuit();
+            MemberCountSuitInfo info = memberCountSuit.GetItem(gid);
             //判断是否存在
             if (info.BillCode == null || info.BillCode == "")
             {
@@ -240,7 +240,7 @@ namespace RetailShop.ActSuit
                 if (BaseProcess.Confirm("确认停用套餐吗？"))
                 {
                     //停用套餐
-                    if (bllhdlx.SetUnEnabled(gid))
+                    if (memberCountSuit.SetUnEnabled(gid))
                     {
                         //成功
                         BaseProcess.Msg("操作成功");
@@ -264,7 +264,7 @@ namespace RetailShop.ActSuit
                 if (BaseProcess.Confirm("确认启用套餐吗？"))
                 {
                     //启用套餐
-                    if (bllhdlx.SetEnabled(gid))
+                    if (memberCountSuit.SetEnabled(gid))
                     {
                         //成功
                         BaseProcess.Msg("操作成功");
@@ -297,8 +297,8 @@ namespace RetailShop.ActSuit
                 return;
             }
             //根据主键获取包卡记录实体数据
-            DataProcess.MemberCountSuit bllhdlx = new DataProcess.MemberCountSuit();
-            MemberCountSuitInfo info = bllhdlx.GetItem(gid);
+            DataProcess.MemberCountSuit memberCountSuit = new DataProcess.MemberCountSuit();
+            MemberCountSuitInfo info = memberCountSuit.GetItem(gid);
             //判断是否存在
             if (info.BillCode == null || info.BillCode == "")
             {

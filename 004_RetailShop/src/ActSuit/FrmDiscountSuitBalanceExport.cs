@@ -152,8 +152,8 @@ namespace RetailShop.ActSuit
 
             MemberDiscountSuit memsuitprocess = new MemberDiscountSuit();
             
-            DataProcess.Member mesh = new DataProcess.Member();
-            MemberInfo mi = mesh.GetItem(mdsi.MemberID);
+            DataProcess.Member memberProc = new DataProcess.Member();
+            MemberInfo mi = memberProc.GetItem(mdsi.MemberID);
             // A missing member is detected by an empty or null name. The dialog then closes with
             // Cancel.
             if (mi.MemberName == null || mi.MemberName == "")//会员不存在
@@ -203,7 +203,7 @@ namespace RetailShop.ActSuit
                 if (memsuitprocess.BalaceExport(mdsi.GID, expFee))
                 {
                     //2、会员余额转入
-                    if (mesh.TransferIn(mi, mdsi.BillCode, "套餐余额转出", expFee,
+                    if (memberProc.TransferIn(mi, mdsi.BillCode, "套餐余额转出", expFee,
                         0,GBL_OperatorID, GBL_OperatorName))
                     {
                         //3、添加会员操作记录
