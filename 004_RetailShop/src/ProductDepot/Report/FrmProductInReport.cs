@@ -22,8 +22,8 @@ namespace RetailShop.ProductDepot.Report
         }
         private void BindStore()
         {
-            DataProcess.ProductDepot prov = new DataProcess.ProductDepot();
-            ProductDepotInfo[] infos = prov.GetList();
+            DataProcess.ProductDepot depotProc = new DataProcess.ProductDepot();
+            ProductDepotInfo[] infos = depotProc.GetList();
             // The placeholder uses the same entity type so the SelectedItem cast in
             // btnSearch_Click still works.
             ProductDepotInfo tmp = new ProductDepotInfo();
@@ -42,8 +42,8 @@ namespace RetailShop.ProductDepot.Report
         }
         private void BindStaff()
         {
-            Staff prov = new Staff();
-            StaffInfo[] infos = prov.GetList("", BaseProcess.SoftAccountID);
+            Staff staffProc = new Staff();
+            StaffInfo[] infos = staffProc.GetList("", BaseProcess.SoftAccountID);
             StaffInfo tmp = new StaffInfo();
             tmp.GID = "";
             tmp.StaffName = "所有经办人";
@@ -68,8 +68,8 @@ namespace RetailShop.ProductDepot.Report
             string providerGid = ((ProductProviderInfo)cboProvider.SelectedItem).GID;
             string staffGid = ((StaffInfo)cboStaff.SelectedItem).GID;
             string depotGid = ((ProductDepotInfo)cboDepot.SelectedItem).GID;
-            ProductTransferBill prov = new ProductTransferBill();
-            ProductTransferBillInfo[] infos = prov.GetList(start, end, 0, providerGid, staffGid, depotGid, "");             
+            ProductTransferBill billProc = new ProductTransferBill();
+            ProductTransferBillInfo[] infos = billProc.GetList(start, end, 0, providerGid, staffGid, depotGid, "");             
             if (infos.Length <= 0)
             {
                 BaseProcess.Msg("没有检索到任何内容");
@@ -79,7 +79,7 @@ namespace RetailShop.ProductDepot.Report
             // table on screen.
             dgvReport.Rows.Clear();
             IsWorking = true;
-            ProductTransferItem Produtprov = new ProductTransferItem();
+            ProductTransferItem itemProc = new ProductTransferItem();
             decimal transferAmt = 0;
             decimal totalFee = 0;
             for (int i = 0; i < infos.Length; i++)
@@ -101,29 +101,29 @@ namespace RetailShop.ProductDepot.Report
                 infos[i].IsCheckedName + "/" + infos[i].IsSignInName,
                 infos[i].TotalFee);
                 // This runs one extra lookup per bill to fetch its item lines.
-                ProductTransferItemInfo[] ProductInfos = Produtprov.GetList(infos[i].BillCode);
-                for (int j1 = 0; j1 < ProductInfos.Length; j1++)
+                ProductTransferItemInfo[] items = itemProc.GetList(infos[i].BillCode);
+                for (int j1 = 0; j1 < items.Length; j1++)
                 {
                     // An item row leaves the bill columns blank and puts the line's TotalPrice in
                     // the total-amount column, under its bill row.
                     dgvReport.Rows.Add("",
                     "",
                     "",
-                    ProductInfos[j1].ProductName,
-                    ProductInfos[j1].TransferAmt,
-                    ProductInfos[j1].UnitName,
-                    ProductInfos[j1].UnitPrice,
-                    ProductInfos[j1].ProductSpec,
-                    ProductInfos[j1].ProductColor,
+                    items[j1].ProductName,
+                    items[j1].TransferAmt,
+                    items[j1].UnitName,
+                    items[j1].UnitPrice,
+                    items[j1].ProductSpec,
+                    items[j1].ProductColor,
                     "",
                     "",
                     "",
                     "",
-                    ProductInfos[j1].TotalPrice);
+                    items[j1].TotalPrice);
                     // The closing totals add up item lines only, not the bills' TotalFee. For
                     // example, items of 3 and 5 units show 8 in the total row.
-                    transferAmt += ProductInfos[j1].TransferAmt;
-                    totalFee += ProductInfos[j1].TotalPrice;
+                    transferAmt += items[j1].TransferAmt;
+                    totalFee += items[j1].TotalPrice;
                 }
 
             }

@@ -169,33 +169,33 @@ namespace RetailShop.ProductDepot.Report
                 }
                 
                 // Items are loaded with one query per bill, keyed by BillCode.
-                Entity.ProductTransferItemInfo[] gujals = item.GetList(bills[i].BillCode);
-                for (int j = 0; j < gujals.Length; j++)
+                Entity.ProductTransferItemInfo[] items = item.GetList(bills[i].BillCode);
+                for (int j = 0; j < items.Length; j++)
                 {
                     // Item rows fill only product name, quantity, unit, price, spec, colour and
                     // line total, so they line up under their bill row.
                     this.dgvReport.Rows.Add(new object[]{"",
                                         "",
                                         "", 
-                                        gujals[j].ProductName , 
-                                        gujals[j].TransferAmt , 
-                                        gujals[j].UnitName,
-                                        gujals[j].UnitPrice,
-                                        gujals[j].ProductSpec,
-                                        gujals[j].ProductColor,
+                                        items[j].ProductName , 
+                                        items[j].TransferAmt , 
+                                        items[j].UnitName,
+                                        items[j].UnitPrice,
+                                        items[j].ProductSpec,
+                                        items[j].ProductColor,
                                         "",
                                         "",
                                         "",
                                         "",
-                                        gujals[j].TotalPrice 
+                                        items[j].TotalPrice 
                     
                     
                     });
                     // Totals add up only the item lines, not each bill's TotalFee. For example,
                     // items of 3 pieces at 15.00 and 2 pieces at 8.00 give a quantity of 5 and an
                     // amount of 23.00.
-                    TotalAmt = TotalAmt + gujals[j].TransferAmt;
-                    TotalPrice = TotalPrice + gujals[j].TotalPrice;
+                    TotalAmt = TotalAmt + items[j].TransferAmt;
+                    TotalPrice = TotalPrice + items[j].TotalPrice;
                     
                     
                 }
