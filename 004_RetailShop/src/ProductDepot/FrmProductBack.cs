@@ -31,8 +31,8 @@ namespace RetailShop.ProductDepot
         #region 绑定控件
         private void BindProvider()
         {
-            ProductProvider product = new ProductProvider();
-            ProductProviderInfo[] infos = product.GetList();
+            ProductProvider provider = new ProductProvider();
+            ProductProviderInfo[] infos = provider.GetList();
 
             // With no suppliers the form sets DialogResult to Cancel, which closes a modal form;
             // the other binders still run first.

@@ -72,26 +72,26 @@ namespace RetailShop.ProductDepot
             }
             else
             {
-                ProductDepotInfo[] products = productDepot.GetList();
-                ProductDepotInfo emptyProductDepot = new ProductDepotInfo();
-                for (int k = 0; k < products.Length; k++)
+                ProductDepotInfo[] depots = productDepot.GetList();
+                ProductDepotInfo defaultDepot = new ProductDepotInfo();
+                for (int k = 0; k < depots.Length; k++)
                 {
                     // If several depots are flagged default, the last one in the list is used.
-                    if (products[k].IsDefault == 1)
+                    if (depots[k].IsDefault == 1)
                     {
-                        emptyProductDepot = products[k];
+                        defaultDepot = depots[k];
                     }
                 }
                 // The item is a fresh ProductDepotInfo unless a default was found, so an empty
                 // DepotName means none was flagged.
-                if (emptyProductDepot.DepotName == null || emptyProductDepot.DepotName == "")
+                if (defaultDepot.DepotName == null || defaultDepot.DepotName == "")
                 {
                     BaseProcess.Msg("没有找到默认仓库");
                     this.DialogResult = DialogResult.Cancel;
                     return;
                 }
                 // No placeholder item is passed, so the combo opens on the default depot.
-                BaseProcess.FillComboBox(cboStore, "DepotName", "GID", products, null, emptyProductDepot);
+                BaseProcess.FillComboBox(cboStore, "DepotName", "GID", depots, null, defaultDepot);
             }
         }
         private void BindStaff()

@@ -37,8 +37,8 @@ namespace RetailShop.ProductDepot
 
         private void BindStore()
         {
-            DataProcess.ProductDepot provider = new DataProcess.ProductDepot();
-            if (!provider.IsDefaultExisted(""))
+            DataProcess.ProductDepot depotProc = new DataProcess.ProductDepot();
+            if (!depotProc.IsDefaultExisted(""))
             {
                 BaseProcess.Msg("必须设置默认仓库");
                 // Setting DialogResult closes the modal form once Load finishes. BindStaff in Load
@@ -46,7 +46,7 @@ namespace RetailShop.ProductDepot
                 DialogResult = DialogResult.Cancel;
                 return;
             }
-            ProductDepotInfo[] items = provider.GetList();
+            ProductDepotInfo[] items = depotProc.GetList();
             ProductDepotInfo defaultItem = new ProductDepotInfo();
             // If several depots are flagged as default, the last one in the list wins.
             for (int i = 0; i < items.Length; i++)
@@ -68,8 +68,8 @@ namespace RetailShop.ProductDepot
 
         private void BindStaff()
         {
-            Staff provider = new Staff();
-            StaffInfo[] items = provider.GetList("", BaseProcess.SoftAccountID);
+            Staff staffProc = new Staff();
+            StaffInfo[] items = staffProc.GetList("", BaseProcess.SoftAccountID);
 
             StaffInfo defaultItem = new StaffInfo();
             // The placeholder is both added to the list and selected initially, so a real staff
@@ -294,14 +294,14 @@ namespace RetailShop.ProductDepot
             BaseProcess.StartTrans();
             if (pb.Add(info))
             {
-                ProductTransferItem provider = new ProductTransferItem();
+                ProductTransferItem itemProc = new ProductTransferItem();
                 ProductBalance pbprovider = new ProductBalance();
                 bool itemsAdded = true;
                 for (int i = 0; i < infos.Length; i++)
                 {
                     // Each line gets a fresh GID just before it is inserted.
                     infos[i].GID = Utils.GID;
-                    if (!provider.Add(infos[i]))
+                    if (!itemProc.Add(infos[i]))
                     {
                         itemsAdded = false;
                         break;

@@ -75,11 +75,11 @@ namespace RetailShop.ProductDepot
         private void BindStaff()
         {
             Staff da = new Staff();
-            StaffInfo[] masters = da.GetList("", BaseProcess.SoftAccountID);
+            StaffInfo[] staffs = da.GetList("", BaseProcess.SoftAccountID);
             StaffInfo topInfo = new StaffInfo();
             topInfo.GID = "";
             topInfo.StaffName = "选择经办人";
-            BaseProcess.FillComboBox(cboStaff, "StaffName", "GID", masters, topInfo, topInfo);
+            BaseProcess.FillComboBox(cboStaff, "StaffName", "GID", staffs, topInfo, topInfo);
         }
         #endregion
 

@@ -23,11 +23,11 @@ namespace RetailShop.ProductDepot
         private void BindInfo() 
         {
             DataProcess.ProductDepot bll = new DataProcess.ProductDepot();
-            ProductDepotInfo[] bills = bll.GetList();
+            ProductDepotInfo[] depots = bll.GetList();
             ProductDepotInfo tmpAll = new ProductDepotInfo();
             tmpAll.GID = "";
             tmpAll.DepotName = "所有仓库";
-            BaseProcess.FillComboBox(cboDepot, "DepotName", "GID", bills, tmpAll, tmpAll);
+            BaseProcess.FillComboBox(cboDepot, "DepotName", "GID", depots, tmpAll, tmpAll);
 
             // By default the range runs from January to the current month of this year.
             DateTime time = DateTime.Now;
