@@ -157,10 +157,10 @@ namespace RetailShop.ProductDepot
                     if (item.BillCode != "")
                     {
                         ProductBalance balance = new ProductBalance();
-                        ProductTransferItem item2 = new ProductTransferItem();
+                        ProductTransferItem itemProc = new ProductTransferItem();
                         // The item lines are read before the header is deleted, because they are
                         // looked up by BillCode.
-                        ProductTransferItemInfo[] list = item2.GetList(item.BillCode);
+                        ProductTransferItemInfo[] list = itemProc.GetList(item.BillCode);
                         switch (item.BillType)
                         {
                             case 0:
@@ -176,7 +176,7 @@ namespace RetailShop.ProductDepot
                                 {
                                     for (int i = 0; i < list.Length; i++)
                                     {
-                                        item2.Delete(list[i].GID);
+                                        itemProc.Delete(list[i].GID);
                                     }
                                 }
                                 break;
@@ -191,7 +191,7 @@ namespace RetailShop.ProductDepot
                                 {
                                     for (int j = 0; j < list.Length; j++)
                                     {
-                                        item2.Delete(list[j].GID);
+                                        itemProc.Delete(list[j].GID);
                                     }
                                 }
                                 break;
@@ -206,7 +206,7 @@ namespace RetailShop.ProductDepot
                                 {
                                     for (int k = 0; k < list.Length; k++)
                                     {
-                                        item2.Delete(list[k].GID);
+                                        itemProc.Delete(list[k].GID);
                                     }
                                 }
                                 break;
@@ -221,7 +221,7 @@ namespace RetailShop.ProductDepot
                                 {
                                     for (int m = 0; m < list.Length; m++)
                                     {
-                                        item2.Delete(list[m].GID);
+                                        itemProc.Delete(list[m].GID);
                                     }
                                 }
                                 break;
@@ -236,7 +236,7 @@ namespace RetailShop.ProductDepot
                                 {
                                     for (int n = 0; n < list.Length; n++)
                                     {
-                                        item2.Delete(list[n].GID);
+                                        itemProc.Delete(list[n].GID);
                                     }
                                 }
                                 break;
@@ -249,9 +249,9 @@ namespace RetailShop.ProductDepot
                                 }
                                 if (bill.Delete(item.GID))
                                 {
-                                    for (int num6 = 0; num6 < list.Length; num6++)
+                                    for (int i = 0; i < list.Length; i++)
                                     {
-                                        item2.Delete(list[num6].GID);
+                                        itemProc.Delete(list[i].GID);
                                     }
                                 }
                                 break;
@@ -265,9 +265,9 @@ namespace RetailShop.ProductDepot
                                 }
                                 else if (bill.Delete(item.GID))
                                 {
-                                    for (int num7 = 0; num7 < list.Length; num7++)
+                                    for (int i = 0; i < list.Length; i++)
                                     {
-                                        item2.Delete(list[num7].GID);
+                                        itemProc.Delete(list[i].GID);
                                     }
                                 }
                                 return;
@@ -285,9 +285,9 @@ namespace RetailShop.ProductDepot
                                 }
                                 if (bill.Delete(item.GID))
                                 {
-                                    for (int num8 = 0; num8 < list.Length; num8++)
+                                    for (int i = 0; i < list.Length; i++)
                                     {
-                                        item2.Delete(list[num8].GID);
+                                        itemProc.Delete(list[i].GID);
                                     }
                                 }
                                 break;
@@ -300,9 +300,9 @@ namespace RetailShop.ProductDepot
                                 }
                                 if (bill.Delete(item.GID))
                                 {
-                                    for (int num9 = 0; num9 < list.Length; num9++)
+                                    for (int i = 0; i < list.Length; i++)
                                     {
-                                        item2.Delete(list[num9].GID);
+                                        itemProc.Delete(list[i].GID);
                                     }
                                 }
                                 break;
@@ -356,8 +356,8 @@ namespace RetailShop.ProductDepot
                                 return;
                             }
                             ProductBalance balance = new ProductBalance();
-                            ProductTransferItem item2 = new ProductTransferItem();
-                            ProductTransferItemInfo[] list = item2.GetList(item.BillCode);
+                            ProductTransferItem itemProc = new ProductTransferItem();
+                            ProductTransferItemInfo[] list = itemProc.GetList(item.BillCode);
                             // All balance updates and the executed flag for this bill run inside
                             // one transaction. It is committed only when SetSigned succeeds and
                             // rolled back otherwise, so a bill's stock changes and its executed
@@ -375,7 +375,7 @@ namespace RetailShop.ProductDepot
                                         // stock value in the depot and writes its current quantity
                                         // into balancenum through the ref argument. balancenum is
                                         // reset to zero for each line.
-                                        decimal productInTotalValue = item2.GetProductInTotalValue(list[i].ProductID, item.InDepotID, ref balancenum);
+                                        decimal productInTotalValue = itemProc.GetProductInTotalValue(list[i].ProductID, item.InDepotID, ref balancenum);
                                         productInTotalValue += list[i].TotalPrice;
                                         balancenum += list[i].TransferAmt;
                                         ProductBalanceInfo info4 = new ProductBalanceInfo();
@@ -409,21 +409,21 @@ namespace RetailShop.ProductDepot
                                 case 1:
                                     for (int j = 0; j < list.Length; j++)
                                     {
-                                        decimal num2 = 0M;
-                                        decimal num3 = item2.GetProductInTotalValue(list[j].ProductID, item.OutDepotID, ref num2);
+                                        decimal balancenum = 0M;
+                                        decimal productInTotalValue = itemProc.GetProductInTotalValue(list[j].ProductID, item.OutDepotID, ref balancenum);
                                         // For returns, the line's value and quantity are taken off
                                         // the out-depot before averaging. For example, 100 for 10
                                         // units less 30 for 5 units gives 70 / 5 = 14. If no stock
                                         // would remain, the unit price stands in.
-                                        num3 -= list[j].TotalPrice;
-                                        num2 -= list[j].TransferAmt;
+                                        productInTotalValue -= list[j].TotalPrice;
+                                        balancenum -= list[j].TransferAmt;
                                         ProductBalanceInfo info5 = new ProductBalanceInfo();
                                         info5.ProductID = list[j].ProductID;
                                         info5.DepotID = item.OutDepotID;
                                         info5.Balance = 0M - list[j].TransferAmt;
-                                        if (num2 > 0M)
+                                        if (balancenum > 0M)
                                         {
-                                            info5.AvgCostPrice = num3 / num2;
+                                            info5.AvgCostPrice = productInTotalValue / balancenum;
                                         }
                                         else
                                         {
@@ -439,18 +439,18 @@ namespace RetailShop.ProductDepot
                                 case 2:
                                     for (int k = 0; k < list.Length; k++)
                                     {
-                                        decimal num5 = 0M;
+                                        decimal balancenum = 0M;
                                         // For requisitions, the average is taken from the stock as
                                         // it stands before the line is removed, and the balance
                                         // change is negative.
-                                        decimal num6 = item2.GetProductInTotalValue(list[k].ProductID, item.OutDepotID, ref num5);
+                                        decimal productInTotalValue = itemProc.GetProductInTotalValue(list[k].ProductID, item.OutDepotID, ref balancenum);
                                         ProductBalanceInfo info6 = new ProductBalanceInfo();
                                         info6.ProductID = list[k].ProductID;
                                         info6.DepotID = item.OutDepotID;
                                         info6.Balance = 0M - list[k].TransferAmt;
-                                        if (num5 > 0M)
+                                        if (balancenum > 0M)
                                         {
-                                            info6.AvgCostPrice = num6 / num5;
+                                            info6.AvgCostPrice = productInTotalValue / balancenum;
                                         }
                                         else
                                         {
@@ -466,8 +466,8 @@ namespace RetailShop.ProductDepot
                                 case 3:
                                     for (int m = 0; m < list.Length; m++)
                                     {
-                                        decimal num8 = 0M;
-                                        decimal num9 = item2.GetProductInTotalValue(list[m].ProductID, item.OutDepotID, ref num8);
+                                        decimal outBalancenum = 0M;
+                                        decimal outProductInTotalValue = itemProc.GetProductInTotalValue(list[m].ProductID, item.OutDepotID, ref outBalancenum);
                                         ProductBalanceInfo info7 = new ProductBalanceInfo();
                                         info7.ProductID = list[m].ProductID;
                                         info7.DepotID = item.OutDepotID;
@@ -476,9 +476,9 @@ namespace RetailShop.ProductDepot
                                         // and falls back to zero, not to the unit price, when the
                                         // depot holds none. LastCostPrice is copied from the
                                         // existing balance record rather than taken from the line.
-                                        if (num8 > 0M)
+                                        if (outBalancenum > 0M)
                                         {
-                                            info7.AvgCostPrice = num9 / num8;
+                                            info7.AvgCostPrice = outProductInTotalValue / outBalancenum;
                                         }
                                         else
                                         {
@@ -487,20 +487,20 @@ namespace RetailShop.ProductDepot
                                         info7.LastCostPrice = balance.GetItem(list[m].ProductID, item.OutDepotID).LastCostPrice;
                                         info7.SaleCount = 0M;
                                         balance.Update(info7, item.BillCode, item.BillType, 0M);
-                                        decimal num10 = 0M;
+                                        decimal inBalancenum = 0M;
                                         // The in side of a transfer is averaged like a receipt:
                                         // the existing value and quantity at InDepotID plus this
                                         // line's total and amount.
-                                        decimal num11 = item2.GetProductInTotalValue(list[m].ProductID, item.InDepotID, ref num10);
-                                        num11 += list[m].TotalPrice;
-                                        num10 += list[m].TransferAmt;
+                                        decimal inProductInTotalValue = itemProc.GetProductInTotalValue(list[m].ProductID, item.InDepotID, ref inBalancenum);
+                                        inProductInTotalValue += list[m].TotalPrice;
+                                        inBalancenum += list[m].TransferAmt;
                                         ProductBalanceInfo info8 = new ProductBalanceInfo();
                                         info8.ProductID = list[m].ProductID;
                                         info8.DepotID = item.InDepotID;
                                         info8.Balance = list[m].TransferAmt;
-                                        if (num10 > 0M)
+                                        if (inBalancenum > 0M)
                                         {
-                                            info8.AvgCostPrice = num11 / num10;
+                                            info8.AvgCostPrice = inProductInTotalValue / inBalancenum;
                                         }
                                         else
                                         {
@@ -514,27 +514,27 @@ namespace RetailShop.ProductDepot
                                     break;
 
                                 case 4:
-                                    for (int num12 = 0; num12 < list.Length; num12++)
+                                    for (int i = 0; i < list.Length; i++)
                                     {
-                                        decimal num13 = 0M;
-                                        decimal num14 = item2.GetProductInTotalValue(list[num12].ProductID, item.OutDepotID, ref num13);
+                                        decimal balancenum = 0M;
+                                        decimal productInTotalValue = itemProc.GetProductInTotalValue(list[i].ProductID, item.OutDepotID, ref balancenum);
                                         ProductBalanceInfo info9 = new ProductBalanceInfo();
-                                        info9.ProductID = list[num12].ProductID;
+                                        info9.ProductID = list[i].ProductID;
                                         // Write-offs deduct both quantity and value before
                                         // averaging, in the same way as returns.
-                                        num13 -= list[num12].TransferAmt;
-                                        num14 -= list[num12].TotalPrice;
-                                        info9.Balance = 0M - list[num12].TransferAmt;
+                                        balancenum -= list[i].TransferAmt;
+                                        productInTotalValue -= list[i].TotalPrice;
+                                        info9.Balance = 0M - list[i].TransferAmt;
                                         info9.DepotID = item.OutDepotID;
-                                        if (num13 > 0M)
+                                        if (balancenum > 0M)
                                         {
-                                            info9.AvgCostPrice = num14 / num13;
+                                            info9.AvgCostPrice = productInTotalValue / balancenum;
                                         }
                                         else
                                         {
-                                            info9.AvgCostPrice = list[num12].UnitPrice;
+                                            info9.AvgCostPrice = list[i].UnitPrice;
                                         }
-                                        info9.LastCostPrice = list[num12].UnitPrice;
+                                        info9.LastCostPrice = list[i].UnitPrice;
                                         info9.SaleCount = 0M;
                                         balance.Update(info9, item.BillCode, item.BillType, 0M);
                                     }
@@ -542,27 +542,27 @@ namespace RetailShop.ProductDepot
                                     break;
 
                                 case 5:
-                                    for (int num15 = 0; num15 < list.Length; num15++)
+                                    for (int i = 0; i < list.Length; i++)
                                     {
-                                        decimal num16 = 0M;
-                                        decimal num17 = item2.GetProductInTotalValue(list[num15].ProductID, item.InDepotID, ref num16);
+                                        decimal balancenum = 0M;
+                                        decimal productInTotalValue = itemProc.GetProductInTotalValue(list[i].ProductID, item.InDepotID, ref balancenum);
                                         ProductBalanceInfo info10 = new ProductBalanceInfo();
-                                        info10.ProductID = list[num15].ProductID;
+                                        info10.ProductID = list[i].ProductID;
                                         // Surplus lines add to the in-depot in the same way as a
                                         // receipt.
-                                        num16 += list[num15].TransferAmt;
-                                        num17 += list[num15].TotalPrice;
-                                        info10.Balance = list[num15].TransferAmt;
+                                        balancenum += list[i].TransferAmt;
+                                        productInTotalValue += list[i].TotalPrice;
+                                        info10.Balance = list[i].TransferAmt;
                                         info10.DepotID = item.InDepotID;
-                                        if (num16 > 0M)
+                                        if (balancenum > 0M)
                                         {
-                                            info10.AvgCostPrice = num17 / num16;
+                                            info10.AvgCostPrice = productInTotalValue / balancenum;
                                         }
                                         else
                                         {
-                                            info10.AvgCostPrice = list[num15].UnitPrice;
+                                            info10.AvgCostPrice = list[i].UnitPrice;
                                         }
-                                        info10.LastCostPrice = list[num15].UnitPrice;
+                                        info10.LastCostPrice = list[i].UnitPrice;
                                         info10.SaleCount = 0M;
                                         balance.Update(info10, item.BillCode, item.BillType, 0M);
                                     }
@@ -570,12 +570,12 @@ namespace RetailShop.ProductDepot
                                     break;
 
                                 case 6:
-                                    for (int num18 = 0; num18 < list.Length; num18++)
+                                    for (int i = 0; i < list.Length; i++)
                                     {
                                         // Stock-count lines go through balance.Check with the
                                         // counted amount and the transfer amount, not through the
                                         // averaging path.
-                                        balance.Check(list[num18].CheckAmt, list[num18].TransferAmt, item.BillCode, list[num18].ProductID, item.InDepotID);
+                                        balance.Check(list[i].CheckAmt, list[i].TransferAmt, item.BillCode, list[i].ProductID, item.InDepotID);
                                     }
                                     b = bill.SetSigned(item.GID, GBL_OperatorID, GBL_OperatorName);
                                     break;
@@ -597,25 +597,25 @@ namespace RetailShop.ProductDepot
                                         info11.Balance = 0M - item.EffectAmt;
                                         info11.SaleCount = 0M;
                                         balance.Update(info11, item.BillCode, item.BillType, 0M);
-                                        for (int num19 = 0; num19 < list.Length; num19++)
+                                        for (int i = 0; i < list.Length; i++)
                                         {
-                                            decimal num20 = 0M;
-                                            decimal num21 = item2.GetProductInTotalValue(list[num19].ProductID, item.InDepotID, ref num20);
+                                            decimal balancenum = 0M;
+                                            decimal productInTotalValue = itemProc.GetProductInTotalValue(list[i].ProductID, item.InDepotID, ref balancenum);
                                             ProductBalanceInfo info12 = new ProductBalanceInfo();
-                                            info12.ProductID = list[num19].ProductID;
-                                            num20 += list[num19].TransferAmt;
-                                            num21 += list[num19].TotalPrice;
-                                            info12.Balance = list[num19].TransferAmt;
+                                            info12.ProductID = list[i].ProductID;
+                                            balancenum += list[i].TransferAmt;
+                                            productInTotalValue += list[i].TotalPrice;
+                                            info12.Balance = list[i].TransferAmt;
                                             info12.DepotID = item.InDepotID;
-                                            if (num20 > 0M)
+                                            if (balancenum > 0M)
                                             {
-                                                info12.AvgCostPrice = num21 / num20;
+                                                info12.AvgCostPrice = productInTotalValue / balancenum;
                                             }
                                             else
                                             {
-                                                info12.AvgCostPrice = list[num19].UnitPrice;
+                                                info12.AvgCostPrice = list[i].UnitPrice;
                                             }
-                                            info12.LastCostPrice = list[num19].UnitPrice;
+                                            info12.LastCostPrice = list[i].UnitPrice;
                                             info12.SaleCount = 0M;
                                             balance.Update(info12, item.BillCode, item.BillType, 0M);
                                         }
@@ -633,25 +633,25 @@ namespace RetailShop.ProductDepot
                                         info.Balance = item.EffectAmt;
                                         info.SaleCount = 0M;
                                         balance.Update(info, item.BillCode, item.BillType, 0M);
-                                        for (int num = 0; num < list.Length; num++)
+                                        for (int i = 0; i < list.Length; i++)
                                         {
-                                            decimal num2 = 0M;
-                                            decimal num3 = item2.GetProductInTotalValue(list[num].ProductID, item.OutDepotID, ref num2);
+                                            decimal balancenum = 0M;
+                                            decimal productInTotalValue = itemProc.GetProductInTotalValue(list[i].ProductID, item.OutDepotID, ref balancenum);
                                             ProductBalanceInfo info1 = new ProductBalanceInfo();
-                                            info1.ProductID = list[num].ProductID;
-                                            num2 -= list[num].TransferAmt;
-                                            num3 -= list[num].TotalPrice;
-                                            info1.Balance = 0M - list[num].TransferAmt;
+                                            info1.ProductID = list[i].ProductID;
+                                            balancenum -= list[i].TransferAmt;
+                                            productInTotalValue -= list[i].TotalPrice;
+                                            info1.Balance = 0M - list[i].TransferAmt;
                                             info1.DepotID = item.OutDepotID;
-                                            if (num2 > 0M)
+                                            if (balancenum > 0M)
                                             {
-                                                info1.AvgCostPrice = num3 / num2;
+                                                info1.AvgCostPrice = productInTotalValue / balancenum;
                                             }
                                             else
                                             {
-                                                info1.AvgCostPrice = list[num].UnitPrice;
+                                                info1.AvgCostPrice = list[i].UnitPrice;
                                             }
-                                            info1.LastCostPrice = list[num].UnitPrice;
+                                            info1.LastCostPrice = list[i].UnitPrice;
                                             info1.SaleCount = 0M;
                                             balance.Update(info1, item.BillCode, item.BillType, 0M);
                                         }
