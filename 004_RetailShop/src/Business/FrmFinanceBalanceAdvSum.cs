@@ -129,7 +129,6 @@ namespace RetailShop.Business
                     Dates.Add(dtStart);
                 }
             }
-            DateTime[] Times = Dates.ToArray();
 
             //统计每个时间段的金额
             Hashtable SummaryTable = new Hashtable();

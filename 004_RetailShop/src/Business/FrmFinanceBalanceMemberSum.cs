@@ -64,7 +64,6 @@ namespace RetailShop.Business
                     dates.Add(fillDate);
                 }
             }
-            DateTime[] allDates = (DateTime[])dates.ToArray(typeof(DateTime));
             Hashtable table = new Hashtable();
             decimal incomeTotal = 0;
             decimal outlayTotal = 0;

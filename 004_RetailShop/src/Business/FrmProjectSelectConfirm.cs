@@ -65,7 +65,6 @@ namespace RetailShop.Business
                         if (tmpArr.Length == 3)
                         {
                             string tmpPID = tmpArr[0];
-                            decimal tmpMoney = Utils.GetDecimal(tmpArr[1]);
                             int tmpCount = Utils.GetInt(tmpArr[2]);
                             if (tmpPID == this.ProjectID && tmpCount > 0)
                             {

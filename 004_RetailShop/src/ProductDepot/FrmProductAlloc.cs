@@ -659,10 +659,6 @@ private System.Windows.Forms.DataGridViewTextBoxColumn UnitAmt;
             string billCode = Utils.SafeString(txtBillCode.Text);
 
 
-            decimal shouldGet = Utils.GetDecimal(txtShouldGet.Text);
-            decimal HasGet = Utils.GetDecimal(txtHasGet.Text);
-
-            
             if (outInfo.GID == "")
             {
                 cboOutStore.Focus();

@@ -197,7 +197,6 @@ namespace RetailShop.ProductDepot
             ProductDepotInfo store = (ProductDepotInfo)cboOutStore.SelectedItem;
             StaffInfo staff = (StaffInfo)cboStaff.SelectedItem;
             string billCode = Utils.SafeString(txtBillCode.Text);
-            decimal shouldGet = Utils.GetDecimal(txtShouldGet.Text);
             decimal hasGet = Utils.GetDecimal(txtHasGet.Text);
 
             if (provider.GID == "")
@@ -293,7 +292,6 @@ namespace RetailShop.ProductDepot
             if (transfer.Add(info))
             {
                 ProductTransferItem item = new ProductTransferItem();
-                ProductBalance balance = new ProductBalance();
 
                 bool itemsAdded = true;
                 for (int i = 0; i < list.Length; i++)

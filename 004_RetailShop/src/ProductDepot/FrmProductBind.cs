@@ -252,8 +252,6 @@ namespace RetailShop.ProductDepot
             ProductDepotInfo inInfo = (ProductDepotInfo)this.cboInStore.SelectedItem;
             StaffInfo staff = (StaffInfo)this.cboStaff.SelectedItem;
             string billCode = Utils.SafeString(this.txtBillCode.Text);
-            decimal shouldPay = Utils.GetDecimal(this.txtShouldGet.Text);
-            decimal hasPay = Utils.GetDecimal(this.txtHasGet.Text);
 
             //验证
             if (this.txtProdcutCode.Tag == null)

@@ -860,7 +860,6 @@ namespace RetailShop.ProductDepot
 
                 //保存入库单详细内容
                 ProductTransferItem item = new ProductTransferItem();
-                ProductBalance balance = new ProductBalance();
                 for (int i = 0; i < items.Length; i++)
                 {
                     // Each line gets its own GID just before it is inserted.

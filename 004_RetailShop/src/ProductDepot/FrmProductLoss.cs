@@ -179,8 +179,6 @@ namespace RetailShop.ProductDepot
             ProductDepotInfo depot = (ProductDepotInfo)cboStore.SelectedItem;
             StaffInfo staff = (StaffInfo)cboStaff.SelectedItem;
             string billcode = Utils.SafeString(txtBillCode.Text);
-            decimal shouldget = Utils.GetDecimal(txtShouldGet.Text);
-            decimal hasget = Utils.GetDecimal(txtHasGet.Text);
             
             //检测有效性
             if (depot.GID == "")
@@ -295,7 +293,6 @@ namespace RetailShop.ProductDepot
             if (pb.Add(info))
             {
                 ProductTransferItem itemProc = new ProductTransferItem();
-                ProductBalance pbprovider = new ProductBalance();
                 bool itemsAdded = true;
                 for (int i = 0; i < infos.Length; i++)
                 {

@@ -306,10 +306,6 @@ namespace RetailShop.ProductDepot
             ProductDepotInfo inInfo = (ProductDepotInfo)cboInStore.SelectedItem;
             StaffInfo sInfo = (StaffInfo)cboStaff.SelectedItem;
             string strBillCode = Utils.SafeString(this.txtBillCode.Text);
-            decimal mShould = Utils.GetDecimal(txtShouldGet.Text);
-            decimal mHas = Utils.GetDecimal(txtHasGet.Text);
-
-
 
             if (txtProdcutCode.Tag == null)
             {

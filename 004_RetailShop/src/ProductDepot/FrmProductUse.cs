@@ -684,7 +684,6 @@ namespace RetailShop.ProductDepot
 						if (productTransferBill.Add(model))
 						{
 							ProductTransferItem productTransferItem = new ProductTransferItem();
-							ProductBalance productBalance = new ProductBalance();
 							for (int j = 0; j < array.Length; j++)
 							{
 								array[j].GID = Utils.GID;

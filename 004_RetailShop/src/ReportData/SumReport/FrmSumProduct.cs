@@ -99,8 +99,6 @@ namespace RetailShop.ReportData.SumReport
             myPane.CurveList.Clear();
             myPane.GraphObjList.Clear();
 
-            // 创建点集pointpairlist用于显示图形   
-            PointPairList ppl = new PointPairList();   //新建一个pointpairlist   
             BillMain bll = new BillMain();
             BillMainInfo[] bmList = null;
             string searchType = cboSearchType.Text;

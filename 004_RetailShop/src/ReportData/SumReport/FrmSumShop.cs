@@ -87,7 +87,6 @@ namespace RetailShop.ReportData.SumReport
             gp.CurveList.Clear();
             gp.GraphObjList.Clear();
 
-            ZedGraph.PointPairList ppl = new ZedGraph.PointPairList();
 
             DataProcess.BillMain bm = new DataProcess.BillMain();
 
