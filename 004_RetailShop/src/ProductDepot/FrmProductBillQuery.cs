@@ -226,7 +226,7 @@ namespace RetailShop.ProductDepot
                                 }
                                 break;
 
-                            case 4:
+                            case Report.TransferType.报损单:
                                 if (item.IsSignIn == 1)
                                 {
                                     BaseProcess.Msg("不能删除已经执行库存变更的单据");
@@ -241,7 +241,7 @@ namespace RetailShop.ProductDepot
                                 }
                                 break;
 
-                            case 5:
+                            case Report.TransferType.报溢单:
                                 if (item.IsSignIn == 1)
                                 {
                                     BaseProcess.Msg("不能删除已经执行库存变更的单据");
@@ -258,7 +258,7 @@ namespace RetailShop.ProductDepot
 
                             // Stock-count bills return from inside the switch, so no success
                             // message or list refresh follows their deletion.
-                            case 6:
+                            case Report.TransferType.盘点单:
                                 if (item.IsSignIn == 1)
                                 {
                                     BaseProcess.Msg("不能删除已经执行库存变更的单据");
@@ -277,7 +277,7 @@ namespace RetailShop.ProductDepot
                                 BaseProcess.Msg("销售单无法删除！");
                                 return;
 
-                            case 8:
+                            case (int)BillType.产品拆分:
                                 if (item.IsSignIn == 1)
                                 {
                                     BaseProcess.Msg("不能删除已经执行库存变更的单据");
@@ -292,7 +292,7 @@ namespace RetailShop.ProductDepot
                                 }
                                 break;
 
-                            case 9:
+                            case (int)ENProductBillType.BindProduct:
                                 if (item.IsSignIn == 1)
                                 {
                                     BaseProcess.Msg("不能删除已经执行库存变更的单据");
@@ -513,7 +513,7 @@ namespace RetailShop.ProductDepot
                                     b = bill.SetSigned(item.GID, GBL_OperatorID, GBL_OperatorName);
                                     break;
 
-                                case 4:
+                                case Report.TransferType.报损单:
                                     for (int i = 0; i < list.Length; i++)
                                     {
                                         decimal balancenum = 0M;
@@ -541,7 +541,7 @@ namespace RetailShop.ProductDepot
                                     b = bill.SetSigned(item.GID, GBL_OperatorID, GBL_OperatorName);
                                     break;
 
-                                case 5:
+                                case Report.TransferType.报溢单:
                                     for (int i = 0; i < list.Length; i++)
                                     {
                                         decimal balancenum = 0M;
@@ -569,7 +569,7 @@ namespace RetailShop.ProductDepot
                                     b = bill.SetSigned(item.GID, GBL_OperatorID, GBL_OperatorName);
                                     break;
 
-                                case 6:
+                                case Report.TransferType.盘点单:
                                     for (int i = 0; i < list.Length; i++)
                                     {
                                         // Stock-count lines go through balance.Check with the
@@ -586,7 +586,7 @@ namespace RetailShop.ProductDepot
                                     BaseProcess.Msg("销售单无此操作");
                                     return;
 
-                                case 8:
+                                case (int)BillType.产品拆分:
                                     {
                                         // The split source is the bill's own ItemID at the
                                         // out-depot. Its stored record is loaded, only Balance and
@@ -622,7 +622,7 @@ namespace RetailShop.ProductDepot
                                         b = bill.SetSigned(item.GID, GBL_OperatorID, GBL_OperatorName);
                                         break;
                                     }
-                                case 9:
+                                case (int)ENProductBillType.BindProduct:
                                     {
                                         // A bundle works the other way round. The bundled product
                                         // at the in-depot gains EffectAmt, then each component

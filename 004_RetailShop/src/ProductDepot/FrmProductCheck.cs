@@ -245,7 +245,7 @@ namespace RetailShop.ProductDepot
 
                 info.BillCode = BillCode;
                 // Bill and line items both carry BillType 6; keep the two in step.
-                info.BillType = 6;
+                info.BillType = Report.TransferType.盘点单;
                 info.InputTime = dtpInputTime.Value;
                 info.ProductID = dgvItemList.Rows[i].Cells["ProductID"].Value.ToString();
                 info.ProductName = Utils.SafeString(dgvItemList.Rows[i].Cells["vProductName"].Value.ToString());
@@ -272,7 +272,7 @@ namespace RetailShop.ProductDepot
             ProductTransferBillInfo bInfo = new ProductTransferBillInfo();
             bInfo.GID = Utils.GID;
             bInfo.BillCode = BillCode;
-            bInfo.BillType = 6;
+            bInfo.BillType = Report.TransferType.盘点单;
             bInfo.HasPay = 0;
             bInfo.InputTime = dtpInputTime.Value;
             // A count concerns one depot, so the same GID is stored as both the in and out depot.

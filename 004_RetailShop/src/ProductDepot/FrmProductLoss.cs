@@ -223,11 +223,11 @@ namespace RetailShop.ProductDepot
                 // cboType's item list. Loss is 4 and any other text is 5.
                 if (cboType.Text == "产品报损")
                 {
-                    item.BillType = 4;
+                    item.BillType = Report.TransferType.报损单;
                 }
                 else
                 {
-                    item.BillType = 5;
+                    item.BillType = Report.TransferType.报溢单;
                 }
                 item.InputTime = dtpInputTime.Value;
                 item.ProductID = dgvItemList.Rows[i].Cells["ProductID"].Value.ToString();
@@ -256,11 +256,11 @@ namespace RetailShop.ProductDepot
             info.BillCode = billcode;
             if (cboType.Text == "产品报损")
             {
-                info.BillType = 4;
+                info.BillType = Report.TransferType.报损单;
             }
             else
             {
-                info.BillType = 5;
+                info.BillType = Report.TransferType.报溢单;
             }
             // The header stores zero amounts; the value is carried by the line totals.
             info.HasPay = 0;

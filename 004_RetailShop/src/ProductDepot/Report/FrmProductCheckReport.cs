@@ -70,7 +70,7 @@ namespace RetailShop.ProductDepot.Report
             ProductTransferBill objBill = new ProductTransferBill();
             // The same depot GID goes to both depot arguments. An empty GID comes from the "所有仓库"
             // entry.
-            ProductTransferBillInfo[] objAryBill = objBill.GetList(dtStartTime, dtEndTime, 6,
+            ProductTransferBillInfo[] objAryBill = objBill.GetList(dtStartTime, dtEndTime, TransferType.盘点单,
                 "", strStaffGID, strDepotGID, strDepotGID);
             // Returns before the grid is cleared, so an empty search leaves the previous results
             // on screen.

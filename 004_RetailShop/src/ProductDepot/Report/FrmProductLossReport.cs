@@ -97,12 +97,12 @@ namespace RetailShop.ProductDepot.Report
             if (this.CurrentReportType == "报损单")
             {
                 //4为报损单
-                bills = bill.GetList(StartTime, EndTime, 4, "", StaffGID, "", OutDepotGID);
+                bills = bill.GetList(StartTime, EndTime, TransferType.报损单, "", StaffGID, "", OutDepotGID);
             }
             else
             {
                 //5为报溢单
-                bills = bill.GetList(StartTime, EndTime, 5, "", StaffGID,  OutDepotGID,"");
+                bills = bill.GetList(StartTime, EndTime, TransferType.报溢单, "", StaffGID,  OutDepotGID,"");
             }
             // An empty result returns before the grid is cleared, so the rows from the previous
             // search stay on screen.
