@@ -502,7 +502,7 @@ private System.Windows.Forms.DataGridViewTextBoxColumn UnitAmt;
             {
                 // If several depots have IsDefault == 1, the last one in the list wins. If none
                 // does, deportInfo keeps a null DepotName and the check below cancels.
-                if (infos[i].IsDefault == 1)
+                if (infos[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                 {
                     deportInfo = infos[i];
                 }

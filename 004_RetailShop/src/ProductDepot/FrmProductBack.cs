@@ -61,7 +61,7 @@ namespace RetailShop.ProductDepot
             // If more than one depot is marked default, the last one in the list is selected.
             for (int i = 0; i < infos.Length; i++)
             {
-                if (infos[i].IsDefault == 1)
+                if (infos[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                 {
                     info = infos[i];
                 }

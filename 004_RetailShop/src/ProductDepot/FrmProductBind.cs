@@ -43,7 +43,7 @@ namespace RetailShop.ProductDepot
             // If several depots are marked default, the last one in the list wins.
             for (int i = 0; i < list.Length; i++)
             {
-                if (list[i].IsDefault == 1)
+                if (list[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                 {
                     DefaultInfo = list[i];
                 }

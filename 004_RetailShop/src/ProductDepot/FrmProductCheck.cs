@@ -77,7 +77,7 @@ namespace RetailShop.ProductDepot
                 for (int k = 0; k < depots.Length; k++)
                 {
                     // If several depots are flagged default, the last one in the list is used.
-                    if (depots[k].IsDefault == 1)
+                    if (depots[k].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                     {
                         defaultDepot = depots[k];
                     }

@@ -26,7 +26,7 @@ namespace RetailShop.ProductDepot
             this.txtDepotAddress.Text = _pdi.DepotAddress;
             this.txtRemark.Text = _pdi.Remark;
             // Only 1 counts as default; any other stored value leaves the box clear.
-            if (_pdi.IsDefault == 1)
+            if (_pdi.IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
             {
                 this.chkIsDefault.Checked = true ;
             }
@@ -75,7 +75,7 @@ namespace RetailShop.ProductDepot
 
                 // The check runs only when the box is ticked, so clearing the flag is never
                 // refused.
-                if (_pdi.IsDefault == 1 && _dbPC.IsDefaultExisted(""))
+                if (_pdi.IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes && _dbPC.IsDefaultExisted(""))
                 {
                     BaseProcess.Msg("当前已有默认仓库，不允许设置多个默认仓库！");
                     // Returning without a DialogResult keeps the modal dialog open for correction.
@@ -101,7 +101,7 @@ namespace RetailShop.ProductDepot
 
                 // Editing passes the record's own GID to the default check where adding passes an
                 // empty string.
-                if (_pdi.IsDefault == 1 && _dbPC.IsDefaultExisted(_pdi.GID))
+                if (_pdi.IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes && _dbPC.IsDefaultExisted(_pdi.GID))
                 {
                     BaseProcess.Msg("当前已有默认仓库，不允许设置多个默认仓库！");
                     return;

@@ -537,7 +537,7 @@ namespace RetailShop.ProductDepot
             {
                 // If several stores have IsDefault == 1, the last one in the list is the one
                 // preselected.
-                if (storeArray[i].IsDefault == 1)
+                if (storeArray[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                 {
                     defaultStore = storeArray[i];
                 }

@@ -51,7 +51,7 @@ namespace RetailShop.ProductDepot
             // If several depots are flagged as default, the last one in the list wins.
             for (int i = 0; i < items.Length; i++)
             {
-                if (items[i].IsDefault == 1)
+                if (items[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                 {
                     defaultItem = items[i];
                 }

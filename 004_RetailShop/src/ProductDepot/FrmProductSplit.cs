@@ -50,7 +50,7 @@ namespace RetailShop.ProductDepot
             // If several depots are flagged as default, the last one in the list wins.
             for (int i = 0; i < deps.Length; i++)
             {
-                if (deps[i].IsDefault == 1)
+                if (deps[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                 {
                     defInfo = deps[i];
                 }

@@ -485,7 +485,7 @@ namespace RetailShop.ProductDepot
 				// selected.
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (array[i].IsDefault == 1)
+					if (array[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
 					{
 						selected = array[i];
 					}
