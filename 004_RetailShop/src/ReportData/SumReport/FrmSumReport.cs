@@ -163,7 +163,7 @@ namespace RetailShop.ReportData.SumReport
             long shopid = ((SoftAccountInfo)this.cbossShop.SelectedItem).ID;
             // Defaults to the current week. The month and year branches overwrite both values, and
             // the final else uses them as set here.
-            DateTime tb = FuncUtility.Utils.GetFirstTimeOfWeek(now), tn = FuncUtility.Utils.GetLastTimeOfWeek(now);            
+            DateTime rangeStart = FuncUtility.Utils.GetFirstTimeOfWeek(now), rangeEnd = FuncUtility.Utils.GetLastTimeOfWeek(now);            
             string[] xLabel = null;   //X轴数据源
             double[] data1 = null;  //Y轴数据源 实收
             double[] data2 = null;  //Y轴数据源 现金
@@ -173,9 +173,9 @@ namespace RetailShop.ReportData.SumReport
             if (searchtype == "本月")
             {
                 zgc.GraphPane.XAxis.Title.Text = now.Year + "年" + now.Month + "月";
-                tb = FuncUtility.Utils.GetFirstTimeOfMonth(now);
-                tn = FuncUtility.Utils.GetLastTimeOfMonth(now);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfMonth(now);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfMonth(now);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 // One bucket and one label per calendar day: 28 or 29 for February depending on
                 // the year, 30 or 31 otherwise.
                 int count = DateTime.DaysInMonth(now.Year, now.Month);
@@ -211,9 +211,9 @@ namespace RetailShop.ReportData.SumReport
                 // are taken from last so the checks and DaysInMonth use that year.
                 DateTime last = now.AddMonths(-1);
                 zgc.GraphPane.XAxis.Title.Text = last.Year + "年" + last.Month + "月";
-                tb = FuncUtility.Utils.GetFirstTimeOfMonth(last);
-                tn = FuncUtility.Utils.GetLastTimeOfMonth(last);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfMonth(last);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfMonth(last);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = DateTime.DaysInMonth(last.Year, last.Month);
                 int year = last.Year, month = last.Month;
                 xLabel = new string[count];   //X轴数据源
@@ -238,9 +238,9 @@ namespace RetailShop.ReportData.SumReport
             else if (searchtype == "本年")
             {
                 zgc.GraphPane.XAxis.Title.Text = now.Year + "年";
-                tb = FuncUtility.Utils.GetFirstTimeOfYear(now);
-                tn = FuncUtility.Utils.GetLastTimeOfYear(now);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfYear(now);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfYear(now);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 // Twelve buckets, where index i holds month i plus 1. A record counts only if its
                 // year is also the current year.
                 int count = 12;
@@ -269,9 +269,9 @@ namespace RetailShop.ReportData.SumReport
                 // with twelve monthly buckets.
                 DateTime last = now.AddYears(-1);
                 zgc.GraphPane.XAxis.Title.Text = last.Year + "年";
-                tb = FuncUtility.Utils.GetFirstTimeOfYear(last);
-                tn = FuncUtility.Utils.GetLastTimeOfYear(last);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfYear(last);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfYear(last);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 12;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源 实收
@@ -294,11 +294,11 @@ namespace RetailShop.ReportData.SumReport
             }
             else
             {
-                // tb and tn are formatted with DateTime.ToString, so this title follows the
+                // rangeStart and rangeEnd are formatted with DateTime.ToString, so this title follows the
                 // current culture and includes the time of day.
-                zgc.GraphPane.XAxis.Title.Text = tb.ToString() + "至" + tn.ToString() + "周报表";
+                zgc.GraphPane.XAxis.Title.Text = rangeStart.ToString() + "至" + rangeEnd.ToString() + "周报表";
                 
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 7;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源 实收
@@ -307,14 +307,14 @@ namespace RetailShop.ReportData.SumReport
 
                 for (int i = 0; i < count; i++)
                 {
-                    // Label i comes from GetWeekName(i), while bucket i holds the day tb plus i
+                    // Label i comes from GetWeekName(i), while bucket i holds the day rangeStart plus i
                     // days. Both must count weekdays from the same start as GetFirstTimeOfWeek, or
                     // labels sit over the wrong day's totals.
                     xLabel[i] = FuncUtility.Utils.GetWeekName(i);
                     // AddDays rolls over month and year ends. A week running from day 29 into day
                     // 2 of the next month therefore still gives seven distinct dates. Matching
                     // year, month and day keeps each record on its own day.
-                    DateTime date = tb.AddDays(i);
+                    DateTime date = rangeStart.AddDays(i);
                     for (int j = 0; j < lstAll.Length; j++)
                     {
                         if (lstAll[j].InputTime.Year == date.Year && lstAll[j].InputTime.Month == date.Month)
@@ -421,15 +421,15 @@ namespace RetailShop.ReportData.SumReport
             // As in the takings chart, cbostShop must have a SoftAccountInfo selected or reading
             // ID throws.
             long shopid = ((SoftAccountInfo)this.cbostShop.SelectedItem).ID;
-            DateTime tb = FuncUtility.Utils.GetFirstTimeOfWeek(now), tn = FuncUtility.Utils.GetLastTimeOfWeek(now);
+            DateTime rangeStart = FuncUtility.Utils.GetFirstTimeOfWeek(now), rangeEnd = FuncUtility.Utils.GetLastTimeOfWeek(now);
             string[] xLabel = null;   //X轴数据源
             double[] data1 = null;  //Y轴数据源
             if (searchtype == "本月")
             {
                 zgc.GraphPane.XAxis.Title.Text = now.Year + "年" + now.Month + "月";
-                tb = FuncUtility.Utils.GetFirstTimeOfMonth(now);
-                tn = FuncUtility.Utils.GetLastTimeOfMonth(now);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfMonth(now);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfMonth(now);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = DateTime.DaysInMonth(now.Year, now.Month);
                 int year = now.Year, month = now.Month;
                 xLabel = new string[count];   //X轴数据源
@@ -452,9 +452,9 @@ namespace RetailShop.ReportData.SumReport
             {
                 DateTime last = now.AddMonths(-1);
                 zgc.GraphPane.XAxis.Title.Text = last.Year + "年" + last.Month + "月";
-                tb = FuncUtility.Utils.GetFirstTimeOfMonth(last);
-                tn = FuncUtility.Utils.GetLastTimeOfMonth(last);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfMonth(last);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfMonth(last);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = DateTime.DaysInMonth(last.Year, last.Month);
                 int year = last.Year, month = last.Month;
                 xLabel = new string[count];   //X轴数据源
@@ -474,9 +474,9 @@ namespace RetailShop.ReportData.SumReport
             else if (searchtype == "本年")
             {
                 zgc.GraphPane.XAxis.Title.Text = now.Year + "年";
-                tb = FuncUtility.Utils.GetFirstTimeOfYear(now);
-                tn = FuncUtility.Utils.GetLastTimeOfYear(now);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfYear(now);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfYear(now);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 12;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源
@@ -497,9 +497,9 @@ namespace RetailShop.ReportData.SumReport
             {
                 DateTime last = now.AddYears(-1);
                 zgc.GraphPane.XAxis.Title.Text = last.Year + "年";
-                tb = FuncUtility.Utils.GetFirstTimeOfYear(last);
-                tn = FuncUtility.Utils.GetLastTimeOfYear(last);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfYear(last);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfYear(last);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 12;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源
@@ -518,9 +518,9 @@ namespace RetailShop.ReportData.SumReport
             }
             else
             {
-                zgc.GraphPane.XAxis.Title.Text = tb.ToString() + "至" + tn.ToString() + "周报表";
+                zgc.GraphPane.XAxis.Title.Text = rangeStart.ToString() + "至" + rangeEnd.ToString() + "周报表";
                 
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 7;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源
@@ -528,7 +528,7 @@ namespace RetailShop.ReportData.SumReport
                 for (int i = 0; i < count; i++)
                 {
                     xLabel[i] = FuncUtility.Utils.GetWeekName(i);
-                    DateTime date = tb.AddDays(i);
+                    DateTime date = rangeStart.AddDays(i);
                     for (int j = 0; j < lstAll.Length; j++)
                     {
                         if (lstAll[j].InputTime.Year == date.Year && lstAll[j].InputTime.Month == date.Month)
@@ -625,15 +625,15 @@ namespace RetailShop.ReportData.SumReport
             // As in the takings chart, cbosjShop must have a SoftAccountInfo selected or reading
             // ID throws.
             long shopid = ((SoftAccountInfo)this.cbosjShop.SelectedItem).ID;
-            DateTime tb = FuncUtility.Utils.GetFirstTimeOfWeek(now), tn = FuncUtility.Utils.GetLastTimeOfWeek(now);
+            DateTime rangeStart = FuncUtility.Utils.GetFirstTimeOfWeek(now), rangeEnd = FuncUtility.Utils.GetLastTimeOfWeek(now);
             string[] xLabel = null;   //X轴数据源
             double[] data1 = null;  //Y轴数据源
             if (searchtype == "本月")
             {
                 zgc.GraphPane.XAxis.Title.Text = now.Year + "年" + now.Month + "月";
-                tb = FuncUtility.Utils.GetFirstTimeOfMonth(now);
-                tn = FuncUtility.Utils.GetLastTimeOfMonth(now);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfMonth(now);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfMonth(now);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = DateTime.DaysInMonth(now.Year, now.Month);
                 int year = now.Year, month = now.Month;
                 xLabel = new string[count];   //X轴数据源
@@ -656,9 +656,9 @@ namespace RetailShop.ReportData.SumReport
             {
                 DateTime last = now.AddMonths(-1);
                 zgc.GraphPane.XAxis.Title.Text = last.Year + "年" + last.Month + "月";
-                tb = FuncUtility.Utils.GetFirstTimeOfMonth(last);
-                tn = FuncUtility.Utils.GetLastTimeOfMonth(last);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfMonth(last);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfMonth(last);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = DateTime.DaysInMonth(last.Year, last.Month);
                 int year = last.Year, month = last.Month;
                 xLabel = new string[count];   //X轴数据源
@@ -678,9 +678,9 @@ namespace RetailShop.ReportData.SumReport
             else if (searchtype == "本年")
             {
                 zgc.GraphPane.XAxis.Title.Text = now.Year + "年";
-                tb = FuncUtility.Utils.GetFirstTimeOfYear(now);
-                tn = FuncUtility.Utils.GetLastTimeOfYear(now);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfYear(now);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfYear(now);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 12;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源
@@ -701,9 +701,9 @@ namespace RetailShop.ReportData.SumReport
             {
                 DateTime last = now.AddYears(-1);
                 zgc.GraphPane.XAxis.Title.Text = last.Year + "年";
-                tb = FuncUtility.Utils.GetFirstTimeOfYear(last);
-                tn = FuncUtility.Utils.GetLastTimeOfYear(last);
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                rangeStart = FuncUtility.Utils.GetFirstTimeOfYear(last);
+                rangeEnd = FuncUtility.Utils.GetLastTimeOfYear(last);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 12;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源
@@ -722,9 +722,9 @@ namespace RetailShop.ReportData.SumReport
             }
             else
             {
-                zgc.GraphPane.XAxis.Title.Text = tb.ToString() + "至" + tn.ToString() + "周报表";
+                zgc.GraphPane.XAxis.Title.Text = rangeStart.ToString() + "至" + rangeEnd.ToString() + "周报表";
 
-                lstAll = datadal.GetList(tb, tn, "", shopid);
+                lstAll = datadal.GetList(rangeStart, rangeEnd, "", shopid);
                 int count = 7;
                 xLabel = new string[count];   //X轴数据源
                 data1 = new double[count];  //Y轴数据源
@@ -732,7 +732,7 @@ namespace RetailShop.ReportData.SumReport
                 for (int i = 0; i < count; i++)
                 {
                     xLabel[i] = FuncUtility.Utils.GetWeekName(i);
-                    DateTime date = tb.AddDays(i);
+                    DateTime date = rangeStart.AddDays(i);
                     for (int j = 0; j < lstAll.Length; j++)
                     {
                         if (lstAll[j].InputTime.Year == date.Year && lstAll[j].InputTime.Month == date.Month)
