@@ -99,9 +99,9 @@ namespace RetailShop.ReportData.ShopReport
                 shopID = (this.cboswShop.SelectedItem as SoftAccountInfo).ID;
             }
 
-            BillMain info = new BillMain();
-            BillMainInfo[] bill = info.GetList(startTime, endTime, billCode, shopID);
-            DataSet ds = BaseProcess.GetDataSet(bill);
+            BillMain billProc = new BillMain();
+            BillMainInfo[] bills = billProc.GetList(startTime, endTime, billCode, shopID);
+            DataSet ds = BaseProcess.GetDataSet(bills);
             // Several field names here also appear in the grid's SummaryColumns list in the
             // designer, so a rename has to be made in both places.
             string[] style = { "GID:GID:80", "ShopName:办理店:120", "BillCode:业务单号:120", "InputTime:开单时间:120", "MemberName:会员名称:70"
@@ -143,9 +143,9 @@ namespace RetailShop.ReportData.ShopReport
                 shopID = (this.cbosdShop.SelectedItem as SoftAccountInfo).ID;
             }
 
-            BillItem info = new BillItem();
-            BillItemInfo[] bill = info.Search(startTime, endTime, searchType, searchKey, 1, shopID);
-            DataSet ds = BaseProcess.GetDataSet(bill);
+            BillItem itemProc = new BillItem();
+            BillItemInfo[] items = itemProc.Search(startTime, endTime, searchType, searchKey, 1, shopID);
+            DataSet ds = BaseProcess.GetDataSet(items);
             // UsageAmt and TotalFee must keep these names to match the grid's SummaryColumns in
             // the designer.
             string[] style = { "GID:GID:80", "ShopName:办理店:120", "BillCode:业务单号:120", "CreateTime:开单时间:120", "MemberName:会员名称:70"
