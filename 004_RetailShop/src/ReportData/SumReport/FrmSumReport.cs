@@ -198,9 +198,9 @@ namespace RetailShop.ReportData.SumReport
                             // Amounts go through decimal and then double because ZedGraph plots
                             // doubles. The sums can pick up binary rounding, e.g. 0.1 plus 0.2
                             // gives 0.30000000000000004.
-                            data1[i] += (double)(decimal)lstAll[j].ActualPay;
-                            data2[i] += (double)(decimal)lstAll[j].CashPay;
-                            data3[i] += (double)(decimal)lstAll[j].MemberCardPay;
+                            data1[i] += (double)lstAll[j].ActualPay;
+                            data2[i] += (double)lstAll[j].CashPay;
+                            data3[i] += (double)lstAll[j].MemberCardPay;
                         }
                     }
                 }
@@ -228,9 +228,9 @@ namespace RetailShop.ReportData.SumReport
                     {
                         if (lstAll[j].InputTime.Year == year && lstAll[j].InputTime.Month == month && lstAll[j].InputTime.Day == i + 1)
                         {
-                            data1[i] += (double)(decimal)lstAll[j].ActualPay;
-                            data2[i] += (double)(decimal)lstAll[j].CashPay;
-                            data3[i] += (double)(decimal)lstAll[j].MemberCardPay;
+                            data1[i] += (double)lstAll[j].ActualPay;
+                            data2[i] += (double)lstAll[j].CashPay;
+                            data3[i] += (double)lstAll[j].MemberCardPay;
                         }
                     }
                 }
@@ -256,9 +256,9 @@ namespace RetailShop.ReportData.SumReport
                     {
                         if (lstAll[j].InputTime.Year == now.Year && lstAll[j].InputTime.Month == (i + 1))
                         {
-                            data1[i] += (double)(decimal)lstAll[j].ActualPay;
-                            data2[i] += (double)(decimal)lstAll[j].CashPay;
-                            data3[i] += (double)(decimal)lstAll[j].MemberCardPay;
+                            data1[i] += (double)lstAll[j].ActualPay;
+                            data2[i] += (double)lstAll[j].CashPay;
+                            data3[i] += (double)lstAll[j].MemberCardPay;
                         }
                     }
                 }
@@ -285,9 +285,9 @@ namespace RetailShop.ReportData.SumReport
                     {
                         if (lstAll[j].InputTime.Year == last.Year && lstAll[j].InputTime.Month == (i + 1))
                         {
-                            data1[i] += (double)(decimal)lstAll[j].ActualPay;
-                            data2[i] += (double)(decimal)lstAll[j].CashPay;
-                            data3[i] += (double)(decimal)lstAll[j].MemberCardPay;
+                            data1[i] += (double)lstAll[j].ActualPay;
+                            data2[i] += (double)lstAll[j].CashPay;
+                            data3[i] += (double)lstAll[j].MemberCardPay;
                         }
                     }
                 }
@@ -321,9 +321,9 @@ namespace RetailShop.ReportData.SumReport
                         {
                             if (lstAll[j].InputTime.Day == date.Day)
                             {
-                                data1[i] += (double)(decimal)lstAll[j].ActualPay;
-                                data2[i] += (double)(decimal)lstAll[j].CashPay;
-                                data3[i] += (double)(decimal)lstAll[j].MemberCardPay;
+                                data1[i] += (double)lstAll[j].ActualPay;
+                                data2[i] += (double)lstAll[j].CashPay;
+                                data3[i] += (double)lstAll[j].MemberCardPay;
                             }
                         }
                     }
@@ -647,7 +647,7 @@ namespace RetailShop.ReportData.SumReport
                         {
                             // ProductFee is summed per day with the same decimal-to-double
                             // conversion as the takings chart.
-                            data1[i]+=(double)(decimal)lstAll[j].ProductFee;
+                            data1[i]+=(double)lstAll[j].ProductFee;
                         }
                     }
                 }
@@ -670,7 +670,7 @@ namespace RetailShop.ReportData.SumReport
                     {
                         if (lstAll[j].InputTime.Year == year && lstAll[j].InputTime.Month == month && lstAll[j].InputTime.Day == i + 1)
                         {
-                            data1[i] += (double)(decimal)lstAll[j].ProductFee;
+                            data1[i] += (double)lstAll[j].ProductFee;
                         }
                     }
                 }
@@ -692,7 +692,7 @@ namespace RetailShop.ReportData.SumReport
                     {
                         if (lstAll[j].InputTime.Year == now.Year && lstAll[j].InputTime.Month == (i + 1))
                         {
-                            data1[i] += (double)(decimal)lstAll[j].ProductFee;
+                            data1[i] += (double)lstAll[j].ProductFee;
                         }
                     }
                 }
@@ -715,7 +715,7 @@ namespace RetailShop.ReportData.SumReport
                     {
                         if (lstAll[j].InputTime.Year == last.Year && lstAll[j].InputTime.Month == (i + 1))
                         {
-                            data1[i] += (double)(decimal)lstAll[j].ProductFee;
+                            data1[i] += (double)lstAll[j].ProductFee;
                         }
                     }
                 }
@@ -739,7 +739,7 @@ namespace RetailShop.ReportData.SumReport
                         {
                             if (lstAll[j].InputTime.Day == date.Day)
                             {
-                                data1[i] += (double)(decimal)lstAll[j].ProductFee;
+                                data1[i] += (double)lstAll[j].ProductFee;
                             }
                         }
                     }
