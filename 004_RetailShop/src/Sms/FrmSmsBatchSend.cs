@@ -126,7 +126,7 @@ namespace RetailShop.Sms
 
             SmsContent content = new SmsContent();
             // The three counts always add up to infos.Length.
-            int successor = 0, failor = 0, invalidMobile = 0;
+            int successCount = 0, failCount = 0, invalidMobile = 0;
             for (int i = 0; i < infos.Length; i++)
             {
                 if (Utils.IsValidMobile(infos[i].MobilePhone))
@@ -145,11 +145,11 @@ namespace RetailShop.Sms
 
                     if (content.Add(info))
                     {
-                        successor++;
+                        successCount++;
                     }
                     else
                     {
-                        failor++;
+                        failCount++;
                     }
                 }
                 else
@@ -157,7 +157,7 @@ namespace RetailShop.Sms
                     invalidMobile++;
                 }
             }
-            BaseProcess.Msg("生成短信完成，成功：" + successor + "条，失败：" + failor + "条，手机号格式不正确：" + invalidMobile + "条");
+            BaseProcess.Msg("生成短信完成，成功：" + successCount + "条，失败：" + failCount + "条，手机号格式不正确：" + invalidMobile + "条");
             IsCreating = false;
         }
 
