@@ -252,14 +252,14 @@ namespace RetailShop.ParaConfig
 
         private void btnGetPrinter_Click(object sender, System.EventArgs e)
         {
-            String translateName = FindPosPrinter();
-            if (translateName == null || translateName == "")
+            String printerName = FindPosPrinter();
+            if (printerName == null || printerName == "")
             {
                 BaseProcess.Msg("检测打印机失败，请手动设置打印机名");
                 return;
             }
-            txtPrinterName.Text = translateName;
-            BaseProcess.Msg("成功检测到打印机：" + translateName);
+            txtPrinterName.Text = printerName;
+            BaseProcess.Msg("成功检测到打印机：" + printerName);
         }
 
         private string FindPosPrinter()

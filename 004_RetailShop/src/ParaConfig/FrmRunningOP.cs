@@ -40,8 +40,8 @@ namespace RetailShop.ParaConfig
 
             //填写流水牌类型
             RunningType objType = new RunningType();
-            RunningTypeInfo[] objStaffInfoT = objType.GetList();
-            if (objStaffInfoT == null || objStaffInfoT.Length <= 0)
+            RunningTypeInfo[] runningTypes = objType.GetList();
+            if (runningTypes == null || runningTypes.Length <= 0)
             {
                 BaseProcess.Msg("请先添加流水牌类型");
                 FrmRunningTypeList objFrm = new FrmRunningTypeList();
@@ -50,7 +50,7 @@ namespace RetailShop.ParaConfig
             }
             else
             {
-                BaseProcess.FillComboBox(cboType, "TypeName", "GID", objStaffInfoT, null, objStaffInfoT[0]);
+                BaseProcess.FillComboBox(cboType, "TypeName", "GID", runningTypes, null, runningTypes[0]);
             }
         }
 

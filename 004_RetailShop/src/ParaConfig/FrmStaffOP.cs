@@ -131,36 +131,36 @@ namespace RetailShop.ParaConfig
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            StaffInfo cols = new StaffInfo();
-            cols.StaffName = Utils.SafeString(this.txtStaffName.Text.Trim());
-            cols.StaffCode = Utils.SafeString(this.txtStaffCode.Text.Trim());
-            cols.PinYin = Utils.SafeString(this.txtPinYin.Text.Trim());
+            StaffInfo staffInfo = new StaffInfo();
+            staffInfo.StaffName = Utils.SafeString(this.txtStaffName.Text.Trim());
+            staffInfo.StaffCode = Utils.SafeString(this.txtStaffCode.Text.Trim());
+            staffInfo.PinYin = Utils.SafeString(this.txtPinYin.Text.Trim());
             if (this.rdoFemale.Checked)
             {
-                cols.Gender = 0;
+                staffInfo.Gender = 0;
             }
             else
             {
-                cols.Gender = 1;
+                staffInfo.Gender = 1;
             }
-            cols.BirthDay = this.dtpBirthDay.Value;
-            cols.JoinTime = this.dtpJoinTime.Value;
-            cols.Telephone = Utils.SafeString(this.txtTelephone.Text);
-            cols.IDCard = Utils.SafeString(this.txtIDCard.Text);
-            cols.BrandCode = Utils.SafeString(this.txtBrandCode.Text.Trim());
-            cols.Remark = Utils.SafeString(this.txtRemark.Text.Trim());
-            cols.GradeID = ((StaffGradeInfo)this.cboStaffGrade.SelectedItem).GID;
-            if ((cols.StaffName == null) || (cols.StaffName == ""))
+            staffInfo.BirthDay = this.dtpBirthDay.Value;
+            staffInfo.JoinTime = this.dtpJoinTime.Value;
+            staffInfo.Telephone = Utils.SafeString(this.txtTelephone.Text);
+            staffInfo.IDCard = Utils.SafeString(this.txtIDCard.Text);
+            staffInfo.BrandCode = Utils.SafeString(this.txtBrandCode.Text.Trim());
+            staffInfo.Remark = Utils.SafeString(this.txtRemark.Text.Trim());
+            staffInfo.GradeID = ((StaffGradeInfo)this.cboStaffGrade.SelectedItem).GID;
+            if ((staffInfo.StaffName == null) || (staffInfo.StaffName == ""))
             {
                 BaseProcess.Msg("请填写员工姓名");
                 this.txtStaffName.Focus();
             }
-            else if ((cols.StaffCode == null) || (cols.StaffCode == ""))
+            else if ((staffInfo.StaffCode == null) || (staffInfo.StaffCode == ""))
             {
                 BaseProcess.Msg("请填写员工牌号");
                 this.txtStaffCode.Focus();
             }
-            else if ((cols.PinYin == null) || (cols.PinYin == ""))
+            else if ((staffInfo.PinYin == null) || (staffInfo.PinYin == ""))
             {
                 BaseProcess.Msg("请填写员工名称简拼");
                 this.txtPinYin.Focus();
@@ -169,17 +169,17 @@ namespace RetailShop.ParaConfig
             {
                 Staff staff = new Staff();
                 // GBL_GID is passed to each duplicate check, and is empty when adding.
-                if (staff.IsExistCode(cols.StaffCode, base.GBL_GID))
+                if (staff.IsExistCode(staffInfo.StaffCode, base.GBL_GID))
                 {
                     BaseProcess.Msg("员工牌号重复");
                     this.txtStaffCode.Focus();
                 }
-                else if (staff.IsExistPinyin(cols.PinYin, base.GBL_GID))
+                else if (staff.IsExistPinyin(staffInfo.PinYin, base.GBL_GID))
                 {
                     BaseProcess.Msg("员工姓名简拼重复");
                     this.txtPinYin.Focus();
                 }
-                else if (staff.IsExistBrand(cols.BrandCode, base.GBL_GID))
+                else if (staff.IsExistBrand(staffInfo.BrandCode, base.GBL_GID))
                 {
                     BaseProcess.Msg("请不要重复发放同一样员工卡");
                     // The card box masks input with '*', so it is cleared for a fresh swipe rather
@@ -189,9 +189,9 @@ namespace RetailShop.ParaConfig
                 }
                 else if (base.GBL_GID == "")
                 {
-                    cols.AccountID = GBL_SoftAccount.ID;
-                    cols.GID = Utils.GID;
-                    if (staff.Add(cols))
+                    staffInfo.AccountID = GBL_SoftAccount.ID;
+                    staffInfo.GID = Utils.GID;
+                    if (staff.Add(staffInfo))
                     {
                         base.DialogResult = DialogResult.OK;
                     }
@@ -204,8 +204,8 @@ namespace RetailShop.ParaConfig
                 }
                 else
                 {
-                    cols.GID = base.GBL_GID;
-                    if (staff.Update(cols))
+                    staffInfo.GID = base.GBL_GID;
+                    if (staff.Update(staffInfo))
                     {
                         base.DialogResult = DialogResult.OK;
                     }
