@@ -24,7 +24,7 @@ namespace RetailShop.ParaConfig
             this.TypeID = bi.TypeID;
            
             // Only 1 shows as female; any other stored value shows as male and is saved back as 2.
-            if (bi.Gender == 1)
+            if (bi.Gender == (int)ControlLibs.BaseInputType.MemberGender.女)
             {
                 this.rdoFemale.Checked = true;
                 this.rdoMan.Checked = false;
@@ -86,11 +86,11 @@ namespace RetailShop.ParaConfig
             bi.TypeID = ((BrandTypeInfo)cboTypeID.SelectedItem).GID;
             if (this.rdoFemale.Checked)
             {
-                bi.Gender = 1;
+                bi.Gender = (int)ControlLibs.BaseInputType.MemberGender.女;
             }
             else
             {
-                bi.Gender = 2;
+                bi.Gender = (int)ControlLibs.BaseInputType.MemberGender.男;
             }
                 
             // The code field may be left empty; only the number is required.
