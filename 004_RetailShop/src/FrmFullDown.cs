@@ -193,12 +193,12 @@ namespace RetailShop
                     lblProgress.Text = FinishCount.ToString() + "/" + TotalCount.ToString();
                     // Rows per millisecond: 1000 rows over 4000 ms gives 0.25, shown as 250 per
                     // second, and 10000 total rows finish 40000 ms after the start.
-                    double sudu = FinishCount / ProcessTimeLen;
-                    if (sudu > 0)
+                    double rowsPerMs = FinishCount / ProcessTimeLen;
+                    if (rowsPerMs > 0)
                     {
-                        lblFinishTime.Text = ProcessStartTime.AddMilliseconds(TotalCount / sudu).ToString();
+                        lblFinishTime.Text = ProcessStartTime.AddMilliseconds(TotalCount / rowsPerMs).ToString();
                     }
-                    lblSpeed.Text = Convert.ToInt64(sudu * 1000).ToString() + "条/秒";
+                    lblSpeed.Text = Convert.ToInt64(rowsPerMs * 1000).ToString() + "条/秒";
                 }
             }
         }
