@@ -86,7 +86,7 @@ namespace RetailShop.Business
 			al.Add(rsi);
 
 			MemberDiscountSuitInfo [] _mdsi=(MemberDiscountSuitInfo[])al.ToArray(typeof(MemberDiscountSuitInfo)) ;
-			BaseProcess.FillComboBox(cboDiscountSuit,"SuitName","GID",(object[])_mdsi,null,(object)rsi);
+			BaseProcess.FillComboBox(cboDiscountSuit,"SuitName","GID",_mdsi,null,rsi);
 
 			// A count of 1 or less means only the placeholder is present. Cancelling during Load
 			// closes the dialog before it is used.

@@ -213,7 +213,7 @@ namespace RetailShop.DeductConfig
         private void btnModifyDeduct_Click(object sender, EventArgs e)
         {
             // An empty key means no row is selected, so there is nothing to edit.
-            string gid = (string)(object)DataProcess.BaseProcess.FindKeyValueFormGridSingle(this.dgvDeductList);
+            string gid = (string)DataProcess.BaseProcess.FindKeyValueFormGridSingle(this.dgvDeductList);
             if (gid == "")
             {
                 return;
@@ -235,7 +235,7 @@ namespace RetailShop.DeductConfig
 
         private void btnDeleteDeduct_Click(object sender, EventArgs e)
         {
-            string gid = (string)(object)DataProcess.BaseProcess.FindKeyValueFormGridSingle(this.dgvDeductList);
+            string gid = (string)DataProcess.BaseProcess.FindKeyValueFormGridSingle(this.dgvDeductList);
             if (gid == "")
             {
                 return;
