@@ -111,7 +111,7 @@ namespace ControlLibs
 				// Holds the rights the operator lacks, not the ones held. A control matching an
 				// entry here is restricted. When the full rights table is not loaded this is null
 				// and nothing is restricted.
-				PowerItemInfo[] item=this.GetEffectPowerItems(BaseForm.GBL_OperatorPowerAll,
+				PowerItemInfo[] withheld=this.GetWithheldPowerItems(BaseForm.GBL_OperatorPowerAll,
 					BaseForm.GBL_OperatorPower );
 				//获取主窗体的名称
 				string ParentCode=this.Name;
@@ -138,22 +138,22 @@ namespace ControlLibs
 					//关联控键组
 					string NonPowerRelative="";
 					//从当前打开窗体的名称中校验有权限的功能
-					if(item!=null && item.Length>0)
+					if(withheld!=null && withheld.Length>0)
 					{
 						// The loop never stops early, so when several entries match, the last one
 						// decides the level and action.
-						for(int p=0;p<item.Length;p++)
+						for(int p=0;p<withheld.Length;p++)
 						{
 							//权限控件的编号后缀名与窗体的名称后缀对应
-							if(it.FullName.EndsWith(item[p].ModuleCode))
+							if(it.FullName.EndsWith(withheld[p].ModuleCode))
 							{
 								//权限项的父节点编号同窗体附节点编号对应
-								if(it.FullName.IndexOf(item[p].ParentCode)!=-1 || item[p].ParentCode=="FrmMain")
+								if(it.FullName.IndexOf(withheld[p].ParentCode)!=-1 || withheld[p].ParentCode=="FrmMain")
 								{
 									//获取权限的级别
-									Level=item[p].ModuleType;
-									NonPowerAction=item[p].NonPowerAction;
-									NonPowerRelative=item[p].NonPowerRelative;
+									Level=withheld[p].ModuleType;
+									NonPowerAction=withheld[p].NonPowerAction;
+									NonPowerRelative=withheld[p].NonPowerRelative;
 								}
 							}
 						}
@@ -291,22 +291,22 @@ namespace ControlLibs
 			{
 				//检查当窗体是否有权限打开模块
 				BaseForm Base=new BaseForm();
-				PowerItemInfo[] items=Base.GetEffectPowerItems(BaseForm.GBL_OperatorPowerAll,BaseForm.GBL_OperatorPower);
+				PowerItemInfo[] items=Base.GetWithheldPowerItems(BaseForm.GBL_OperatorPowerAll,BaseForm.GBL_OperatorPower);
 				string CurrForm=form.GetType().FullName;
-				bool Permission=false;
+				bool denied=false;
 				for(int i=0;items!=null && i<items.Length;i++)
 				{
                     // Only withheld entries with level 0 and action 0 count. A match sets
-                    // Permission to true, and the form is then refused and disposed.
+                    // denied to true, and the form is then refused and disposed.
                     if (items[i].ModuleType == 0 && items[i].NonPowerAction == 0 && CurrForm.EndsWith(items[i].ModuleCode))
                     {
                         if (CurrForm.IndexOf(items[i].ParentCode) != -1 || items[i].ParentCode == "FrmMain")
                         {
-                            Permission = true;
+                            denied = true;
                         }
                     }
 				}
-				if(Permission)
+				if(denied)
 				{
 					form.Dispose() ;
 					MessageBox.Show("权限不足访问当前模块");
@@ -342,9 +342,9 @@ namespace ControlLibs
 			}
 		}
         /// <summary>
-        /// 获取可用的权限控件
+        /// 获取操作员未拥有的权限控件
         /// </summary>
-        private PowerItemInfo[] GetEffectPowerItems(PowerItemInfo[] alls, PowerItemInfo[] has)
+        private PowerItemInfo[] GetWithheldPowerItems(PowerItemInfo[] alls, PowerItemInfo[] has)
         {
             if (alls == null)
             {
