@@ -776,22 +776,22 @@ namespace DataProcess
                 //如果是固定的数据表格，就读取其配置信息
                 configs = dataGridView.GetCustomerColumnConfig();
             }
-            bool CanUse = false;
+            bool hiddenByConfig = false;
             if (configs != null)
             {
                 foreach (ControlLibs.DataGridViewEx.DataGridCoustomerConfigInfo conf in configs.Configs)
                 {
-                    // A matching saved entry with both flags at 0 sets CanUse, and then the column
+                    // A matching saved entry with both flags at 0 sets hiddenByConfig, and then the column
                     // is not added at all. So the saved configuration can remove a column from
                     // ColumnList.
                     if (conf.SysHidden == 0 && conf.CoustomerShow == 0 && conf.ColumnName == dataPropertyName)
                     {
-                        CanUse = true;
+                        hiddenByConfig = true;
                         break;
                     }
                 }
             }
-            if (!CanUse)
+            if (!hiddenByConfig)
             {
                 //创建新表头
                 System.Windows.Forms.DataGridViewTextBoxColumn column = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -840,19 +840,19 @@ namespace DataProcess
                 //如果是固定的数据表格，就读取其配置信息
                 configs = dataGridView.GetCustomerColumnConfig();
             }
-            bool CanUse = false;
+            bool hiddenByConfig = false;
             if (configs != null)
             {
                 foreach (ControlLibs.DataGridViewEx.DataGridCoustomerConfigInfo conf in configs.Configs)
                 {
                     if (conf.SysHidden == 0 && conf.CoustomerShow == 0 && conf.ColumnName == dataPropertyName)
                     {
-                        CanUse = true;
+                        hiddenByConfig = true;
                         break;
                     }
                 }
             }
-            if (!CanUse)
+            if (!hiddenByConfig)
             {
                 //创建新表头
                 System.Windows.Forms.DataGridViewTextBoxColumn column = new System.Windows.Forms.DataGridViewTextBoxColumn();
