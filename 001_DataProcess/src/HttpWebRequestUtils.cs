@@ -20,33 +20,33 @@ namespace DataProcess
             byte[] Result = ExcuteRequest(BaseProcess.ServerURL, obj);
             PublicMessageInfo pmi = null;
 
-            bool IsChanged = false;
+            bool failed = false;
             try
             {
                 pmi = (PublicMessageInfo)Utils.Deserialize(Result);
             }
             catch
             {
-                IsChanged = true;
+                failed = true;
             }
 
-            while (i < 6 && IsChanged)
+            while (i < 6 && failed)
             {
                 Result = ExcuteRequest(BaseProcess.ServerURL, obj);
-                IsChanged = Result == null;
+                failed = Result == null;
                 try
                 {
                     pmi = (PublicMessageInfo)Utils.Deserialize(Result);
                 }
                 catch
                 {
-                    IsChanged = true;
+                    failed = true;
                 }
 
                 i++;
             }
 
-            if (IsChanged)
+            if (failed)
             {
                 PublicMessageInfo pmta = new PublicMessageInfo();
                 pmta.Action = obj.Action;
