@@ -251,12 +251,12 @@ namespace ControlLibs.NumberTextBoxEx
                     bool isDot = wParam == (int)'.';
 
                     // 小数点位置
-                    int cursorPosition = Text.IndexOf('.');
+                    int dotPosition = Text.IndexOf('.');
 
                     if (isNumber)
                     {
                         // 是否允许该数字的输入
-                        if (cursorPosition != -1 && SelectionStart > cursorPosition && Text.Length - cursorPosition > _decimalDigits)
+                        if (dotPosition != -1 && SelectionStart > dotPosition && Text.Length - dotPosition > _decimalDigits)
                         {
                             // The message still reaches the base, but it carries character 0
                             // instead of the typed key.
@@ -266,10 +266,10 @@ namespace ControlLibs.NumberTextBoxEx
                         // 检查小数点
                     else if (isDot)
                     {
-                        if (cursorPosition != -1)
+                        if (dotPosition != -1)
                         {
                             // 若原来已存在小数点，则小数点不允许输入
-                            if (SelectionStart > cursorPosition || cursorPosition >= SelectionStart + SelectionLength)
+                            if (SelectionStart > dotPosition || dotPosition >= SelectionStart + SelectionLength)
                             {
                                 m.WParam = IntPtr.Zero;
                             }
