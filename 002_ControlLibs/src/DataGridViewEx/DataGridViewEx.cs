@@ -906,16 +906,16 @@ namespace ControlLibs.DataGridViewEx
             base.OnClick(e);
             if (IsFixed == true)
             {
-                int ColumHeadWidth = 0;
+                int scrollBarWidth = 0;
                 int rowHeadHeight = this.GetRowHeightSum();
                 if (rowHeadHeight > this.DisplayRectangle.Height)
                 {
-                    ColumHeadWidth = SystemInformation.VerticalScrollBarWidth;
+                    scrollBarWidth = SystemInformation.VerticalScrollBarWidth;
                 }
                 this.pbGridColumnEdit.Visible = true;
                 // The 16 px icon sits at the top right corner. It moves left by the vertical
                 // scrollbar width when the rows are taller than the display area.
-                pbGridColumnEdit.Location = new Point(this.Width - 16 - ColumHeadWidth, 1);
+                pbGridColumnEdit.Location = new Point(this.Width - 16 - scrollBarWidth, 1);
             }
             else
             {
