@@ -748,42 +748,42 @@ namespace ControlLibs.DataGridViewEx
         private void PaintingFont(DataGridViewCellPaintingEventArgs e, int cellwidth, int UpRows, int DownRows, int count)
         {
             SolidBrush fontbackground = new SolidBrush(e.CellStyle.ForeColor);
-            int heigh, width, cellheight;
-            heigh = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Height;
-            width = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Width;
+            int textHeight, textWidth, cellheight;
+            textHeight = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Height;
+            textWidth = (int)e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Width;
             cellheight = e.CellBounds.Height;
             if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomCenter)
             {
                 // Bottom alignments measure from this row down through DownRows rows, which ends
                 // at the bottom of the run's last row.
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y + cellheight * DownRows - heigh);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - textWidth) / 2, e.CellBounds.Y + cellheight * DownRows - textHeight);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomLeft)
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y + cellheight * DownRows - heigh);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y + cellheight * DownRows - textHeight);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomRight)
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y + cellheight * DownRows - heigh);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - textWidth, e.CellBounds.Y + cellheight * DownRows - textHeight);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter)
             {
                 // Row heights are assumed equal. With cellheight 23, UpRows 2, count 4 and text
                 // height 15: Y - 23 + (92 - 15) / 2 = Y + 15, which is the middle of the four-row
                 // block seen from row 4.
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - textWidth) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - textHeight) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleLeft)
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - textHeight) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleRight)
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - textWidth, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - textHeight) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopCenter)
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1));
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - textWidth) / 2, e.CellBounds.Y - cellheight * (UpRows - 1));
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopLeft)
             {
@@ -791,11 +791,11 @@ namespace ControlLibs.DataGridViewEx
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopRight)
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - width, e.CellBounds.Y - cellheight * (UpRows - 1));
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + cellwidth - textWidth, e.CellBounds.Y - cellheight * (UpRows - 1));
             }
             else
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - width) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - heigh) / 2);
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, fontbackground, e.CellBounds.X + (cellwidth - textWidth) / 2, e.CellBounds.Y - cellheight * (UpRows - 1) + (cellheight * count - textHeight) / 2);
             }
         }
         private List<string> _mergecolumnname = new List<string>();
