@@ -212,7 +212,7 @@ namespace DataProcess
         {
             // Template for three triggers per table; every {SystemTableName} is replaced by the
             // table name without its FZ_ prefix, so FZ_Goods yields GoodsOnInsert on [FZ_Goods].
-            string conStr = @"CREATE TRIGGER [{SystemTableName}OnInsert]
+            string triggerTemplate = @"CREATE TRIGGER [{SystemTableName}OnInsert]
 AFTER INSERT
 ON [FZ_{SystemTableName}]
 FOR EACH ROW
@@ -268,7 +268,7 @@ END;
                 {
                     // The result is only SQL text to be run by the caller; nothing is created
                     // here. Running it twice fails, since the trigger names already exist.
-                    retstr += conStr.Replace("{SystemTableName}", al[i].ToString().Replace("FZ_",""));
+                    retstr += triggerTemplate.Replace("{SystemTableName}", al[i].ToString().Replace("FZ_",""));
                 }
             }
             return retstr;
