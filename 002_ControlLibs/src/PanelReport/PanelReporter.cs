@@ -262,12 +262,12 @@ namespace ControlLibs.PanelReport
             // RowOn is wrapped in commas so that the lookup below matches whole column names only.
             // With RowOn "qty,price", column "qty" matches ",qty," but a column named "ty" does
             // not.
-            string sum = "," + gtb.RowOn + ",";
+            string onColumns = "," + gtb.RowOn + ",";
             System.Data.DataRow[] dr = dt.Select(strWhere);
             // Each " or " in the combined filter adds one more group to average over. For example,
-            // "(a=1 or a=2) and (b=3)" contains one " or ", so colCount is 2, and rows holding 10
+            // "(a=1 or a=2) and (b=3)" contains one " or ", so orGroupCount is 2, and rows holding 10
             // and 20 give 15.00.
-            int colCount = FindStringCount(strWhere, " or ") + 1; //在ColumnWhere和RowWhere之间有and 在每项Where之间有or,所以根据Where组合情况就知道平均集合数了
+            int orGroupCount = FindStringCount(strWhere, " or ") + 1; //在ColumnWhere和RowWhere之间有and 在每项Where之间有or,所以根据Where组合情况就知道平均集合数了
             decimal cellValue = 0;
             for (int i = 0; i < dr.Length; i++)
             {
@@ -275,7 +275,7 @@ namespace ControlLibs.PanelReport
                 {
                     // Only the columns listed in the row header's "on" attribute add to the cell.
                     // Every other column of the matching rows is ignored.
-                    if (sum.IndexOf("," + dt.Columns[j].ColumnName + ",") > -1)
+                    if (onColumns.IndexOf("," + dt.Columns[j].ColumnName + ",") > -1)
                     {
                         if (gtb.ColumnAction == "none")
                         {
@@ -297,9 +297,9 @@ namespace ControlLibs.PanelReport
                         {
                             try
                             {
-                                // The "avg" column action divides every value by colCount before
+                                // The "avg" column action divides every value by orGroupCount before
                                 // adding it, whatever the row action is.
-                                cellValue = cellValue + Convert.ToDecimal(dr[i][j]) / (decimal)colCount;
+                                cellValue = cellValue + Convert.ToDecimal(dr[i][j]) / (decimal)orGroupCount;
                             }
                             catch
                             {
