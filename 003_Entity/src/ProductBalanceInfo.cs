@@ -33,14 +33,11 @@ namespace Entity
             set { _ProductID = value; }
         }
 
-        /// <summary>
-        /// The field is spelled _ProduceName but backs ProductName; rename them together.
-        /// </summary>
-        private string _ProduceName;
+        private string _ProductName;
         public string ProductName
         {
-            get { return _ProduceName; }
-            set { _ProduceName = value; }
+            get { return _ProductName; }
+            set { _ProductName = value; }
         }
 
         private string _ProductCode;
