@@ -234,7 +234,7 @@ namespace ControlLibs.DataGridViewEx
 				DataGridCoustomerConfigCollectionInfo EditInfo=new DataGridCoustomerConfigCollectionInfo();
 				EditInfo.Configs = (DataGridCoustomerConfigInfo[])list.ToArray(typeof(DataGridCoustomerConfigInfo));
 				EditInfo.SerialCode=dgv.FindForm().GetType().FullName+"."+dgv.Name;
-				byte[] PaperbackBytes=Utils.Serialize(EditInfo);
+				byte[] configBytes=Utils.Serialize(EditInfo);
 				string dir=dgv.FindForm().GetType().FullName;
 				string[] dirs=dir.Split('.');
 				dir = "";
@@ -263,7 +263,7 @@ namespace ControlLibs.DataGridViewEx
 				}
 				//写入文件
 				System.IO.FileStream fs=new System.IO.FileStream(FilePath,System.IO.FileMode.Create,System.IO.FileAccess.ReadWrite);
-				fs.Write(PaperbackBytes,0,PaperbackBytes.Length);
+				fs.Write(configBytes,0,configBytes.Length);
 				fs.Close();
 				fs.Dispose();
 				this.DialogResult=DialogResult.OK;
