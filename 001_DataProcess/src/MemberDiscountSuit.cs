@@ -151,56 +151,56 @@ namespace DataProcess
 
         public MemberDiscountSuitInfo GetItem(string GID)
         {
-            MemberDiscountSuitInfo mcsi = new MemberDiscountSuitInfo();
+            MemberDiscountSuitInfo mdsi = new MemberDiscountSuitInfo();
             using (DbDataReader DataReader = GetDbUtility().ExecuteReader(
                 "select mcs.*,m.MemberName,m.CardNumber,cs.SuitName from FZ_MemberDiscountSuit as mcs left join FZ_Member as m on m.GID=mcs.MemberID left join FZ_DiscountSuit as cs on cs.GID=mcs.SuitID where mcs.GID={0}", GID))
             {
                 if (DataReader.Read())
                 {
-                    mcsi.GID = (string)DataReader["GID"];
-                    mcsi.MemberID = (string)DataReader["MemberID"];
+                    mdsi.GID = (string)DataReader["GID"];
+                    mdsi.MemberID = (string)DataReader["MemberID"];
                     if (DataReader["MemberName"] != System.DBNull.Value)
                     {
-                        mcsi.MemberName = (string)DataReader["MemberName"];
+                        mdsi.MemberName = (string)DataReader["MemberName"];
                     }
                     else
                     {
-                        mcsi.MemberName = "会员不存在";
+                        mdsi.MemberName = "会员不存在";
                     }
                     if (DataReader["CardNumber"] != System.DBNull.Value)
                     {
-                        mcsi.CardNumber = (string)DataReader["CardNumber"];
+                        mdsi.CardNumber = (string)DataReader["CardNumber"];
                     }
                     else
                     {
-                        mcsi.CardNumber = "无卡";
+                        mdsi.CardNumber = "无卡";
                     }
-                    mcsi.BillCode = (string)DataReader["BillCode"];
-                    mcsi.SuitID = (string)DataReader["SuitID"];
+                    mdsi.BillCode = (string)DataReader["BillCode"];
+                    mdsi.SuitID = (string)DataReader["SuitID"];
                     if (DataReader["SuitName"] != System.DBNull.Value)
                     {
-                        mcsi.SuitName = (string)DataReader["SuitName"];
+                        mdsi.SuitName = (string)DataReader["SuitName"];
                     }
                     else
                     {
-                        mcsi.SuitName = "套餐不存在";
+                        mdsi.SuitName = "套餐不存在";
                     }
-                    mcsi.SuitFee = (decimal)DataReader["SuitFee"];
-                    mcsi.BalanceFee = (decimal)DataReader["BalanceFee"];
-                    mcsi.Discount = (decimal)DataReader["Discount"];
-                    mcsi.ProjectProperty = (string)DataReader["ProjectProperty"];
-                    mcsi.ProductProperty = (string)DataReader["ProductProperty"];
-                    mcsi.IsEnabled = (int)DataReader["IsEnabled"];
-                    mcsi.OperatorID = (string)DataReader["OperatorID"];
-                    mcsi.OperatorName = (string)DataReader["OperatorName"];
-                    mcsi.ExpiredTime = (DateTime)DataReader["ExpiredTime"];
-                    mcsi.CreateTime = (DateTime)DataReader["CreateTime"];
-                    mcsi.AccountID = (long)DataReader["AccountID"];
-                    mcsi.ShopName = BaseProcess.GetShopName(mcsi.AccountID);
+                    mdsi.SuitFee = (decimal)DataReader["SuitFee"];
+                    mdsi.BalanceFee = (decimal)DataReader["BalanceFee"];
+                    mdsi.Discount = (decimal)DataReader["Discount"];
+                    mdsi.ProjectProperty = (string)DataReader["ProjectProperty"];
+                    mdsi.ProductProperty = (string)DataReader["ProductProperty"];
+                    mdsi.IsEnabled = (int)DataReader["IsEnabled"];
+                    mdsi.OperatorID = (string)DataReader["OperatorID"];
+                    mdsi.OperatorName = (string)DataReader["OperatorName"];
+                    mdsi.ExpiredTime = (DateTime)DataReader["ExpiredTime"];
+                    mdsi.CreateTime = (DateTime)DataReader["CreateTime"];
+                    mdsi.AccountID = (long)DataReader["AccountID"];
+                    mdsi.ShopName = BaseProcess.GetShopName(mdsi.AccountID);
                 }
                 DataReader.Close();
             }
-            return mcsi;
+            return mdsi;
         }
 
         public MemberDiscountSuitInfo[] Search(bool IsLimitOnTime, DateTime StartTime, DateTime EndTime,string SuitID,string SearchKey)
@@ -224,48 +224,48 @@ namespace DataProcess
             {
                 while (DataReader.Read())
                 {
-                    MemberDiscountSuitInfo mcsi = new MemberDiscountSuitInfo();
-                    mcsi.GID = (string)DataReader["GID"];
-                    mcsi.MemberID = (string)DataReader["MemberID"];
+                    MemberDiscountSuitInfo mdsi = new MemberDiscountSuitInfo();
+                    mdsi.GID = (string)DataReader["GID"];
+                    mdsi.MemberID = (string)DataReader["MemberID"];
                     if (DataReader["MemberName"] != System.DBNull.Value)
                     {
-                        mcsi.MemberName = (string)DataReader["MemberName"];
+                        mdsi.MemberName = (string)DataReader["MemberName"];
                     }
                     else
                     {
-                        mcsi.MemberName = "会员不存在";
+                        mdsi.MemberName = "会员不存在";
                     }
                     if (DataReader["CardNumber"] != System.DBNull.Value)
                     {
-                        mcsi.CardNumber = (string)DataReader["CardNumber"];
+                        mdsi.CardNumber = (string)DataReader["CardNumber"];
                     }
                     else
                     {
-                        mcsi.CardNumber = "无卡";
+                        mdsi.CardNumber = "无卡";
                     }
-                    mcsi.BillCode = (string)DataReader["BillCode"];
-                    mcsi.SuitID = (string)DataReader["SuitID"];
+                    mdsi.BillCode = (string)DataReader["BillCode"];
+                    mdsi.SuitID = (string)DataReader["SuitID"];
                     if (DataReader["SuitName"] != System.DBNull.Value)
                     {
-                        mcsi.SuitName = (string)DataReader["SuitName"];
+                        mdsi.SuitName = (string)DataReader["SuitName"];
                     }
                     else
                     {
-                        mcsi.SuitName = "套餐不存在";
+                        mdsi.SuitName = "套餐不存在";
                     }
-                    mcsi.SuitFee = (decimal)DataReader["SuitFee"];
-                    mcsi.BalanceFee = (decimal)DataReader["BalanceFee"];
-                    mcsi.Discount = (decimal)DataReader["Discount"];
-                    mcsi.ProjectProperty = (string)DataReader["ProjectProperty"];
-                    mcsi.ProductProperty = (string)DataReader["ProductProperty"];
-                    mcsi.IsEnabled = (int)DataReader["IsEnabled"];
-                    mcsi.OperatorID = (string)DataReader["OperatorID"];
-                    mcsi.OperatorName = (string)DataReader["OperatorName"];
-                    mcsi.ExpiredTime = (DateTime)DataReader["ExpiredTime"];
-                    mcsi.CreateTime = (DateTime)DataReader["CreateTime"];
-                    mcsi.AccountID = (long)DataReader["AccountID"];
-                    mcsi.ShopName = BaseProcess.GetShopName(mcsi.AccountID);
-                    al.Add(mcsi);
+                    mdsi.SuitFee = (decimal)DataReader["SuitFee"];
+                    mdsi.BalanceFee = (decimal)DataReader["BalanceFee"];
+                    mdsi.Discount = (decimal)DataReader["Discount"];
+                    mdsi.ProjectProperty = (string)DataReader["ProjectProperty"];
+                    mdsi.ProductProperty = (string)DataReader["ProductProperty"];
+                    mdsi.IsEnabled = (int)DataReader["IsEnabled"];
+                    mdsi.OperatorID = (string)DataReader["OperatorID"];
+                    mdsi.OperatorName = (string)DataReader["OperatorName"];
+                    mdsi.ExpiredTime = (DateTime)DataReader["ExpiredTime"];
+                    mdsi.CreateTime = (DateTime)DataReader["CreateTime"];
+                    mdsi.AccountID = (long)DataReader["AccountID"];
+                    mdsi.ShopName = BaseProcess.GetShopName(mdsi.AccountID);
+                    al.Add(mdsi);
                 }
                 DataReader.Close();
             }
@@ -280,48 +280,48 @@ namespace DataProcess
             {
                 while (DataReader.Read())
                 {
-                    MemberDiscountSuitInfo mcsi = new MemberDiscountSuitInfo();
-                    mcsi.GID = (string)DataReader["GID"];
-                    mcsi.MemberID = (string)DataReader["MemberID"];
+                    MemberDiscountSuitInfo mdsi = new MemberDiscountSuitInfo();
+                    mdsi.GID = (string)DataReader["GID"];
+                    mdsi.MemberID = (string)DataReader["MemberID"];
                     if (DataReader["MemberName"] != System.DBNull.Value)
                     {
-                        mcsi.MemberName = (string)DataReader["MemberName"];
+                        mdsi.MemberName = (string)DataReader["MemberName"];
                     }
                     else
                     {
-                        mcsi.MemberName = "会员不存在";
+                        mdsi.MemberName = "会员不存在";
                     }
                     if (DataReader["CardNumber"] != System.DBNull.Value)
                     {
-                        mcsi.CardNumber = (string)DataReader["CardNumber"];
+                        mdsi.CardNumber = (string)DataReader["CardNumber"];
                     }
                     else
                     {
-                        mcsi.CardNumber = "无卡";
+                        mdsi.CardNumber = "无卡";
                     }
-                    mcsi.BillCode = (string)DataReader["BillCode"];
-                    mcsi.SuitID = (string)DataReader["SuitID"];
+                    mdsi.BillCode = (string)DataReader["BillCode"];
+                    mdsi.SuitID = (string)DataReader["SuitID"];
                     if (DataReader["SuitName"] != System.DBNull.Value)
                     {
-                        mcsi.SuitName = (string)DataReader["SuitName"];
+                        mdsi.SuitName = (string)DataReader["SuitName"];
                     }
                     else
                     {
-                        mcsi.SuitName = "套餐不存在";
+                        mdsi.SuitName = "套餐不存在";
                     }
-                    mcsi.SuitFee = (decimal)DataReader["SuitFee"];
-                    mcsi.BalanceFee = (decimal)DataReader["BalanceFee"];
-                    mcsi.Discount = (decimal)DataReader["Discount"];
-                    mcsi.ProjectProperty = (string)DataReader["ProjectProperty"];
-                    mcsi.ProductProperty = (string)DataReader["ProductProperty"];
-                    mcsi.IsEnabled = (int)DataReader["IsEnabled"];
-                    mcsi.OperatorID = (string)DataReader["OperatorID"];
-                    mcsi.OperatorName = (string)DataReader["OperatorName"];
-                    mcsi.ExpiredTime = (DateTime)DataReader["ExpiredTime"];
-                    mcsi.CreateTime = (DateTime)DataReader["CreateTime"];
-                    mcsi.AccountID = (long)DataReader["AccountID"];
-                    mcsi.ShopName = BaseProcess.GetShopName(mcsi.AccountID);
-                    al.Add(mcsi);
+                    mdsi.SuitFee = (decimal)DataReader["SuitFee"];
+                    mdsi.BalanceFee = (decimal)DataReader["BalanceFee"];
+                    mdsi.Discount = (decimal)DataReader["Discount"];
+                    mdsi.ProjectProperty = (string)DataReader["ProjectProperty"];
+                    mdsi.ProductProperty = (string)DataReader["ProductProperty"];
+                    mdsi.IsEnabled = (int)DataReader["IsEnabled"];
+                    mdsi.OperatorID = (string)DataReader["OperatorID"];
+                    mdsi.OperatorName = (string)DataReader["OperatorName"];
+                    mdsi.ExpiredTime = (DateTime)DataReader["ExpiredTime"];
+                    mdsi.CreateTime = (DateTime)DataReader["CreateTime"];
+                    mdsi.AccountID = (long)DataReader["AccountID"];
+                    mdsi.ShopName = BaseProcess.GetShopName(mdsi.AccountID);
+                    al.Add(mdsi);
                 }
                 DataReader.Close();
             }
