@@ -40,26 +40,26 @@ namespace DataProcess
 			{
 				while(dr.Read())
 				{
-					MemberOverdraftLogInfo uci=new MemberOverdraftLogInfo();
+					MemberOverdraftLogInfo moli=new MemberOverdraftLogInfo();
 					// Direct casts throw InvalidCastException on a NULL column. The catch rethrows
 					// it, and the finally block still closes the reader.
-					uci.GID=(string)dr["GID"];
-					uci.BillCode=(string)dr["BillCode"];
-					uci.MemberID=(string)dr["MemberID"];
-					uci.MemberName=(string)dr["MemberName"];
-					uci.CardNumber=(string)dr["CardNumber"];
-					uci.Increase=(decimal)dr["Increase"];
-					uci.Decrease=(decimal)dr["Decrease"];
-					uci.Overdraft=(decimal)dr["Overdraft"];
-					uci.BizReason=(string)dr["BizReason"];
-					uci.OperatorID=(string)dr["OperatorID"];
-					uci.OperatorName=(string)dr["OperatorName"];
-					uci.CreateTime=(DateTime)dr["CreateTime"];
-					uci.AccountID=(long)dr["AccountID"];
+					moli.GID=(string)dr["GID"];
+					moli.BillCode=(string)dr["BillCode"];
+					moli.MemberID=(string)dr["MemberID"];
+					moli.MemberName=(string)dr["MemberName"];
+					moli.CardNumber=(string)dr["CardNumber"];
+					moli.Increase=(decimal)dr["Increase"];
+					moli.Decrease=(decimal)dr["Decrease"];
+					moli.Overdraft=(decimal)dr["Overdraft"];
+					moli.BizReason=(string)dr["BizReason"];
+					moli.OperatorID=(string)dr["OperatorID"];
+					moli.OperatorName=(string)dr["OperatorName"];
+					moli.CreateTime=(DateTime)dr["CreateTime"];
+					moli.AccountID=(long)dr["AccountID"];
 
-					uci.ShopName=GetShopName(uci.AccountID);
+					moli.ShopName=GetShopName(moli.AccountID);
 
-					itemList.Add(uci);
+					itemList.Add(moli);
 				}
 			}
 			catch
@@ -98,24 +98,24 @@ namespace DataProcess
 			{
 				while(dr.Read())
 				{
-					MemberOverdraftLogInfo uci=new MemberOverdraftLogInfo();
-					uci.GID=(string)dr["GID"];
-					uci.BillCode=(string)dr["BillCode"];
-					uci.MemberID=(string)dr["MemberID"];
-					uci.MemberName=(string)dr["MemberName"];
-					uci.CardNumber=(string)dr["CardNumber"];
-					uci.Increase=(decimal)dr["Increase"];
-					uci.Decrease=(decimal)dr["Decrease"];
-					uci.Overdraft=(decimal)dr["Overdraft"];
-					uci.BizReason=(string)dr["BizReason"];
-					uci.OperatorID=(string)dr["OperatorID"];
-					uci.OperatorName=(string)dr["OperatorName"];
-					uci.CreateTime=(DateTime)dr["CreateTime"];
-					uci.AccountID=(long)dr["AccountID"];
+					MemberOverdraftLogInfo moli=new MemberOverdraftLogInfo();
+					moli.GID=(string)dr["GID"];
+					moli.BillCode=(string)dr["BillCode"];
+					moli.MemberID=(string)dr["MemberID"];
+					moli.MemberName=(string)dr["MemberName"];
+					moli.CardNumber=(string)dr["CardNumber"];
+					moli.Increase=(decimal)dr["Increase"];
+					moli.Decrease=(decimal)dr["Decrease"];
+					moli.Overdraft=(decimal)dr["Overdraft"];
+					moli.BizReason=(string)dr["BizReason"];
+					moli.OperatorID=(string)dr["OperatorID"];
+					moli.OperatorName=(string)dr["OperatorName"];
+					moli.CreateTime=(DateTime)dr["CreateTime"];
+					moli.AccountID=(long)dr["AccountID"];
 
-					uci.ShopName=GetShopName(uci.AccountID);
+					moli.ShopName=GetShopName(moli.AccountID);
 
-					itemList.Add(uci);
+					itemList.Add(moli);
 				}
 			}
 			catch
@@ -157,24 +157,24 @@ namespace DataProcess
 			{
 				while(dr.Read())
 				{
-					MemberOverdraftLogInfo uci=new MemberOverdraftLogInfo();
-					uci.GID=(string)dr["GID"];
-					uci.BillCode=(string)dr["BillCode"];
-					uci.MemberID=(string)dr["MemberID"];
-					uci.MemberName=(string)dr["MemberName"];
-					uci.CardNumber=(string)dr["CardNumber"];
-					uci.Increase=(decimal)dr["Increase"];
-					uci.Decrease=(decimal)dr["Decrease"];
-					uci.Overdraft=(decimal)dr["Overdraft"];
-					uci.BizReason=(string)dr["BizReason"];
-					uci.OperatorID=(string)dr["OperatorID"];
-					uci.OperatorName=(string)dr["OperatorName"];
-					uci.CreateTime=(DateTime)dr["CreateTime"];
-					uci.AccountID=(long)dr["AccountID"];
+					MemberOverdraftLogInfo moli=new MemberOverdraftLogInfo();
+					moli.GID=(string)dr["GID"];
+					moli.BillCode=(string)dr["BillCode"];
+					moli.MemberID=(string)dr["MemberID"];
+					moli.MemberName=(string)dr["MemberName"];
+					moli.CardNumber=(string)dr["CardNumber"];
+					moli.Increase=(decimal)dr["Increase"];
+					moli.Decrease=(decimal)dr["Decrease"];
+					moli.Overdraft=(decimal)dr["Overdraft"];
+					moli.BizReason=(string)dr["BizReason"];
+					moli.OperatorID=(string)dr["OperatorID"];
+					moli.OperatorName=(string)dr["OperatorName"];
+					moli.CreateTime=(DateTime)dr["CreateTime"];
+					moli.AccountID=(long)dr["AccountID"];
 
-					uci.ShopName=GetShopName(uci.AccountID);
+					moli.ShopName=GetShopName(moli.AccountID);
 
-					itemList.Add(uci);
+					itemList.Add(moli);
 				}
 			}
 			catch
