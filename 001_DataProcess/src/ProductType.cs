@@ -10,21 +10,21 @@ namespace DataProcess
 {
 	public class ProductType:BaseProcess
 	{
-		public bool Add(ProductTypeInfo bti)
+		public bool Add(ProductTypeInfo pti)
 		{
 			DbUtility du=BaseProcess.GetDbUtility();
 			// The row is owned by the current shop account, whatever AccountID the caller sets.
-			int c=du.ExecuteNonQuery("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},{1},{2})",bti.GID,bti.TypeName,BaseProcess.SoftAccountID);
+			int c=du.ExecuteNonQuery("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},{1},{2})",pti.GID,pti.TypeName,BaseProcess.SoftAccountID);
 			if(c>0)
 			{
 				return true;
 			}
 			return false;
 		}
-		public bool Update(ProductTypeInfo bti)
+		public bool Update(ProductTypeInfo pti)
 		{
 			DbUtility du=BaseProcess.GetDbUtility();
-			int c=du.ExecuteNonQuery("update FZ_ProductType set TypeName={0} where GID={1}",bti.TypeName,bti.GID);
+			int c=du.ExecuteNonQuery("update FZ_ProductType set TypeName={0} where GID={1}",pti.TypeName,pti.GID);
 			if(c>0)
 			{
 				return true;
