@@ -67,7 +67,7 @@ namespace DataProcess
 		/// </summary>
 		public BrandTypeInfo GetItem(string GID)
 		{
-			BrandTypeInfo bi=new BrandTypeInfo();
+			BrandTypeInfo bti=new BrandTypeInfo();
 			DbUtility du=GetDbUtility();
 			string sql="select * from FZ_BrandType where GID={0} limit 1";
 			using(System.Data.Common.DbDataReader dr=du.ExecuteReader(sql,GID))
@@ -76,8 +76,8 @@ namespace DataProcess
 				{
 					if(dr.Read())
 					{
-						bi.GID=(string)dr["GID"];
-						bi.TypeName=(string)dr["TypeName"];
+						bti.GID=(string)dr["GID"];
+						bti.TypeName=(string)dr["TypeName"];
 					}
 				}
 				catch{
@@ -89,7 +89,7 @@ namespace DataProcess
 				}
 			}
 			
-			return bi;
+			return bti;
 		}
 		
 		public BrandTypeInfo[] GetList()
@@ -105,12 +105,12 @@ namespace DataProcess
 				{
 					while(dr.Read())
 					{
-						BrandTypeInfo bi=new BrandTypeInfo();
-						bi.GID=(string)dr["GID"];
-						bi.TypeName=(string)dr["TypeName"];
-						bi.AccountID=(long)dr["AccountID"];
-						bi.ShopName=GetShopName(bi.AccountID);
-						objAL.Add(bi);
+						BrandTypeInfo bti=new BrandTypeInfo();
+						bti.GID=(string)dr["GID"];
+						bti.TypeName=(string)dr["TypeName"];
+						bti.AccountID=(long)dr["AccountID"];
+						bti.ShopName=GetShopName(bti.AccountID);
+						objAL.Add(bti);
 					}
 				}
 				catch{
