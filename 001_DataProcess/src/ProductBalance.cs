@@ -155,52 +155,52 @@ namespace DataProcess
 					// here.
 					if(Update(NewPbi,BillCode,7,SalePrice))
 					{
-						ProductTransferBillInfo pbii=new ProductTransferBillInfo();
-						pbii.GID=Utils.GID;
-						pbii.BillCode=BillCode;
-						pbii.BillType=7;
+						ProductTransferBillInfo ptbi=new ProductTransferBillInfo();
+						ptbi.GID=Utils.GID;
+						ptbi.BillCode=BillCode;
+						ptbi.BillType=7;
 						// The bill is recorded as fully paid with no discount or debt. For
 						// example, 4 units at 12.5 give TotalFee and HasPay of 50.
-						pbii.HasPay=SalePrice*SaleAmt;
-						pbii.InputTime=InputTime;
-						pbii.InDepotID="";
-						pbii.OffersAmt=0;
-						pbii.OutDepotID=pdi.GID;
-						pbii.OwnAmt=0;
-						pbii.ProviderID="";
-						pbii.Remark="产品销售";
-						pbii.RtfString="";
-						pbii.StaffID=StaffID;
-						pbii.TotalFee=SalePrice*SaleAmt;
-						if(pb.AddExecuted(pbii,OperatorID,OperatorName))
+						ptbi.HasPay=SalePrice*SaleAmt;
+						ptbi.InputTime=InputTime;
+						ptbi.InDepotID="";
+						ptbi.OffersAmt=0;
+						ptbi.OutDepotID=pdi.GID;
+						ptbi.OwnAmt=0;
+						ptbi.ProviderID="";
+						ptbi.Remark="产品销售";
+						ptbi.RtfString="";
+						ptbi.StaffID=StaffID;
+						ptbi.TotalFee=SalePrice*SaleAmt;
+						if(pb.AddExecuted(ptbi,OperatorID,OperatorName))
 						{
-							ProductTransferItemInfo pii=new ProductTransferItemInfo();
+							ProductTransferItemInfo ptii=new ProductTransferItemInfo();
 							Product prod=new Product();
 							ProductInfo pi2=prod.GetItem(ProductID);
-							pii.GID=Utils.GID;
-							pii.BillCode=BillCode;
-							pii.BillType=7;
-							pii.ProductName=ProductName;
-							pii.InputTime=InputTime;
-							pii.ProductID=ProductID;
-							pii.TotalPrice=SalePrice*SaleAmt;
-							pii.TransferAmt=SaleAmt;
-							pii.UnitPrice=SalePrice;
+							ptii.GID=Utils.GID;
+							ptii.BillCode=BillCode;
+							ptii.BillType=7;
+							ptii.ProductName=ProductName;
+							ptii.InputTime=InputTime;
+							ptii.ProductID=ProductID;
+							ptii.TotalPrice=SalePrice*SaleAmt;
+							ptii.TransferAmt=SaleAmt;
+							ptii.UnitPrice=SalePrice;
 							// If the product record is missing, unit, spec and color are stored as
 							// empty strings, so the line item is still written.
 							if(pi2.ProductName!=null && pi2.ProductName!="")
 							{
-								pii.UnitName=pi2.UnitName;
-								pii.ProductSpec=pi2.ProductSpec;
-								pii.ProductColor=pi2.ProductColor;
+								ptii.UnitName=pi2.UnitName;
+								ptii.ProductSpec=pi2.ProductSpec;
+								ptii.ProductColor=pi2.ProductColor;
 							}
 							else
 							{
-								pii.UnitName="";
-								pii.ProductSpec="";
-								pii.ProductColor="";
+								ptii.UnitName="";
+								ptii.ProductSpec="";
+								ptii.ProductColor="";
 							}
-							if(pi.Add(pii))
+							if(pi.Add(ptii))
 							{
 								return true;
 							}
@@ -344,7 +344,7 @@ namespace DataProcess
 		/// <returns></returns>
 		public ProductBalanceInfo GetItem(string ProductID,string DepotID)
 		{
-			ProductBalanceInfo ui=new ProductBalanceInfo();
+			ProductBalanceInfo pbi=new ProductBalanceInfo();
 			DbUtility dbUtility=GetDbUtility();
 			System.Data.Common.DbDataReader reader=
 				dbUtility.ExecuteReader("select pb.*,pi.ProductName,pi.ProductCode,pi.PinYin,pi.UnitName,pd.DepotName from FZ_ProductBalance as pb,FZ_Product as pi,FZ_ProductDepot as pd where pi.GID=pb.ProductID and pd.GID=pb.DepotID and pb.ProductID={0} and pb.DepotID={1}",ProductID,DepotID);
@@ -354,22 +354,22 @@ namespace DataProcess
 				// tell whether a row was found.
 				if(reader.Read())
 				{
-					ui.GID=(string)reader["GID"];
-					ui.ProductID=(string)reader["ProductID"];
-					ui.ProductCode=(string)reader["ProductCode"];
-					ui.ProductName=(string)reader["ProductName"];
-					ui.PinYin=(string)reader["PinYin"];
-					ui.UnitName=(string)reader["UnitName"];
-					ui.DepotID=(string)reader["DepotID"];
-					ui.DepotName=(string)reader["DepotName"];
-					ui.Balance=(decimal)reader["Balance"];
-					ui.SaleCount=(decimal)reader["SaleCount"];
-					ui.LastCostPrice=(decimal)reader["LastCostPrice"];
-					ui.AvgCostPrice=(decimal)reader["AvgCostPrice"];
-					ui.StoreCostValue=(decimal)reader["StoreCostValue"];
-					ui.StoreSaleValue=(decimal)reader["StoreSaleValue"];
-					ui.AccountID=(long)reader["AccountID"];
-					ui.ShopName=GetShopName(ui.AccountID);
+					pbi.GID=(string)reader["GID"];
+					pbi.ProductID=(string)reader["ProductID"];
+					pbi.ProductCode=(string)reader["ProductCode"];
+					pbi.ProductName=(string)reader["ProductName"];
+					pbi.PinYin=(string)reader["PinYin"];
+					pbi.UnitName=(string)reader["UnitName"];
+					pbi.DepotID=(string)reader["DepotID"];
+					pbi.DepotName=(string)reader["DepotName"];
+					pbi.Balance=(decimal)reader["Balance"];
+					pbi.SaleCount=(decimal)reader["SaleCount"];
+					pbi.LastCostPrice=(decimal)reader["LastCostPrice"];
+					pbi.AvgCostPrice=(decimal)reader["AvgCostPrice"];
+					pbi.StoreCostValue=(decimal)reader["StoreCostValue"];
+					pbi.StoreSaleValue=(decimal)reader["StoreSaleValue"];
+					pbi.AccountID=(long)reader["AccountID"];
+					pbi.ShopName=GetShopName(pbi.AccountID);
 				}
 			}
 			catch
@@ -381,7 +381,7 @@ namespace DataProcess
 				reader.Close();
 				reader.Dispose();
 			}
-			return ui;
+			return pbi;
 		}
 
 		/// <summary>
@@ -415,24 +415,24 @@ namespace DataProcess
 			{
 				while(reader.Read())
 				{
-					ProductBalanceInfo ui=new ProductBalanceInfo();
-					ui.GID=(string)reader["GID"];
-					ui.ProductID=(string)reader["ProductID"];
-					ui.ProductCode=(string)reader["ProductCode"];
-					ui.ProductName=(string)reader["ProductName"];
-					ui.PinYin=(string)reader["PinYin"];
-					ui.UnitName=(string)reader["UnitName"];
-					ui.DepotID=(string)reader["DepotID"];
-					ui.DepotName=(string)reader["DepotName"];
-					ui.Balance=(decimal)reader["Balance"];
-					ui.SaleCount=(decimal)reader["SaleCount"];
-					ui.LastCostPrice=(decimal)reader["LastCostPrice"];
-					ui.AvgCostPrice=(decimal)reader["AvgCostPrice"];
-					ui.StoreCostValue=(decimal)reader["StoreCostValue"];
-					ui.StoreSaleValue=(decimal)reader["StoreSaleValue"];
-					ui.AccountID=(long)reader["AccountID"];
-					ui.ShopName=GetShopName(ui.AccountID);
-					ais.Add(ui);
+					ProductBalanceInfo pbi=new ProductBalanceInfo();
+					pbi.GID=(string)reader["GID"];
+					pbi.ProductID=(string)reader["ProductID"];
+					pbi.ProductCode=(string)reader["ProductCode"];
+					pbi.ProductName=(string)reader["ProductName"];
+					pbi.PinYin=(string)reader["PinYin"];
+					pbi.UnitName=(string)reader["UnitName"];
+					pbi.DepotID=(string)reader["DepotID"];
+					pbi.DepotName=(string)reader["DepotName"];
+					pbi.Balance=(decimal)reader["Balance"];
+					pbi.SaleCount=(decimal)reader["SaleCount"];
+					pbi.LastCostPrice=(decimal)reader["LastCostPrice"];
+					pbi.AvgCostPrice=(decimal)reader["AvgCostPrice"];
+					pbi.StoreCostValue=(decimal)reader["StoreCostValue"];
+					pbi.StoreSaleValue=(decimal)reader["StoreSaleValue"];
+					pbi.AccountID=(long)reader["AccountID"];
+					pbi.ShopName=GetShopName(pbi.AccountID);
+					ais.Add(pbi);
 				}
 			}
 			catch
@@ -476,24 +476,24 @@ namespace DataProcess
 			{
 				while(reader.Read())
 				{
-					ProductBalanceInfo ui=new ProductBalanceInfo();
-					ui.GID=(string)reader["GID"];
-					ui.ProductID=(string)reader["ProductID"];
-					ui.ProductCode=(string)reader["ProductCode"];
-					ui.ProductName=(string)reader["ProductName"];
-					ui.PinYin=(string)reader["PinYin"];
-					ui.UnitName=(string)reader["UnitName"];
-					ui.DepotID=(string)reader["DepotID"];
-					ui.DepotName=(string)reader["DepotName"];
-					ui.Balance=(decimal)reader["Balance"];
-					ui.SaleCount=(decimal)reader["SaleCount"];
-					ui.LastCostPrice=(decimal)reader["LastCostPrice"];
-					ui.AvgCostPrice=(decimal)reader["AvgCostPrice"];
-					ui.StoreCostValue=(decimal)reader["StoreCostValue"];
-					ui.StoreSaleValue=(decimal)reader["StoreSaleValue"];
-					ui.AccountID=(long)reader["AccountID"];
-					ui.ShopName=GetShopName(ui.AccountID);
-					ais.Add(ui);
+					ProductBalanceInfo pbi=new ProductBalanceInfo();
+					pbi.GID=(string)reader["GID"];
+					pbi.ProductID=(string)reader["ProductID"];
+					pbi.ProductCode=(string)reader["ProductCode"];
+					pbi.ProductName=(string)reader["ProductName"];
+					pbi.PinYin=(string)reader["PinYin"];
+					pbi.UnitName=(string)reader["UnitName"];
+					pbi.DepotID=(string)reader["DepotID"];
+					pbi.DepotName=(string)reader["DepotName"];
+					pbi.Balance=(decimal)reader["Balance"];
+					pbi.SaleCount=(decimal)reader["SaleCount"];
+					pbi.LastCostPrice=(decimal)reader["LastCostPrice"];
+					pbi.AvgCostPrice=(decimal)reader["AvgCostPrice"];
+					pbi.StoreCostValue=(decimal)reader["StoreCostValue"];
+					pbi.StoreSaleValue=(decimal)reader["StoreSaleValue"];
+					pbi.AccountID=(long)reader["AccountID"];
+					pbi.ShopName=GetShopName(pbi.AccountID);
+					ais.Add(pbi);
 				}
 			}
 			catch
