@@ -560,17 +560,17 @@ namespace ControlLibs.PanelReport
                     }
                     else
                     {
-                        RowHeaderInfo chi = new RowHeaderInfo();
-                        chi.RowName = gtb.Name;
-                        chi.height = gtb.Height;
-                        chi.width = gtb.Width;
-                        chi.RowAction = gtb.Action;
-                        chi.on = gtb.On;
-                        chi.where = gtb.Where;
-                        chi.Location = gtb.Location;
+                        RowHeaderInfo rhi = new RowHeaderInfo();
+                        rhi.RowName = gtb.Name;
+                        rhi.height = gtb.Height;
+                        rhi.width = gtb.Width;
+                        rhi.RowAction = gtb.Action;
+                        rhi.on = gtb.On;
+                        rhi.where = gtb.Where;
+                        rhi.Location = gtb.Location;
                         // Only leaf row headers go into FinalRowList. Their order, top to bottom,
                         // is the row index used for data cells and for YOffSet in the export.
-                        FinalRowList.Add(chi);
+                        FinalRowList.Add(rhi);
                     }
                 }
             }
@@ -607,15 +607,15 @@ namespace ControlLibs.PanelReport
                     }
                     else
                     {
-                        RowHeaderInfo chi = new RowHeaderInfo();
-                        chi.RowName = gtb.Name;
-                        chi.height = gtb.Height;
-                        chi.width = gtb.Width;
-                        chi.RowAction = gtb.Action;
-                        chi.on = gtb.On;
-                        chi.where = gtb.Where;
-                        chi.Location = gtb.Location;
-                        FinalRowList.Add(chi);
+                        RowHeaderInfo rhi = new RowHeaderInfo();
+                        rhi.RowName = gtb.Name;
+                        rhi.height = gtb.Height;
+                        rhi.width = gtb.Width;
+                        rhi.RowAction = gtb.Action;
+                        rhi.on = gtb.On;
+                        rhi.where = gtb.Where;
+                        rhi.Location = gtb.Location;
+                        FinalRowList.Add(rhi);
                     }
                 }
             }
