@@ -162,20 +162,20 @@ namespace ControlLibs.CheckBoxEx
                 // Blank or null Permission means no filtering.
                 if (ckb.Permission != null && ckb.Permission.Trim() != "")
                 {
-                    string[] ppms = ckb.Permission.Split('|');
-                    for (int i = 0; i < ppms.Length; ++i)
+                    string[] entries = ckb.Permission.Split('|');
+                    for (int i = 0; i < entries.Length; ++i)
                     {
-                        if (ppms[i] != "")
+                        if (entries[i] != "")
                         {
-                            string[] fips = ppms[i].Split(':');
+                            string[] parts = entries[i].Split(':');
                             // A malformed entry throws on every message the checkbox receives.
-                            if (fips.Length != 2)
+                            if (parts.Length != 2)
                             {
-                                throw new Exception("Incorrect Permission Parameters [" + ppms[i] + "]");
+                                throw new Exception("Incorrect Permission Parameters [" + entries[i] + "]");
                             }
                             else
                             {
-                                foreach (string action in fips[1].Split(','))
+                                foreach (string action in parts[1].Split(','))
                                 {
                                     switch (action.ToLower())
                                     {

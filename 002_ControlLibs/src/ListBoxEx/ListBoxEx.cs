@@ -50,21 +50,21 @@ namespace ControlLibs.ListBoxEx
                 {
                     // Expected "key:actions|key:actions", actions split on ','; the key part is
                     // ignored.
-                    string[] ppms = lb.Permission.Split('|');
-                    for (int i = 0; i < ppms.Length; ++i)
+                    string[] entries = lb.Permission.Split('|');
+                    for (int i = 0; i < entries.Length; ++i)
                     {
-                        if (ppms[i] != "")
+                        if (entries[i] != "")
                         {
-                            string[] fips = ppms[i].Split(':');
+                            string[] parts = entries[i].Split(':');
                             // Any entry that lacks exactly one colon throws while the message is
                             // being handled.
-                            if (fips.Length != 2)
+                            if (parts.Length != 2)
                             {
-                                throw new Exception("Incorrect Permission Parameters [" + ppms[i] + "]");
+                                throw new Exception("Incorrect Permission Parameters [" + entries[i] + "]");
                             }
                             else
                             {
-                                foreach (string action in fips[1].Split(','))
+                                foreach (string action in parts[1].Split(','))
                                 {
                                     // Lower-cased but not trimmed, so a space next to the comma
                                     // stops the name matching.

@@ -66,21 +66,21 @@ namespace ControlLibs.NumericUpDownEx
                 {
                     // Entries are split on '|', then on ':'; only the part after the colon counts,
                     // as a comma list of "click" or "doubleclick".
-                    string[] ppms = nud.Permission.Split('|');
-                    for (int i = 0; i < ppms.Length; ++i)
+                    string[] entries = nud.Permission.Split('|');
+                    for (int i = 0; i < entries.Length; ++i)
                     {
-                        if (ppms[i] != "")
+                        if (entries[i] != "")
                         {
-                            string[] fips = ppms[i].Split(':');
+                            string[] parts = entries[i].Split(':');
                             // A malformed entry throws inside the message loop on every message,
                             // not once when the value is set.
-                            if (fips.Length != 2)
+                            if (parts.Length != 2)
                             {
-                                throw new Exception("Incorrect Permission Parameters [" + ppms[i] + "]");
+                                throw new Exception("Incorrect Permission Parameters [" + entries[i] + "]");
                             }
                             else
                             {
-                                foreach (string action in fips[1].Split(','))
+                                foreach (string action in parts[1].Split(','))
                                 {
                                     // Compared in lower case but not trimmed, so spaces around an
                                     // action name stop it matching.

@@ -56,21 +56,21 @@ namespace ControlLibs.RadioButtonEx
                     // Format is "key:action,action|key:action"; for example
                     // "a:click|b:doubleclick" blocks both kinds of press. The key before the colon
                     // is never checked.
-                    string[] ppms = rbe.Permission.Split('|');
-                    for (int i = 0; i < ppms.Length; ++i)
+                    string[] entries = rbe.Permission.Split('|');
+                    for (int i = 0; i < entries.Length; ++i)
                     {
-                        if (ppms[i] != "")
+                        if (entries[i] != "")
                         {
-                            string[] fips = ppms[i].Split(':');
+                            string[] parts = entries[i].Split(':');
                             // An entry with no colon or with more than one throws on every
                             // message, so a bad value breaks the control as soon as it is set.
-                            if (fips.Length != 2)
+                            if (parts.Length != 2)
                             {
-                                throw new Exception("Incorrect Permission Parameters [" + ppms[i] + "]");
+                                throw new Exception("Incorrect Permission Parameters [" + entries[i] + "]");
                             }
                             else
                             {
-                                foreach (string action in fips[1].Split(','))
+                                foreach (string action in parts[1].Split(','))
                                 {
                                     // Action names are matched case-insensitively but are not
                                     // trimmed, so "click, doubleclick" leaves " doubleclick"

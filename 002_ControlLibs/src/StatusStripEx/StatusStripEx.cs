@@ -47,21 +47,21 @@ namespace ControlLibs.StatusStripEx
                 if (sse.Permission != null && sse.Permission.Trim() != "")
                 {
                     // Format "key:action,action|…"; only the actions after the colon matter.
-                    string[] ppms = sse.Permission.Split('|');
-                    for (int i = 0; i < ppms.Length; ++i)
+                    string[] entries = sse.Permission.Split('|');
+                    for (int i = 0; i < entries.Length; ++i)
                     {
-                        if (ppms[i] != "")
+                        if (entries[i] != "")
                         {
-                            string[] fips = ppms[i].Split(':');
+                            string[] parts = entries[i].Split(':');
                             // Throws on every message while an entry has no colon or more than
                             // one.
-                            if (fips.Length != 2)
+                            if (parts.Length != 2)
                             {
-                                throw new Exception("Incorrect Permission Parameters [" + ppms[i] + "]");
+                                throw new Exception("Incorrect Permission Parameters [" + entries[i] + "]");
                             }
                             else
                             {
-                                foreach (string action in fips[1].Split(','))
+                                foreach (string action in parts[1].Split(','))
                                 {
                                     // Lower-cased comparison; surrounding spaces are not removed,
                                     // so " click" does not match.

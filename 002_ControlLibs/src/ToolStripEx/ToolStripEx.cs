@@ -49,21 +49,21 @@ namespace ControlLibs.ToolStripEx
                 {
                     // Entries are "key:click,doubleclick" separated by '|'; the key part is never
                     // read.
-                    string[] ppms = tse.Permission.Split('|');
-                    for (int i = 0; i < ppms.Length; ++i)
+                    string[] entries = tse.Permission.Split('|');
+                    for (int i = 0; i < entries.Length; ++i)
                     {
-                        if (ppms[i] != "")
+                        if (entries[i] != "")
                         {
-                            string[] fips = ppms[i].Split(':');
+                            string[] parts = entries[i].Split(':');
                             // A wrong colon count throws for each message, so a bad value stops
                             // the strip from working.
-                            if (fips.Length != 2)
+                            if (parts.Length != 2)
                             {
-                                throw new Exception("Incorrect Permission Parameters [" + ppms[i] + "]");
+                                throw new Exception("Incorrect Permission Parameters [" + entries[i] + "]");
                             }
                             else
                             {
-                                foreach (string action in fips[1].Split(','))
+                                foreach (string action in parts[1].Split(','))
                                 {
                                     // Case-insensitive match, no trimming, and unknown names are
                                     // silently ignored.
