@@ -30,15 +30,15 @@ namespace ControlLibs.LinkLabelEx
                         // Empty entries, such as one left by a trailing '|', are skipped.
                         if (ss[i] != "")
                         {
-                            string[] everyss = ss[i].Split(':');
+                            string[] parts = ss[i].Split(':');
                             // An entry needs exactly one ':'. "a" or "a:b:c" throws here while a
                             // message is being handled.
-                            if (everyss.Length != 2)
+                            if (parts.Length != 2)
                             {
                                 throw new Exception("Incorrect Permission Parameters [" + ss[i] + "]");
                             }
-                            string[] everyps = everyss[1].Split(',');
-                            foreach (string ps in everyps)
+                            string[] actions = parts[1].Split(',');
+                            foreach (string ps in actions)
                             {
                                 // Action names ignore case. Unknown names are ignored.
                                 switch (ps.ToLower())
