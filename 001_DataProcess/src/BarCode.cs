@@ -65,9 +65,9 @@ namespace DataProcess
 			if(IsShopCode(ProductCode))
 			{
 				string all=ProductCode.Substring(7,5);
-				string yuanse=all.Substring(0,3);
-				string jinse=all.Substring(3,2);
-				return Utils.RoundDecimal(Utils.GetDecimal(Utils.GetInt(yuanse).ToString()+"."+jinse),2);
+				string yuanDigits=all.Substring(0,3);
+				string fenDigits=all.Substring(3,2);
+				return Utils.RoundDecimal(Utils.GetDecimal(Utils.GetInt(yuanDigits).ToString()+"."+fenDigits),2);
 			}
 			return 0m;
 		}
