@@ -60,13 +60,13 @@ namespace DataProcess
             AgentInfo[] ai = Read();
             if (ai == null || ai.Length <= 0)
                 return null;
-            AgentInfo ring = null;
+            AgentInfo found = null;
             for (int i = 0; i < ai.Length; i++)
             {
                 if (ai[i].AgentID == AgentID)
-                    ring = ai[i];
+                    found = ai[i];
             }
-            return ring;
+            return found;
         }
 
         public Image GetImage(byte[] data)
