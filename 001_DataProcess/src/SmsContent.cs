@@ -92,7 +92,7 @@ namespace DataProcess
         public bool IsHasBadWord(string Contents,ref string FoundBadWord)
         {
             string[] SmsWord = BaseProcess.BadSmsWords;
-            bool Rt = false;
+            bool found = false;
             if (SmsWord != null)
             {
                 // The loop does not stop at the first hit, so FoundBadWord ends up holding the
@@ -105,11 +105,11 @@ namespace DataProcess
                     if (Contents.IndexOf(SmsWord[i]) != -1 && SmsWord[i].Trim() != "")
                     {
                         FoundBadWord = SmsWord[i];
-                        Rt = true;
+                        found = true;
                     }
                 }
             }
-            return Rt;
+            return found;
         }
 
         public SmsContentInfo GetItem(string GID)
