@@ -385,23 +385,23 @@ namespace ControlLibs.TabbedMDIEx
             int x = 0;
             for (int y = 0; y < DestHeight; y++)
             {
-                bool rangeFlag = true;
+                bool prevTransparent = true;
                 for (x = 0; x < DestWidth; x++)
                 {
                     if ((Picture.GetPixel(x, y) == TransparentColor) || (x == (DestWidth - 1)))
                     {
-                        if (!rangeFlag)
+                        if (!prevTransparent)
                         {
                             ResultRectangle.Width = x - ResultRectangle.X;
                             ResultRegion.Union(ResultRectangle);
                         }
                     }
-                    else if (rangeFlag)
+                    else if (prevTransparent)
                     {
                         ResultRectangle.X = x;
                         ResultRectangle.Y = y;
                     }
-                    rangeFlag = Picture.GetPixel(x, y) == TransparentColor;
+                    prevTransparent = Picture.GetPixel(x, y) == TransparentColor;
                 }
             }
             return ResultRegion;
