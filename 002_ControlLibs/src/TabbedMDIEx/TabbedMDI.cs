@@ -410,7 +410,7 @@ namespace ControlLibs.TabbedMDIEx
         /// <summary>
         /// The menu item index equals the label index.
         /// </summary>
-        private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void cmsTabList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             this.Label_MouseClick(this.LabelList[this.cmsTabList.Items.IndexOf(e.ClickedItem)] as Label, new MouseEventArgs(MouseButtons.Left, 1, this.iPicLeftWidth, 10, 0));
         }
@@ -518,7 +518,7 @@ namespace ControlLibs.TabbedMDIEx
                 this.p_MDIForm_Tab.Controls.Add(p_Close);
                 this.frmMDIForm.Controls.Add(this.p_MDIForm_Tab);
                 this.frmMDIForm.Controls.SetChildIndex(this.p_MDIForm_Tab,0);
-                cmsTabList.ItemClicked +=new ToolStripItemClickedEventHandler(contextMenuStrip1_ItemClicked);
+                cmsTabList.ItemClicked +=new ToolStripItemClickedEventHandler(cmsTabList_ItemClicked);
 
                 this.p_MDIForm_Tab.Visible = true;
             }
