@@ -54,10 +54,10 @@ namespace Entity
                 char[]  chars=this.PrintString.ToCharArray();
                 for(int i=0;i<chars.Length;i++)
                 {
-                    int _i = System.Text.Encoding.Default.GetBytes(chars[i].ToString()).Length;
-                    if(_i>0)
+                    int byteCount = System.Text.Encoding.Default.GetBytes(chars[i].ToString()).Length;
+                    if(byteCount>0)
                     {
-                        width = width+(float)((PrintFont.Size/2)*_i)*1.3333334F;
+                        width = width+(float)((PrintFont.Size/2)*byteCount)*1.3333334F;
                     }
                 }
 
