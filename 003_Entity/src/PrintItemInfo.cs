@@ -57,13 +57,13 @@ namespace Entity
                     int byteCount = System.Text.Encoding.Default.GetBytes(chars[i].ToString()).Length;
                     if(byteCount>0)
                     {
-                        width = width+(float)((PrintFont.Size/2)*byteCount)*1.3333334F;
+                        width = width+((PrintFont.Size/2)*byteCount)*1.3333334F;
                     }
                 }
 
                 // Convert.ToInt32 rounds the float to the nearest integer, with halves going to
                 // even, rather than truncating. Height comes straight from the font's line height.
-                text.Width = (int)Convert.ToInt32(width);
+                text.Width = Convert.ToInt32(width);
                 text.Height = PrintFont.Height;
                 return text;
             }
