@@ -142,13 +142,13 @@ namespace DataProcess
                         switch (DataBaseType)
                         {
                             case "mssql":
-                                TransDbUtility = ((DataAccess.SqlDbUtility)dbFactroy.Create(DataBaseType, DbConnectString)).BeginTransaction();
+                                TransDbUtility = dbFactroy.Create(DataBaseType, DbConnectString).BeginTransaction();
                                 break;
                             case "access":
-                                TransDbUtility = ((DataAccess.OleDbUtility)dbFactroy.Create(DataBaseType, DbConnectString)).BeginTransaction();
+                                TransDbUtility = dbFactroy.Create(DataBaseType, DbConnectString).BeginTransaction();
                                 break;
                             case "sqlite":
-                                TransDbUtility = ((DataAccess.SQLiteDbUtility)dbFactroy.Create(DataBaseType, DbConnectString)).BeginTransaction();
+                                TransDbUtility = dbFactroy.Create(DataBaseType, DbConnectString).BeginTransaction();
                                 break;
                             default:
                                 throw new NotSupportedException("致命错误，必须指定数据库引擎");
@@ -198,13 +198,13 @@ namespace DataProcess
             {
 
                 case "mssql":
-                    ((DataAccess.SqlDbUtility)TransDbUtility).Commit();
+                    TransDbUtility.Commit();
                     break;
                 case "access":
-                    ((DataAccess.OleDbUtility)TransDbUtility).Commit();
+                    TransDbUtility.Commit();
                     break;
                 case "sqlite":
-                    ((DataAccess.SQLiteDbUtility)TransDbUtility).Commit();
+                    TransDbUtility.Commit();
                     break;
                 default:
                     throw new NotSupportedException("致命错误，必须指定数据库引擎");
@@ -239,13 +239,13 @@ namespace DataProcess
             switch (DataBaseType)
             {
                 case "mssql":
-                    ((DataAccess.SqlDbUtility)TransDbUtility).Rollback();
+                    TransDbUtility.Rollback();
                     break;
                 case "access":
-                    ((DataAccess.OleDbUtility)TransDbUtility).Rollback();
+                    TransDbUtility.Rollback();
                     break;
                 case "sqlite":
-                    ((DataAccess.SQLiteDbUtility)TransDbUtility).Rollback();
+                    TransDbUtility.Rollback();
                     break;
                 default:
                     throw new NotSupportedException("致命错误，必须指定数据库引擎");
