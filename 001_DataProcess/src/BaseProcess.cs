@@ -1008,7 +1008,7 @@ namespace DataProcess
         public static bool Confirm(string MessageCnt)
         {
             // Only OK returns true. Cancel and closing the box both return false.
-            if (System.Windows.Forms.MessageBox.Show(MessageCnt.ToString(), "确认", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
+            if (System.Windows.Forms.MessageBox.Show(MessageCnt, "确认", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
             {
                 return true;
             }
