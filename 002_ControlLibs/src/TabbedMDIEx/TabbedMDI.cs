@@ -535,7 +535,7 @@ namespace ControlLibs.TabbedMDIEx
 
         private void Label_MouseClick(object sender, MouseEventArgs e)
         {
-            if ((e.Button == MouseButtons.Left) && ((object)(sender as Label) != (object)CurrentLabel) )
+            if ((e.Button == MouseButtons.Left) && ((sender as Label) != CurrentLabel) )
             {
                 // CurrentLabel is set before Activate. A re-entrant MdiChildActivate then reaches
                 // AddLabel with this same label and returns at the first check.
@@ -575,7 +575,7 @@ namespace ControlLibs.TabbedMDIEx
         /// </summary>
         private void Label_MouseEnter(object sender, EventArgs e)
         {
-            if ((object)(sender as Label) != (object)CurrentLabel)
+            if ((sender as Label) != CurrentLabel)
             {
                 this.SetBackGroudImage(sender as Label, this.imgOver);
             }
@@ -583,7 +583,7 @@ namespace ControlLibs.TabbedMDIEx
 
         private void Label_MouseLeave(object sender, EventArgs e)
         {
-            if ((object)(sender as Label) != (object)CurrentLabel)
+            if ((sender as Label) != CurrentLabel)
             {
                 this.SetBackGroudImage(sender as Label, this.imgNormal);
             }
@@ -717,7 +717,7 @@ namespace ControlLibs.TabbedMDIEx
                 lab.Region = this.BmpRgn(new Bitmap(CombinImage), Color.FromArgb(0, 0, 0, 0), lab.Width, lab.Height);
             }
             // Changing Font raises lab_FontChanged, which rewrites the label text.
-            if ((object)lab == (object)CurrentLabel)
+            if (lab == CurrentLabel)
             {
                 lab.Font = new Font(lab.Font, lab.Font.Style | FontStyle.Bold);
             }
