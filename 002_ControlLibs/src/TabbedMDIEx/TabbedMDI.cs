@@ -684,21 +684,21 @@ namespace ControlLibs.TabbedMDIEx
         {
             if (img != null)
             {
-                Image CombinImage = new Bitmap(img, lab.Size);
+                Bitmap CombinImage = new Bitmap(img, lab.Size);
 
                 int i;
                 for (i = 0; i < this.iPicLeftWidth; i++)
                 {
                     for (int j = 0; j < lab.Height; j++)
                     {
-                        (CombinImage as Bitmap).SetPixel(i, j, (img as Bitmap).GetPixel(i, j));
+                        CombinImage.SetPixel(i, j, (img as Bitmap).GetPixel(i, j));
                     }
                 }
                 for (i = this.iPicLeftWidth; i < (lab.Width - this.iPicRightWidth); i++)
                 {
                     for (int j = 0; j < lab.Height; j++)
                     {
-                        (CombinImage as Bitmap).SetPixel(i, j, (img as Bitmap).GetPixel(this.iPicLeftWidth, j));
+                        CombinImage.SetPixel(i, j, (img as Bitmap).GetPixel(this.iPicLeftWidth, j));
                     }
                 }
                 // Example: a label 80 wide with right width 2 gets source columns w-2 and w-1 at
@@ -707,7 +707,7 @@ namespace ControlLibs.TabbedMDIEx
                 {
                     for (int j = 0; j < lab.Height; j++)
                     {
-                        (CombinImage as Bitmap).SetPixel((lab.Width - i - 1), j, (img as Bitmap).GetPixel((img.Width - i), j));
+                        CombinImage.SetPixel((lab.Width - i - 1), j, (img as Bitmap).GetPixel((img.Width - i), j));
                     }
                 }
 
