@@ -237,7 +237,7 @@ namespace ControlLibs.NumberTextBoxEx
                     wParam = m.WParam.ToInt32();
 
                     // 输入的内容是否为数字
-                    bool isNumber = (wParam >= (int)'0' && wParam <= (int)'9') || (wParam >= 0xFF10 && wParam <= 0xFF19);
+                    bool isNumber = (wParam >= '0' && wParam <= '9') || (wParam >= 0xFF10 && wParam <= 0xFF19);
 
                     // 输入的是否为功能字符
                     bool isCtrl =
@@ -248,7 +248,7 @@ namespace ControlLibs.NumberTextBoxEx
                         || wParam == '\x18';  // Ctrl+X
 
                     // 输入的是否为小数点
-                    bool isDot = wParam == (int)'.';
+                    bool isDot = wParam == '.';
 
                     // 小数点位置
                     int dotPosition = Text.IndexOf('.');
