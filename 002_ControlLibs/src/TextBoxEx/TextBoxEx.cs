@@ -54,7 +54,7 @@ namespace ControlLibs.TextBoxEx
             {
                 // Full-width and ASCII digits sit 0xFEE0 apart, e.g. '３' U+FF13 minus 0xFEE0 gives
                 // '3' U+0033.
-                e.KeyChar = (char)((int)e.KeyChar - 0xfee0);
+                e.KeyChar = (char)(e.KeyChar - 0xfee0);
             }
 
         }
