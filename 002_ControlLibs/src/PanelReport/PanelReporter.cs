@@ -299,7 +299,7 @@ namespace ControlLibs.PanelReport
                             {
                                 // The "avg" column action divides every value by orGroupCount before
                                 // adding it, whatever the row action is.
-                                cellValue = cellValue + Convert.ToDecimal(dr[i][j]) / (decimal)orGroupCount;
+                                cellValue = cellValue + Convert.ToDecimal(dr[i][j]) / orGroupCount;
                             }
                             catch
                             {
@@ -445,7 +445,7 @@ namespace ControlLibs.PanelReport
             nt.Text = System.Security.SecurityElement.Escape(xn.Attributes["text"].Value);
             // Pixel height is scaled by 0.75 to get points, as 96 dpi converts to 72. A header 24
             // high becomes "18.00".
-            nt.Height = (Convert.ToDecimal(xn.Attributes["height"].Value) * (decimal)0.75).ToString("0.00");
+            nt.Height = (Convert.ToDecimal(xn.Attributes["height"].Value) * 0.75m).ToString("0.00");
             nt.Depth = GetColumnNodeDepth(xn);
             nt.Parent = parent;
             nt.Name = name;
@@ -626,7 +626,7 @@ namespace ControlLibs.PanelReport
             NodeTitleInfo nt = new NodeTitleInfo();
             int sum = 0;
             nt.Text = System.Security.SecurityElement.Escape(xn.Attributes["text"].Value);
-            nt.Height = (Convert.ToDecimal(xn.Attributes["height"].Value) * (decimal)0.75).ToString("0.00");
+            nt.Height = (Convert.ToDecimal(xn.Attributes["height"].Value) * 0.75m).ToString("0.00");
             nt.Depth = GetRowNodeDepth(xn);
             nt.Parent = parent;
             nt.Name = name;
@@ -708,14 +708,14 @@ namespace ControlLibs.PanelReport
             strBuilder.Append("<Table ss:ExpandedColumnCount=\"" + (RowDepth + FinalColumnList.Count) + "\" ss:ExpandedRowCount=\"" + (ColumnDepth + FinalRowList.Count + SubRowHeihgt) + "\" x:FullColumns=\"1\" x:FullRows=\"1\" ss:StyleID=\"defaultstyle\" ss:DefaultColumnWidth=\"54\" ss:DefaultRowHeight=\"13.5\">");
             //标题就是横向合并单元格，然后纵向的单元格等于列头数据
             strBuilder.Append("<Row ss:AutoFitHeight=\"0\" ss:Height=\"" +
-                (Convert.ToDecimal(NameNode.Attributes["height"].Value) * (decimal)0.75).ToString("0.00") + "\" ss:StyleID=\"defaultstyle\">");
+                (Convert.ToDecimal(NameNode.Attributes["height"].Value) * 0.75m).ToString("0.00") + "\" ss:StyleID=\"defaultstyle\">");
             // The title is merged across every column of the table.
             strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth + FinalColumnList.Count - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(NameNode.Attributes["text"].Value) + "</Data></Cell>");
             strBuilder.Append("</Row>");
             if (SubNameNode.Attributes["text"].Value.Trim() != "")
             {
                 strBuilder.Append("<Row ss:AutoFitHeight=\"0\" ss:Height=\"" +
-                    (Convert.ToDecimal(SubNameNode.Attributes["height"].Value) * (decimal)0.75).ToString("0.00") + "\" ss:StyleID=\"defaultstyle\">");
+                    (Convert.ToDecimal(SubNameNode.Attributes["height"].Value) * 0.75m).ToString("0.00") + "\" ss:StyleID=\"defaultstyle\">");
                 strBuilder.Append("<Cell ss:MergeAcross=\"" + (RowDepth + FinalColumnList.Count - 1) + "\" ss:StyleID=\"defaultstyle\"><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(SubNameNode.Attributes["text"].Value) + "</Data></Cell>");
                 strBuilder.Append("</Row>");
             }
