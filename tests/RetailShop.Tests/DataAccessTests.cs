@@ -64,7 +64,7 @@ namespace RetailShop.Tests
         {
             db.ExecuteNonQuery("insert into T(Name, Qty) values('a', 1)");
             db.ExecuteNonQuery("create table U(Name varchar(20))");
-            DbUtility trans = ((SQLiteDbUtility)db).BeginTransaction();
+            DbUtility trans = db.BeginTransaction();
             Assert.IsType<SQLiteDbUtility>(trans);
             using (System.Data.Common.DbDataReader dr = trans.ExecuteReader("select Name from T"))
             {
@@ -79,7 +79,7 @@ namespace RetailShop.Tests
             Assert.Equal(0L, (long)db.ExecuteScalar("select count(*) from U"));
             Assert.Equal(1L, (long)db.ExecuteScalar("select count(*) from T"));
 
-            trans = ((SQLiteDbUtility)db).BeginTransaction();
+            trans = db.BeginTransaction();
             trans.ExecuteNonQuery("insert into T(Name, Qty) values('b', 2)");
             trans.ExecuteNonQuery("update T set Qty=5");
             trans.Commit();
