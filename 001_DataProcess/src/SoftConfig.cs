@@ -108,9 +108,7 @@ namespace DataProcess
             // repeatedly.
             get
             {
-                SoftConfig sc = new SoftConfig();
-                SoftConfigInfo sci = sc.GetItem();
-                return sci;
+                return new SoftConfig().GetItem();
             }
         }
         #endregion
