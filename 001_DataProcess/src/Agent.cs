@@ -46,8 +46,7 @@ namespace DataProcess
                 fs.Read(data, 0, data.Length);
                 fs.Close();
                 fs.Dispose();
-                AgentInfo[] ai = (AgentInfo[])Utils.Deserialize(data);
-                return ai;
+                return (AgentInfo[])Utils.Deserialize(data);
             }
             catch
             {
@@ -74,8 +73,7 @@ namespace DataProcess
             MemoryStream ms = new MemoryStream();
             ms.Write(data, 0, data.Length);
             ms.Position = 0;
-            Image img = Image.FromStream(ms);
-            return img;
+            return Image.FromStream(ms);
         }
     }
 }
