@@ -616,11 +616,9 @@ namespace DataProcess
             if (selectdrows.Count > 0)
             {
                 //有值的话，就取给定列的值返回
-                object returnValue = new object();
                 // An unknown column name throws ArgumentException from the cell collection. There
                 // is no fallback here.
-                returnValue = selectdrows[0].Cells[columnName].Value;
-                return returnValue;
+                return selectdrows[0].Cells[columnName].Value;
             }
             else
             {
@@ -644,9 +642,7 @@ namespace DataProcess
             if (selectdrows.Count > 0)
             {
                 //有值的话，就取给定列的值返回
-                object returnValue = new object();
-                returnValue = selectdrows[0].Cells[columnName].Value;
-                return returnValue;
+                return selectdrows[0].Cells[columnName].Value;
             }
             else
             {
@@ -669,10 +665,8 @@ namespace DataProcess
             if (selectdrows.Count > 0)
             {
                 //有值的话，就取给定列的值返回
-                object returnValue = new object();
                 // An out-of-range index throws ArgumentOutOfRangeException.
-                returnValue = selectdrows[0].Cells[columnIndex].Value;
-                return returnValue;
+                return selectdrows[0].Cells[columnIndex].Value;
             }
             else
             {
@@ -694,9 +688,7 @@ namespace DataProcess
             if (selectdrows.Count > 0)
             {
                 //有值的话，就取给定列的值返回
-                object returnValue = new object();
-                returnValue = selectdrows[0].Cells[columnIndex].Value;
-                return returnValue;
+                return selectdrows[0].Cells[columnIndex].Value;
             }
             else
             {
