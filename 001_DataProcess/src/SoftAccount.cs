@@ -152,11 +152,10 @@ namespace DataProcess
         {
             DbUtility db = BaseProcess.GetDbUtility();
             // count(*) returns exactly one row, so ExecuteScalar does not return null here.
-            object res=db.ExecuteScalar("select count(*) from FZ_Operator");
             // This unboxes straight to long, so the provider must return the count as Int64. A
             // provider that returns Int32 or decimal for count(*) would throw InvalidCastException
             // here.
-            long recordCount = (long)res;
+            long recordCount = (long)db.ExecuteScalar("select count(*) from FZ_Operator");
             // Any count of one or more means setup has already happened.
             if (recordCount > 0)
                 return false;
