@@ -28,7 +28,6 @@ namespace ControlLibs.PanelReport
                 IWindowsFormsEditorService edSvc = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
                 if (edSvc != null)
                 {
-                    PanelReporter builder = new PanelReporter();
                     using (FileSelecter dlg = new FileSelecter())
                     {
                         if (edSvc.ShowDialog(dlg) == System.Windows.Forms.DialogResult.OK)
