@@ -606,7 +606,7 @@ namespace DataProcess
 
             // A ConsumeType of 3 selects only those rows; any other value selects every row except
             // 3. The exact value the caller passes beyond "3 or not" is never used.
-            if (ConsumeType == 3)
+            if (ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
             {
                 Where += " and bi.ConsumeType=3";
             }
@@ -690,7 +690,7 @@ namespace DataProcess
                 Where += " and bm.MemberID={2}";
             }
 
-            if (ConsumeType == 3)
+            if (ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
             {
                 Where += " and bi.ConsumeType=3";
             }
