@@ -57,7 +57,7 @@ namespace Entity
         {
             get
             {
-                if (_IsRoot == 1)
+                if (_IsRoot == (int)BaseEnum.FILT_IS_ROOT.ISROOT_ROOT)
                 {
                     return "超级管理员";
                 }
@@ -77,7 +77,7 @@ namespace Entity
         {
             get
             {
-                if (_IsLocked == 0)
+                if (_IsLocked == (int)BaseEnum.FILT_IS_LOCKED.ISLOCKED_UNLOCK)
                 {
                     return "正常";
                 }
