@@ -143,7 +143,7 @@ namespace CenterServer
         // 端口取自命令行，或取自 config.xml 的 ServerURL
         public static void Main(string[] args)
         {
-            string arg = args.Length > 0 ? args[0] : Path.Combine("004_RetailShop", "config.xml");
+            string arg = args.Length > 0 ? args[0] : Path.Combine("RetailShop", "config.xml");
             int port;
             if (!int.TryParse(arg, out port))
             {

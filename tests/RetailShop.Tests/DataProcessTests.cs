@@ -16,7 +16,7 @@ namespace RetailShop.Tests
     using ProductDepot = DataProcess.ProductDepot;
 
     /// <summary>
-    /// A fresh shop database built from 004_RetailShop/data/esdata.sql with sqlite3 and seeded
+    /// A fresh shop database built from RetailShop/data/esdata.sql with sqlite3 and seeded
     /// with SoftAccount.InitInfo() the way the first start does; BaseProcess is pointed at it.
     /// </summary>
     public class ShopDb : IDisposable
@@ -29,12 +29,12 @@ namespace RetailShop.Tests
         public ShopDb()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "004_RetailShop", "data", "esdata.sql")))
+            while (!File.Exists(Path.Combine(dir, "RetailShop", "data", "esdata.sql")))
                 dir = Path.GetDirectoryName(dir);
             // the program reads config.xml beside its exe; here it comes from the source tree, set
             // before BaseProcess (which reads it when first touched) is used in Open
-            typeof(Config).GetField("ConfigPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, Path.Combine(dir, "004_RetailShop", "config.xml"));
-            Open(Path.Combine(dir, "004_RetailShop", "data", "esdata.sql"));
+            typeof(Config).GetField("ConfigPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, Path.Combine(dir, "RetailShop", "config.xml"));
+            Open(Path.Combine(dir, "RetailShop", "data", "esdata.sql"));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
