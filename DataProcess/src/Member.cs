@@ -757,19 +757,19 @@ namespace DataProcess
         public bool OverdraftPay(MemberInfo mi, decimal Amt, string Reason, string BillCode, string OperatorID, string OperatorName)
         {
             MemberOverdraftLog bll = new MemberOverdraftLog();
-            MemberOverdraftLogInfo mi2 = new MemberOverdraftLogInfo();
-            mi2.GID = Utils.GID;
-            mi2.MemberID = mi.GID;
-            mi2.MemberName = mi.MemberName;
-            mi2.CardNumber = mi.CardNumber;
-            mi2.BillCode = BillCode;
-            mi2.Increase = Amt;
-            mi2.Decrease = 0;
-            mi2.Overdraft = mi.Overdraft + Amt;
-            mi2.BizReason = Reason;
-            mi2.OperatorID = OperatorID;
-            mi2.OperatorName = OperatorName;
-            if (bll.Add(mi2))
+            MemberOverdraftLogInfo moli = new MemberOverdraftLogInfo();
+            moli.GID = Utils.GID;
+            moli.MemberID = mi.GID;
+            moli.MemberName = mi.MemberName;
+            moli.CardNumber = mi.CardNumber;
+            moli.BillCode = BillCode;
+            moli.Increase = Amt;
+            moli.Decrease = 0;
+            moli.Overdraft = mi.Overdraft + Amt;
+            moli.BizReason = Reason;
+            moli.OperatorID = OperatorID;
+            moli.OperatorName = OperatorName;
+            if (bll.Add(moli))
             {
                 DbUtility du = GetDbUtility();
                 int n = du.ExecuteNonQuery("update FZ_Member set Overdraft=Overdraft+{0} where GID={1}", Amt, mi.GID);
@@ -785,20 +785,20 @@ namespace DataProcess
         public bool OverdraftBack(MemberInfo mi, decimal Amt, string Reason, string BillCode, string OperatorID, string OperatorName)
         {
             MemberOverdraftLog bll = new MemberOverdraftLog();
-            MemberOverdraftLogInfo mi2 = new MemberOverdraftLogInfo();
-            mi2.GID = Utils.GID;
-            mi2.MemberID = mi.GID;
-            mi2.MemberName = mi.MemberName;
-            mi2.CardNumber = mi.CardNumber;
-            mi2.BillCode = BillCode;
-            mi2.Increase = 0;
-            mi2.Decrease = Amt;
-            mi2.Overdraft = mi.Overdraft - Amt;
-            mi2.BizReason = Reason;
-            mi2.OperatorID = OperatorID;
-            mi2.OperatorName = OperatorName;
+            MemberOverdraftLogInfo moli = new MemberOverdraftLogInfo();
+            moli.GID = Utils.GID;
+            moli.MemberID = mi.GID;
+            moli.MemberName = mi.MemberName;
+            moli.CardNumber = mi.CardNumber;
+            moli.BillCode = BillCode;
+            moli.Increase = 0;
+            moli.Decrease = Amt;
+            moli.Overdraft = mi.Overdraft - Amt;
+            moli.BizReason = Reason;
+            moli.OperatorID = OperatorID;
+            moli.OperatorName = OperatorName;
 
-            if (bll.Add(mi2))
+            if (bll.Add(moli))
             {
                 DbUtility du = GetDbUtility();
                 int n = du.ExecuteNonQuery("update FZ_Member set Overdraft=Overdraft-{0} where GID={1}", Amt, mi.GID);
