@@ -319,13 +319,13 @@ namespace RetailShop.Tests
         [Fact]
         public void SplitAndBundleSlipsMoveBothProductsOnceExecuted()
         {
-            string a = Gid(), type = Gid(), grade = Gid(), box = Gid(), can = Gid(), gift = Gid();
-            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'三号库',0,{1})", a, ShopDb.Account);
+            string depot = Gid(), type = Gid(), grade = Gid(), box = Gid(), can = Gid(), gift = Gid();
+            Sql("insert into FZ_ProductDepot(GID,DepotName,IsDefault,AccountID) values({0},'三号库',0,{1})", depot, ShopDb.Account);
             Sql("insert into FZ_ProductType(GID,TypeName,AccountID) values({0},'饮品',{1})", type, ShopDb.Account);
             Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7101','整箱可乐','ZXKL',{1},'箱',1,{2})", box, type, ShopDb.Account);
             Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7102','罐装可乐','GZKL',{1},'罐',1,{2})", can, type, ShopDb.Account);
             Sql("insert into FZ_Product(GID,ProductCode,ProductName,PinYin,TypeID,UnitName,CanSale,AccountID) values({0},'7103','礼盒可乐','LHKL',{1},'盒',1,{2})", gift, type, ShopDb.Account);
-            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},5,24,{3})", Gid(), box, a, ShopDb.Account);
+            Sql("insert into FZ_ProductBalance(GID,ProductID,DepotID,Balance,AvgCostPrice,AccountID) values({0},{1},{2},5,24,{3})", Gid(), box, depot, ShopDb.Account);
             Sql("insert into FZ_StaffGrade(GID,GradeName,AccountID) values({0},'理货',{1})", grade, ShopDb.Account);
             Sql("insert into FZ_Staff(GID,StaffName,GradeID,AccountID) values({0},'孙七',{1},{2})", Gid(), grade, ShopDb.Account);
             Action<Form, string> pick = (f, code) => Modal(() => Click(f, "btnSelectProduct"), d =>
@@ -340,28 +340,28 @@ namespace RetailShop.Tests
 
             var split = new RetailShop.ProductDepot.FrmProductSplit();
             split.Show();
-            Select(Ctl<ComboBox>(split, "cboOutStore"), a);
+            Select(Ctl<ComboBox>(split, "cboOutStore"), depot);
             pick(split, "7101");
-            Execute(MakeSlip(split, "拆分制单成功", cans, "cboInStore", a));
-            Assert.Equal(new[] { 4m, 12m }, new[] { Shown(a, "7101"), Shown(a, "7102") });
+            Execute(MakeSlip(split, "拆分制单成功", cans, "cboInStore", depot));
+            Assert.Equal(new[] { 4m, 12m }, new[] { Shown(depot, "7101"), Shown(depot, "7102") });
 
             var bind = new RetailShop.ProductDepot.FrmProductBind();
             bind.Show();
-            Select(Ctl<ComboBox>(bind, "cboOutStore"), a);
+            Select(Ctl<ComboBox>(bind, "cboOutStore"), depot);
             pick(bind, "7101");
-            Execute(MakeSlip(bind, "捆绑制单成功", half, "cboInStore", a));
-            Assert.Equal(new[] { 5m, 6m }, new[] { Shown(a, "7101"), Shown(a, "7102") });
+            Execute(MakeSlip(bind, "捆绑制单成功", half, "cboInStore", depot));
+            Assert.Equal(new[] { 5m, 6m }, new[] { Shown(depot, "7101"), Shown(depot, "7102") });
 
             // A bundle into a product with no stock row in the depot yet creates its row there.
             bind = new RetailShop.ProductDepot.FrmProductBind();
             bind.Show();
-            Select(Ctl<ComboBox>(bind, "cboOutStore"), a);
+            Select(Ctl<ComboBox>(bind, "cboOutStore"), depot);
             pick(bind, "7103");
-            string code = MakeSlip(bind, "捆绑制单成功", half, "cboInStore", a);
+            string code = MakeSlip(bind, "捆绑制单成功", half, "cboInStore", depot);
             Entity.ProductTransferBillInfo bill = new ProductTransferBill().GetItemByBillCode(code);
             Assert.Equal(new[] { gift, "捆绑成【礼盒可乐】" }, new[] { bill.ItemID, bill.Remark });
             Execute(code);
-            Assert.Equal(new[] { 5m, 0m, 1m }, new[] { Shown(a, "7101"), Shown(a, "7102"), Shown(a, "7103") });
+            Assert.Equal(new[] { 5m, 0m, 1m }, new[] { Shown(depot, "7101"), Shown(depot, "7102"), Shown(depot, "7103") });
             Assert.Equal(0L, Scalar("select count(*) from FZ_ProductBalance where ProductID is null or DepotID is null"));
         }
 
