@@ -7,7 +7,7 @@ using DataProcess;
 using Xunit;
 using static RetailShop.Tests.ConfigFormsTests;
 using static RetailShop.Tests.SalesStockFormsTests;
-using FinanceBalanceInfoT = Entity.FinanceBalanceInfo.FinanceTypeEnum;
+using FinanceTypeEnum = Entity.FinanceBalanceInfo.FinanceTypeEnum;
 
 namespace RetailShop.Tests
 {
@@ -180,11 +180,11 @@ namespace RetailShop.Tests
         [Fact]
         public void FinanceSummariesShowWhatDepositSaleAndMiscIncomeWrote()
         {
-            Func<string, decimal, string, FinanceBalanceInfoT, string, bool> add = (code, amt, pay, type, kind) => new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = amt, Payment = pay, FinanceTypeValue = type, BalanceType = kind }));
-            Assert.True(add("CZ-S1", 100, "现金", FinanceBalanceInfoT.CashOrCardIO, "会员存款"));
-            Assert.True(add("KD-S1", 50, "现金", FinanceBalanceInfoT.ConsumeReceipt, "会员消费"));
-            Assert.True(add("KD-S1", 20, "会员卡", FinanceBalanceInfoT.ConsumeReceipt, "会员消费"));
-            Assert.True(add("ZX-S1", 30, "现金", FinanceBalanceInfoT.单位往来账收支, "房租"));
+            Func<string, decimal, string, FinanceTypeEnum, string, bool> add = (code, amt, pay, type, kind) => new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = amt, Payment = pay, FinanceTypeValue = type, BalanceType = kind }));
+            Assert.True(add("CZ-S1", 100, "现金", FinanceTypeEnum.CashOrCardIO, "会员存款"));
+            Assert.True(add("KD-S1", 50, "现金", FinanceTypeEnum.ConsumeReceipt, "会员消费"));
+            Assert.True(add("KD-S1", 20, "会员卡", FinanceTypeEnum.ConsumeReceipt, "会员消费"));
+            Assert.True(add("ZX-S1", 30, "现金", FinanceTypeEnum.单位往来账收支, "房租"));
             Sql("update FZ_FinanceBalance set CreateTime='2001-02-03 10:00:00' where BillCode in ('CZ-S1','KD-S1','ZX-S1')");
             Func<Form, object[]> total = f =>
             {
@@ -208,7 +208,7 @@ namespace RetailShop.Tests
             foreach (string day in new[] { "2002-11-08", "2002-03-10", "2002-10-05", "2002-01-25", "2002-02-10", "2002-12-01" })
             {
                 string code = "XJ-" + day;
-                Assert.True(new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = 10, Payment = "现金", FinanceTypeValue = FinanceBalanceInfoT.Operating, BalanceType = "营业收入" })));
+                Assert.True(new FinanceBalance().Add(ShopDb.Blank(new Entity.FinanceBalanceInfo { GID = Gid(), BillCode = code, Income = 10, Payment = "现金", FinanceTypeValue = FinanceTypeEnum.Operating, BalanceType = "营业收入" })));
                 Sql("update FZ_FinanceBalance set CreateTime={0} where BillCode={1}", day + " 10:00:00", code);
             }
             using (var f = new RetailShop.Business.FrmFinanceBalanceCashSum())
