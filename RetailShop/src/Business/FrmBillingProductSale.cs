@@ -603,7 +603,7 @@ namespace RetailShop.Business
             decimal BirthRate = OrignFee;
             decimal GradeRate = OrignFee;
             decimal SaleRate = OrignFee;
-            decimal AddedByPie = OrignFee;
+            decimal GradeDiscountRate = OrignFee;
             bool IsHasGradeSale = false;
             //现价如果是0的话，就没必要进来取折扣后的单价了
             //这里如果有其他方式，比如拼产品等也可能会导致价格为0
@@ -755,11 +755,11 @@ namespace RetailShop.Business
                     {
                         if (ac.ProductDiscount > 1)
                         {
-                            AddedByPie = ac.ProductDiscount;
+                            GradeDiscountRate = ac.ProductDiscount;
                         }
                         else
                         {
-                            AddedByPie = OrignFee * ac.ProductDiscount;
+                            GradeDiscountRate = OrignFee * ac.ProductDiscount;
                         }
                     }
                 }
@@ -807,7 +807,7 @@ namespace RetailShop.Business
             //比较应该取那的折扣高
             // The lowest of the birthday, on-site and member prices wins; a single-item price for
             // the member's grade stands in place of the grade's general discount.
-            decimal MemberRate = IsHasGradeSale ? GradeRate : AddedByPie;
+            decimal MemberRate = IsHasGradeSale ? GradeRate : GradeDiscountRate;
             decimal AcceptCost = Math.Min(Math.Min(BirthRate, SaleRate), MemberRate);
             return AcceptCost;
         }
@@ -1005,8 +1005,8 @@ namespace RetailShop.Business
             string SaleStaffName = ((Entity.StaffInfo)cboSaleStaff.SelectedItem).StaffName;
             DataProcess.Product dp = new DataProcess.Product();
             DataProcess.Staff ds = new DataProcess.Staff();
-            ArrayList BillltemArray = new ArrayList();
-            ArrayList BillltemSaleArray = new ArrayList();
+            ArrayList BillItemArray = new ArrayList();
+            ArrayList BillItemSaleArray = new ArrayList();
             if (dgvItemList.Rows != null && dgvItemList.Rows.Count > 0)
             {
                 for (int i = 0; i < dgvItemList.Rows.Count; i++)
@@ -1032,7 +1032,7 @@ namespace RetailShop.Business
                     TotalOrignPrice += bii.OrignFee * bii.UsageAmt;
                     if (bii.ItemID != null && bii.ItemID != "")
                     {
-                        BillltemArray.Add(bii);
+                        BillItemArray.Add(bii);
                     }
                     //构造业务提成人员：这里使用和销售人员一样的单品提成标准
                     if (SaleStaffID != null && SaleStaffID != "")
@@ -1056,13 +1056,13 @@ namespace RetailShop.Business
                             // Commission is calculated to four places, so a line total of 120 at
                             // rate 0.05 gives 6.
                             bpti.DeductAmt = FuncUtility.Utils.RoundDecimal(bpti.PerforAmt * bpti.DeductScale, 4);
-                            BillltemSaleArray.Add(bpti);
+                            BillItemSaleArray.Add(bpti);
                         }
                     }
                 }
             }
-            Entity.BillItemInfo[] biis = (Entity.BillItemInfo[])BillltemArray.ToArray(typeof(Entity.BillItemInfo));
-            Entity.BillProductSellInfo[] bpis = (Entity.BillProductSellInfo[])BillltemSaleArray.ToArray(typeof(Entity.BillProductSellInfo));
+            Entity.BillItemInfo[] biis = (Entity.BillItemInfo[])BillItemArray.ToArray(typeof(Entity.BillItemInfo));
+            Entity.BillProductSellInfo[] bpis = (Entity.BillProductSellInfo[])BillItemSaleArray.ToArray(typeof(Entity.BillProductSellInfo));
             Entity.BillMainInfo bmi = new Entity.BillMainInfo();
             bmi.DepotID = ((Entity.ProductDepotInfo)cboDepot.SelectedItem).GID;
             bmi.BrandID = bi.GID;
