@@ -19,7 +19,7 @@ namespace RetailShop.Business
         /// <summary>
         /// 操作类型：新建开单
         /// </summary>
-        int BillType = 0; // 0:new 1:edit 2:read
+        int EditMode = 0; // 0:new 1:edit 2:read
         /// <summary>
         /// 品牌数据
         /// </summary>
@@ -98,7 +98,7 @@ namespace RetailShop.Business
                 {
                     lblMemberName.Text = "非会员";
                 }
-                BillType = 0;
+                EditMode = 0;
                 BindSaleStaff("");
             }
             else
@@ -115,15 +115,15 @@ namespace RetailShop.Business
                     this.Close();
                     return;
                 }
-                // Status 0 keeps the bill editable (BillType 1). Any other status opens it
-                // read-only (BillType 2).
+                // Status 0 keeps the bill editable (EditMode 1). Any other status opens it
+                // read-only (EditMode 2).
                 if (bmi.Status == 0)
                 {
-                    BillType = 1;
+                    EditMode = 1;
                 }
                 else
                 {
-                    BillType = 2;
+                    EditMode = 2;
                 }
                 txtBillCode.Text = bmi.BillCode;
                 dtpBillDate.Value = bmi.InputTime;
@@ -160,7 +160,7 @@ namespace RetailShop.Business
             }
             // New and editable bills allow scanning, saving, checkout and line deletion. Read-only
             // bills allow only reprinting.
-            if (BillType == 0 || BillType == 1)
+            if (EditMode == 0 || EditMode == 1)
             {
                 btnPrintAgain.Enabled = false;
                 btnDeleteBill.Enabled = true;
@@ -885,7 +885,7 @@ namespace RetailShop.Business
             // issues a fresh bill code.
             GBL_GID = "";
             CurrentBillID = "";
-            BillType = 0;
+            EditMode = 0;
             bi.BillID = "";
             MemberID = "";
             FrmBillingProductSale_Load(null, null);
@@ -987,7 +987,7 @@ namespace RetailShop.Business
         private void btnSaveBill_Click(object sender, EventArgs e)
         {
             // Read-only bills are never written.
-            if (BillType == 2)
+            if (EditMode == 2)
             {
                 return;
             }
@@ -1371,7 +1371,7 @@ namespace RetailShop.Business
         /// <param name="e"></param>
         private void btnCheckOut_Click(object sender, EventArgs e)
         {
-            if (BillType == 2)
+            if (EditMode == 2)
             {
                 return;
             }
