@@ -639,7 +639,7 @@ namespace RetailShop.Business
                 decimal CountSuitFee = 0;
 				for(int k = 0;k < bii.Length;k++)
 				{
-					if(bii[k].ConsumeType == 1)
+					if(bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次)
 					{
                         Entity.MemberCountSuitInfo mcsi = mcs.GetItem(bii[k].SuitRefererID);
                         if (mcsi.BillCode != null && mcsi.BillCode != "")
@@ -700,7 +700,7 @@ namespace RetailShop.Business
 					}
                     // ConsumeType 2 counts the fee and reduces BalanceCount only. The per-item
                     // counts in ProjectProperty are left as they were.
-                    if (bii[k].ConsumeType == 2)
+                    if (bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次)
                     {
                         Entity.MemberCountSuitInfo mcsi = mcs.GetItem(bii[k].SuitRefererID);
                         if (mcsi.BillCode != null && mcsi.BillCode != "")
@@ -736,7 +736,7 @@ namespace RetailShop.Business
                 decimal DiscountSuitFee = 0;
                 for (int k = 0; k < bii.Length; k++)
                 {
-                    if (bii[k].ConsumeType == 3)
+                    if (bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                     {
                         Entity.MemberDiscountSuitInfo mds_i = mds.GetItem(bii[k].SuitRefererID);
                         if(mds_i.BillCode != null && mds_i.BillCode != "")
@@ -1101,7 +1101,7 @@ namespace RetailShop.Business
 			DataProcess.MemberCountSuit mcs = new DataProcess.MemberCountSuit();
 			for(int k = 0;k < bii.Length;k++)
 			{
-				if(bii[k].ConsumeType == 1 || bii[k].ConsumeType == 2)
+				if(bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次 || bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次)
 				{
                     Entity.MemberCountSuitInfo mcsi = mcs.GetItem(bii[k].SuitRefererID);
                     if (mcsi.BillCode != null && mcsi.BillCode != "")
@@ -1135,7 +1135,7 @@ namespace RetailShop.Business
             DataProcess.MemberCountSuit mcs = new DataProcess.MemberCountSuit();
             for (int k = 0; k < bii.Length; k++)
             {
-                if (bii[k].ConsumeType == 1 || bii[k].ConsumeType == 2)
+                if (bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次 || bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次)
                 {
                     Entity.MemberCountSuitInfo mcsi = mcs.GetItem(bii[k].SuitRefererID);
                     if (mcsi.BillCode != null && mcsi.BillCode != "")
@@ -1313,11 +1313,11 @@ namespace RetailShop.Business
 				piItem22.PrintFont = new System.Drawing.Font("Arial", 8, System.Drawing.FontStyle.Regular);
 				piItem22.PrintString = Utils.CutString(bii[i].ItemName,0,16) + "  " + bii[i].UsageAmt + "  " + bii[i].TotalFee.ToString("C",GBL_NFI);
 				al.Add(piItem22);
-				if(bii[i].ConsumeType == 1 || bii[i].ConsumeType == 2)
+				if(bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次 || bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次)
 				{
 					HasCountSuit = true;
 				}
-				if(bii[i].ConsumeType == 3)
+				if(bii[i].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
 				{
 					HasDiscounSuit = true;
 				}
@@ -1367,7 +1367,7 @@ namespace RetailShop.Business
             DataProcess.MemberDiscountSuit mds = new DataProcess.MemberDiscountSuit();
             for (int k = 0; k < bii.Length; k++)
             {
-                if (bii[k].ConsumeType == 3)
+                if (bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                 {
                     Entity.MemberDiscountSuitInfo mds_i = mds.GetItem(bii[k].SuitRefererID);
                     if (mds_i.BillCode != null && mds_i.BillCode != "")
@@ -1397,7 +1397,7 @@ namespace RetailShop.Business
             DataProcess.MemberDiscountSuit mds = new DataProcess.MemberDiscountSuit();
             for (int k = 0; k < bii.Length; k++)
             {
-                if (bii[k].ConsumeType == 3)
+                if (bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
                 {
                     Entity.MemberDiscountSuitInfo mds_i = mds.GetItem(bii[k].SuitRefererID);
                     if (mds_i.BillCode != null && mds_i.BillCode != "")
@@ -1483,7 +1483,7 @@ namespace RetailShop.Business
 				{
 
 					#region 项目临时优惠
-					if(bii[j].ConsumeType == 0)
+					if(bii[j].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通消费)
 					{
 						Entity.PloyScoreInfo pss0 = ploys.GetEnabledItem();
 						if(pss0.PloyName != null && pss0.PloyName != "")
@@ -1530,7 +1530,7 @@ namespace RetailShop.Business
 					#endregion
 
 					#region 计次套餐
-					if(bii[j].ConsumeType == 1 || bii[j].ConsumeType == 2)
+					if(bii[j].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次 || bii[j].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次)
 					{
 						Entity.MemberCountSuitInfo mcsi = mcs.GetItem(bii[j].SuitRefererID);
 						if(mcsi.BillCode != null && mcsi.BillCode != "")
@@ -1571,7 +1571,7 @@ namespace RetailShop.Business
 					#endregion
 
 					#region 折扣套餐
-					if(bii[j].ConsumeType == 3)
+					if(bii[j].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
 					{
 						Entity.MemberDiscountSuitInfo mdsi = mds.GetItem(bii[j].SuitRefererID);
 						if(mdsi.BillCode != null && mdsi.BillCode != "")
@@ -1615,7 +1615,7 @@ namespace RetailShop.Business
 				{
 
 					#region 项目临时优惠
-					if(bii[j].ConsumeType == 0)
+					if(bii[j].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通消费)
 					{
 						Entity.PloyScoreInfo pss0 = ploys.GetEnabledItem();
 						if(pss0.PloyName != null && pss0.PloyName != "")
@@ -1656,7 +1656,7 @@ namespace RetailShop.Business
 					#endregion
 
 					#region 折扣套餐
-					if(bii[j].ConsumeType == 3)
+					if(bii[j].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
 					{
 						Entity.MemberDiscountSuitInfo mdsi = mds.GetItem(bii[j].SuitRefererID);
 						if(mdsi.BillCode != null && mdsi.BillCode != "")
