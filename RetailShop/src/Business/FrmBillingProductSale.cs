@@ -539,7 +539,7 @@ namespace RetailShop.Business
             }
             Entity.BillItemInfo bii = new Entity.BillItemInfo();
             bii.GID = "";
-            bii.ConsumeType = 0;
+            bii.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
             bii.ItemID = pi.GID;
             bii.ItemName = pi.ProductName;
             bii.ItemTag = FuncUtility.Utils.GID;
@@ -1025,7 +1025,7 @@ namespace RetailShop.Business
                     bii.DeductFee = FuncUtility.Utils.GetDecimal(dgvItemList.Rows[i].Cells["DeductPrice"].Value.ToString());
                     bii.OrignFee = FuncUtility.Utils.GetDecimal(dgvItemList.Rows[i].Cells["SalePrice"].Value.ToString());
                     bii.UsageAmt = FuncUtility.Utils.GetDecimal(dgvItemList.Rows[i].Cells["UnitAmt"].Value.ToString());
-                    bii.ConsumeType = 0;
+                    bii.ConsumeType = (int)ControlLibs.BaseInputType.ConsumeType.普通消费;
                     bii.SuitRefererID = "";
                     bii.ItemTag = "";
                     TotalPayPrice += bii.TotalFee;
