@@ -219,7 +219,7 @@ namespace RetailShop.Business
 			// The bill is read again at this point instead of trusting the copy loaded when the
 			// form opened, because another till may have checked it out in the meantime.
 			Entity.BillMainInfo nbmi = bm.GetItem(bmi.GID);
-			if(nbmi.Status == 1)
+			if(nbmi.Status == (int)StatusEnum.CashIn)
 			{
 				DataProcess.BaseProcess.Msg("当前单据已经结账，无需再结");
 				this.DialogResult = DialogResult.Cancel;
@@ -829,7 +829,7 @@ namespace RetailShop.Business
 				for(int k = 0;k < bii.Length;k++)
 				{
 					// Only ItemType 1 lines change stock, drawn from the bill's DepotID.
-					if(bii[k].ItemType == 1)
+					if(bii[k].ItemType == (int)ItemType.Product)
 					{
 						pb.SaleProduct(bii[k].ItemID,bii[k].ItemName,bii[k].UsageAmt,bii[k].DeductFee,bmi.BillCode,bmi.InputTime,"",GBL_OperatorID,GBL_OperatorName,bmi.DepotID);
 					}
