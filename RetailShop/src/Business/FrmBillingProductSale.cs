@@ -543,7 +543,7 @@ namespace RetailShop.Business
             bii.ItemID = pi.GID;
             bii.ItemName = pi.ProductName;
             bii.ItemTag = FuncUtility.Utils.GID;
-            bii.ItemType = 1;
+            bii.ItemType = (int)ItemType.Product;
             bii.SuitRefererID = "";
             if (!IsScale)
             {
@@ -1013,7 +1013,7 @@ namespace RetailShop.Business
                 {
                     Entity.BillItemInfo bii = new Entity.BillItemInfo();
                     bii.GID = dgvItemList.Rows[i].Cells["GID"].Value.ToString();
-                    bii.ItemType = 1;
+                    bii.ItemType = (int)ItemType.Product;
                     string ProductCode = dgvItemList.Rows[i].Cells["ProductCode"].Value.ToString();
                     // Each row's product is looked up again by code. Rows whose code no longer
                     // resolves are left out of the saved lines.
