@@ -1463,7 +1463,7 @@ namespace RetailShop.Business
             {
                 for (int i = 0; i < dais.Length; i++)
                 {
-                    if (dais[i].IsDefault == 1)
+                    if (dais[i].IsDefault == (int)ControlLibs.BaseInputType.YesOrNo.Yes)
                     {
                         LastProductDepotInfo = dais[i];
                     }
