@@ -808,8 +808,7 @@ namespace RetailShop.Business
             // The lowest of the birthday, on-site and member prices wins; a single-item price for
             // the member's grade stands in place of the grade's general discount.
             decimal MemberRate = IsHasGradeSale ? GradeRate : GradeDiscountRate;
-            decimal AcceptCost = Math.Min(Math.Min(BirthRate, SaleRate), MemberRate);
-            return AcceptCost;
+            return Math.Min(Math.Min(BirthRate, SaleRate), MemberRate);
         }
 
         /// <summary>
