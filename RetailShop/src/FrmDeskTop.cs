@@ -788,8 +788,8 @@ namespace RetailShop
             {
                 object[] objs = (object[])obj;
                 Entity.MemberInfo mi = (Entity.MemberInfo)objs[1];
-                Entity.PloyUpdateGradeInfo puqi = (Entity.PloyUpdateGradeInfo)objs[0];
-                Member.FrmMemberUpgradeOP fmuo = new Member.FrmMemberUpgradeOP(mi, puqi);
+                Entity.PloyUpdateGradeInfo pugi = (Entity.PloyUpdateGradeInfo)objs[0];
+                Member.FrmMemberUpgradeOP fmuo = new Member.FrmMemberUpgradeOP(mi, pugi);
                 fmuo.ShowDialog(this);
             }
             else if (tittle == "会员生日")
@@ -867,10 +867,10 @@ namespace RetailShop
                             //没有未结账业务单
                             if (bi.BillCode == null || bi.BillCode == "")
                             {
-                                Entity.BrandInfo branf = new Entity.BrandInfo();
-                                branf.BillID = "";
-                                branf.GID = "";
-                                Business.FrmBillingProductSale fb = new Business.FrmBillingProductSale(branf, mi.GID);
+                                Entity.BrandInfo brand = new Entity.BrandInfo();
+                                brand.BillID = "";
+                                brand.GID = "";
+                                Business.FrmBillingProductSale fb = new Business.FrmBillingProductSale(brand, mi.GID);
                                 fb.ShowDialog(this);
                                 BindBrands();
                             }
@@ -888,12 +888,12 @@ namespace RetailShop
 
                             //刷卡进来以后检查晋级
                             DataProcess.PloyUpdateGrade pug = new DataProcess.PloyUpdateGrade();
-                            Entity.PloyUpdateGradeInfo puqi = pug.IsMemberCanUpgrade(mi);
-                            if (puqi != null)
+                            Entity.PloyUpdateGradeInfo pugi = pug.IsMemberCanUpgrade(mi);
+                            if (pugi != null)
                             {
                                 // NotifyWindowClick reads index 0 as the upgrade rule and index 1
                                 // as the member. Keep this order in both places.
-                                object[] objs = new object[] { puqi, mi };
+                                object[] objs = new object[] { pugi, mi };
                                 ControlLibs.NotifyEx.NotifyWindow nw = new ControlLibs.NotifyEx.NotifyWindow(objs, "会员晋级", "会员【" + mi.MemberName + "(" + mi.CardNumber + ")】可晋级");
                                 nw.TitleClicked += new EventHandler(NotifyWindowClick);
                                 nw.TextClicked += new EventHandler(NotifyWindowClick);
@@ -973,10 +973,10 @@ namespace RetailShop
                 string MemberID = objMemberID == null ? "" : objMemberID.ToString();
                 if (BillID != "")
                 {
-                    Entity.BrandInfo branf = new Entity.BrandInfo();
-                    branf.GID = "";
-                    branf.BillID = BillID;
-                    Business.FrmBillingProductSale fb = new Business.FrmBillingProductSale(branf, MemberID);
+                    Entity.BrandInfo brand = new Entity.BrandInfo();
+                    brand.GID = "";
+                    brand.BillID = BillID;
+                    Business.FrmBillingProductSale fb = new Business.FrmBillingProductSale(brand, MemberID);
                     fb.ShowDialog(this);
                     BindBrands();
                 }
@@ -1080,10 +1080,10 @@ namespace RetailShop
                     string MemberID = objMemberID == null ? "" : objMemberID.ToString();
                     if (BillID != "")
                     {
-                        Entity.BrandInfo branf = new Entity.BrandInfo();
-                        branf.GID = "";
-                        branf.BillID = BillID;
-                        Business.FrmBillingProductSale fb = new Business.FrmBillingProductSale(branf, MemberID);
+                        Entity.BrandInfo brand = new Entity.BrandInfo();
+                        brand.GID = "";
+                        brand.BillID = BillID;
+                        Business.FrmBillingProductSale fb = new Business.FrmBillingProductSale(brand, MemberID);
                         fb.ShowDialog(this);
                         BindBrands();
                     }
