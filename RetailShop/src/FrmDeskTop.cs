@@ -877,7 +877,6 @@ namespace RetailShop
                             //有一个未结账业务单
                             else
                             {
-                                DataProcess.Brand bd = new DataProcess.Brand();
                                 Entity.BrandInfo brand = new Entity.BrandInfo();
                                 brand.BillID = bi.GID;
                                 brand.GID = "";
