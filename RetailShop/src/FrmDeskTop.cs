@@ -1002,7 +1002,7 @@ namespace RetailShop
                         // This is checked again here because the Delete key calls this handler
                         // directly. That path bypasses the button's Enabled state set from the
                         // grid status.
-                        if (bmi.Status == 1)
+                        if (bmi.Status == (int)Business.StatusEnum.CashIn)
                         {
                             DataProcess.BaseProcess.Msg("已经结账业务单请在“营业单据”中撤销结账");
                             return;
