@@ -118,8 +118,8 @@ namespace RetailShop.Member
             }
             else
             {
-                decimal num = Utils.GetDecimal(this.txtBackAmt.Text);
-                decimal discountScale = num;
+                decimal backAmt = Utils.GetDecimal(this.txtBackAmt.Text);
+                decimal willDecrease = backAmt;
                 string bill_code = Utils.SafeString(this.txtBillCode.Text);
                 if (this.mi.DiscountScale > 0M)
                 {
@@ -127,23 +127,23 @@ namespace RetailShop.Member
                     // the cash divided by the scale. For example, 80 in cash at a scale of 0.8
                     // deducts 100. If the scale is zero or negative, the cash amount is deducted
                     // one for one.
-                    discountScale = num / this.mi.DiscountScale;
+                    willDecrease = backAmt / this.mi.DiscountScale;
                 }
                 // The deduction is capped at the stored balance, so the balance is never taken
                 // below zero here.
-                if (discountScale > this.mi.Balance)
+                if (willDecrease > this.mi.Balance)
                 {
-                    discountScale = this.mi.Balance;
+                    willDecrease = this.mi.Balance;
                 }
                 // The cash amount is compared with CanBack, not the deduction with the balance. A
                 // scale of zero or less gives a CanBack of zero or less, which the branch above
                 // has already refused.
-                if (num > this.CanBack)
+                if (backAmt > this.CanBack)
                 {
                     this.txtBackAmt.Focus();
                     BaseProcess.Msg("当前会员取的金额为：" + this.CanBack.ToString("C", BaseForm.GBL_NFI) + "，取款金额不应超过此值！");
                 }
-                else if (BaseProcess.Confirm("请将现金【" + num.ToString("C", BaseForm.GBL_NFI) + "】退还给客户，完成请按确认键！"))
+                else if (BaseProcess.Confirm("请将现金【" + backAmt.ToString("C", BaseForm.GBL_NFI) + "】退还给客户，完成请按确认键！"))
                 {
                     // Only multi-client setups lock the member. Results 0, 2 and 3, or closing the
                     // lock dialog without OK, abort before any transaction starts. Any other result
@@ -179,7 +179,7 @@ namespace RetailShop.Member
                     // nothing to roll back.
                     BaseProcess.StartTrans();
                     Member member = new Member();
-                    if (member.MoneyBack(this.mi, bill_code, num, discountScale, BaseForm.GBL_OperatorID, BaseForm.GBL_OperatorName))
+                    if (member.MoneyBack(this.mi, bill_code, backAmt, willDecrease, BaseForm.GBL_OperatorID, BaseForm.GBL_OperatorName))
                     {
                         // The log, the cash-flow entry and the queued text message share the
                         // payout's transaction. An exception in any of them rolls back the balance
@@ -194,7 +194,7 @@ namespace RetailShop.Member
                             value.MemberName = this.mi.MemberName;
                             value.CardNumber = this.mi.CardNumber;
                             value.LogType = "会员取款";
-                            value.LogContent = "会员取款，取款金额：" + num.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + discountScale.ToString("C", BaseForm.GBL_NFI);
+                            value.LogContent = "会员取款，取款金额：" + backAmt.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + willDecrease.ToString("C", BaseForm.GBL_NFI);
                             value.OperatorID = BaseForm.GBL_OperatorID;
                             value.OperatorName = BaseForm.GBL_OperatorName;
                             log.Add(value);
@@ -206,7 +206,7 @@ namespace RetailShop.Member
                             // Outlay records the deducted balance, not the cash handed over. The
                             // remark carries both amounts. With a scale below 1 they differ, for
                             // example 80 in cash against 100 deducted.
-                            info3.Outlay = discountScale;
+                            info3.Outlay = willDecrease;
                             info3.Payment = "现金";
                             info3.FinanceTypeValue = FinanceBalanceInfo.FinanceTypeEnum.CASH;
                             info3.BalanceType = "会员取款";
@@ -214,7 +214,7 @@ namespace RetailShop.Member
                             info3.MemberName = this.mi.MemberName;
                             info3.OperatorID = BaseForm.GBL_OperatorID;
                             info3.OperatorName = BaseForm.GBL_OperatorName;
-                            info3.Remark = "会员取款，取款金额：" + num.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + discountScale.ToString("C", BaseForm.GBL_NFI);
+                            info3.Remark = "会员取款，取款金额：" + backAmt.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + willDecrease.ToString("C", BaseForm.GBL_NFI);
                             balance.Add(info3);
                             // SMS connectivity is checked again here, because the checkbox state
                             // can be restored from a saved setting.
@@ -229,7 +229,7 @@ namespace RetailShop.Member
                                 info4.Status = 0;
                                 info4.TargetNumber = this.mi.MobilePhone;
                                 info4.PlatSendTime = DateTime.Now;
-                                info4.SmsContent = content.FormatSmsContent(template.GetItemByTypeName("会员取款").TempContent, this.mi.MemberName, "", "", "", "", "", (this.mi.Balance - discountScale).ToString("C", BaseForm.GBL_NFI), this.mi.BalanceScore.ToString(), num.ToString("C", BaseForm.GBL_NFI), "", "", "", "", "", "", "", "", this.mi.Gender, "");
+                                info4.SmsContent = content.FormatSmsContent(template.GetItemByTypeName("会员取款").TempContent, this.mi.MemberName, "", "", "", "", "", (this.mi.Balance - willDecrease).ToString("C", BaseForm.GBL_NFI), this.mi.BalanceScore.ToString(), backAmt.ToString("C", BaseForm.GBL_NFI), "", "", "", "", "", "", "", "", this.mi.Gender, "");
                                 content.Add(info4);
                             }
                         }
@@ -252,7 +252,7 @@ namespace RetailShop.Member
                         short shortValue = Utils.GetShort(this.txtPrintAmt.Text);
                         if (shortValue > 0)
                         {
-                            PrintItemInfo[] entitys = this.BuilderPrintEntity(this.mi, num, discountScale);
+                            PrintItemInfo[] entitys = this.BuilderPrintEntity(this.mi, backAmt, willDecrease);
                             new FrmPrint(entitys, shortValue, bill_code, this.chkPrint.Checked).ShowDialog(this);
                         }
                         // Unlocking happens after the commit. On failure the operator is only
