@@ -150,10 +150,10 @@ namespace RetailShop.Member
                     // goes on to the payout.
                     if (!BaseProcess.IsSingleClient)
                     {
-                        FrmBizLock lock2 = new FrmBizLock(this.mi);
-                        if (lock2.ShowDialog(this) == DialogResult.OK)
+                        FrmBizLock bizLock = new FrmBizLock(this.mi);
+                        if (bizLock.ShowDialog(this) == DialogResult.OK)
                         {
-                            int bizResult = lock2.BizResult;
+                            int bizResult = bizLock.BizResult;
                             if (bizResult == 0)
                             {
                                 BaseProcess.Msg("通信失败，会员业务加锁不成功，不能进行一下步操作");
@@ -187,50 +187,50 @@ namespace RetailShop.Member
                         try
                         {
                             MemberLog log = new MemberLog();
-                            MemberLogInfo value = new MemberLogInfo();
-                            value.GID = Utils.GID;
-                            value.BillCode = bill_code;
-                            value.MemberID = this.mi.GID;
-                            value.MemberName = this.mi.MemberName;
-                            value.CardNumber = this.mi.CardNumber;
-                            value.LogType = "会员取款";
-                            value.LogContent = "会员取款，取款金额：" + backAmt.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + willDecrease.ToString("C", BaseForm.GBL_NFI);
-                            value.OperatorID = BaseForm.GBL_OperatorID;
-                            value.OperatorName = BaseForm.GBL_OperatorName;
-                            log.Add(value);
+                            MemberLogInfo logInfo = new MemberLogInfo();
+                            logInfo.GID = Utils.GID;
+                            logInfo.BillCode = bill_code;
+                            logInfo.MemberID = this.mi.GID;
+                            logInfo.MemberName = this.mi.MemberName;
+                            logInfo.CardNumber = this.mi.CardNumber;
+                            logInfo.LogType = "会员取款";
+                            logInfo.LogContent = "会员取款，取款金额：" + backAmt.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + willDecrease.ToString("C", BaseForm.GBL_NFI);
+                            logInfo.OperatorID = BaseForm.GBL_OperatorID;
+                            logInfo.OperatorName = BaseForm.GBL_OperatorName;
+                            log.Add(logInfo);
                             FinanceBalance balance = new FinanceBalance();
-                            FinanceBalanceInfo info3 = new FinanceBalanceInfo();
-                            info3.GID = Utils.GID;
-                            info3.BillCode = bill_code;
-                            info3.Income = 0M;
+                            FinanceBalanceInfo financeInfo = new FinanceBalanceInfo();
+                            financeInfo.GID = Utils.GID;
+                            financeInfo.BillCode = bill_code;
+                            financeInfo.Income = 0M;
                             // Outlay records the deducted balance, not the cash handed over. The
                             // remark carries both amounts. With a scale below 1 they differ, for
                             // example 80 in cash against 100 deducted.
-                            info3.Outlay = willDecrease;
-                            info3.Payment = "现金";
-                            info3.FinanceTypeValue = FinanceBalanceInfo.FinanceTypeEnum.CASH;
-                            info3.BalanceType = "会员取款";
-                            info3.MemberID = this.mi.GID;
-                            info3.MemberName = this.mi.MemberName;
-                            info3.OperatorID = BaseForm.GBL_OperatorID;
-                            info3.OperatorName = BaseForm.GBL_OperatorName;
-                            info3.Remark = "会员取款，取款金额：" + backAmt.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + willDecrease.ToString("C", BaseForm.GBL_NFI);
-                            balance.Add(info3);
+                            financeInfo.Outlay = willDecrease;
+                            financeInfo.Payment = "现金";
+                            financeInfo.FinanceTypeValue = FinanceBalanceInfo.FinanceTypeEnum.CASH;
+                            financeInfo.BalanceType = "会员取款";
+                            financeInfo.MemberID = this.mi.GID;
+                            financeInfo.MemberName = this.mi.MemberName;
+                            financeInfo.OperatorID = BaseForm.GBL_OperatorID;
+                            financeInfo.OperatorName = BaseForm.GBL_OperatorName;
+                            financeInfo.Remark = "会员取款，取款金额：" + backAmt.ToString("C", BaseForm.GBL_NFI) + "，扣除余额：" + willDecrease.ToString("C", BaseForm.GBL_NFI);
+                            balance.Add(financeInfo);
                             // SMS connectivity is checked again here, because the checkbox state
                             // can be restored from a saved setting.
                             if ((this.chkSendSms.Checked && BaseForm.GBL_IsSmsConnected) && Utils.IsValidMobile(this.mi.MobilePhone))
                             {
                                 SmsContent content = new SmsContent();
                                 SmsTemplate template = new SmsTemplate();
-                                SmsContentInfo info4 = new SmsContentInfo();
-                                info4.GID = Utils.GID;
-                                info4.MemberID = this.mi.GID;
-                                info4.SendType = 0;
-                                info4.Status = 0;
-                                info4.TargetNumber = this.mi.MobilePhone;
-                                info4.PlatSendTime = DateTime.Now;
-                                info4.SmsContent = content.FormatSmsContent(template.GetItemByTypeName("会员取款").TempContent, this.mi.MemberName, "", "", "", "", "", (this.mi.Balance - willDecrease).ToString("C", BaseForm.GBL_NFI), this.mi.BalanceScore.ToString(), backAmt.ToString("C", BaseForm.GBL_NFI), "", "", "", "", "", "", "", "", this.mi.Gender, "");
-                                content.Add(info4);
+                                SmsContentInfo smsInfo = new SmsContentInfo();
+                                smsInfo.GID = Utils.GID;
+                                smsInfo.MemberID = this.mi.GID;
+                                smsInfo.SendType = 0;
+                                smsInfo.Status = 0;
+                                smsInfo.TargetNumber = this.mi.MobilePhone;
+                                smsInfo.PlatSendTime = DateTime.Now;
+                                smsInfo.SmsContent = content.FormatSmsContent(template.GetItemByTypeName("会员取款").TempContent, this.mi.MemberName, "", "", "", "", "", (this.mi.Balance - willDecrease).ToString("C", BaseForm.GBL_NFI), this.mi.BalanceScore.ToString(), backAmt.ToString("C", BaseForm.GBL_NFI), "", "", "", "", "", "", "", "", this.mi.Gender, "");
+                                content.Add(smsInfo);
                             }
                         }
                         catch
