@@ -776,8 +776,8 @@ namespace RetailShop.Member
                 {
                     System.Drawing.Image myImage = System.Drawing.Image.FromFile((Application.StartupPath + ImagePath).Replace('\\', Path.DirectorySeparatorChar));
                     // The photo is scaled to the picture box size. It is not cropped.
-                    Bitmap modifribitmap = new Bitmap(myImage, pbMemberImage.Width, pbMemberImage.Height);
-                    pbMemberImage.Image = modifribitmap;
+                    Bitmap resizedPhoto = new Bitmap(myImage, pbMemberImage.Width, pbMemberImage.Height);
+                    pbMemberImage.Image = resizedPhoto;
                     MemberImagePath = ImagePath;
                 }
             }
@@ -829,8 +829,8 @@ namespace RetailShop.Member
                 if (File.Exists(fileFullPath))
                 {
                     System.Drawing.Image myImage = System.Drawing.Image.FromFile(ofdExplorerPhoto.FileName);
-                    Bitmap modifribitmap = new Bitmap(myImage, pbMemberImage.Width, pbMemberImage.Height);
-                    pbMemberImage.Image = modifribitmap;
+                    Bitmap resizedPhoto = new Bitmap(myImage, pbMemberImage.Width, pbMemberImage.Height);
+                    pbMemberImage.Image = resizedPhoto;
                     //保存被选择的图片到指定位置
                     string FilePath = "\\MemberPhoto\\";
                     // The file name has one-second resolution, so two photos taken in the same
@@ -839,7 +839,7 @@ namespace RetailShop.Member
                     MemberImagePath = FilePath + FileName;
                     // The scaled copy is written to disk right away, before Save, and stays there
                     // if the form is cancelled.
-                    modifribitmap.Save((Application.StartupPath + FilePath + FileName).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    resizedPhoto.Save((Application.StartupPath + FilePath + FileName).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
 
                 }
             }
