@@ -82,29 +82,29 @@ namespace RetailShop.PloyConfig
             //级联项目类型树
             for (int i = 0; i < ptis.Length; i++)
             {
-                TreeNode stn = new TreeNode();
-                stn.Text = ptis[i].TypeName;
+                TreeNode typeNode = new TreeNode();
+                typeNode.Text = ptis[i].TypeName;
                 // Type nodes carry an empty Tag, so they group products for checking but are never
                 // saved.
-                stn.Tag = "";
+                typeNode.Tag = "";
                 //级联项目树
                 ProjectInfo[] pis = p.GetList(ptis[i].GID);
                 for (int j = 0; j < pis.Length; j++)
                 {
-                    TreeNode ssstn = new TreeNode();
-                    ssstn.Text = pis[j].ProjectName;
-                    ssstn.Tag = pis[j].GID;
+                    TreeNode projectNode = new TreeNode();
+                    projectNode.Text = pis[j].ProjectName;
+                    projectNode.Tag = pis[j].GID;
                     // This matches the colon-terminated string built by GetCheckString. A GID
                     // counts as selected when it appears followed by a colon anywhere in the
                     // stored value.
                     if (ProjectProperty.IndexOf(pis[j].GID + ":") != -1)
                     {
-                        ssstn.Checked = true;
+                        projectNode.Checked = true;
                     }
 
-                    stn.Nodes.Add(ssstn);
+                    typeNode.Nodes.Add(projectNode);
                 }
-                tn.Nodes.Add(stn);
+                tn.Nodes.Add(typeNode);
             }
             tn.Expand();
             this.tvProjectProperty.Nodes.Add(tn);
@@ -130,24 +130,24 @@ namespace RetailShop.PloyConfig
             //级联产品类型树
             for (int i = 0; i < ptis.Length; i++)
             {
-                TreeNode stn = new TreeNode();
-                stn.Text = ptis[i].TypeName;
-                stn.Tag = "";
+                TreeNode typeNode = new TreeNode();
+                typeNode.Text = ptis[i].TypeName;
+                typeNode.Tag = "";
                 //级联产品树
                 ProductInfo[] pis = p.GetList(ptis[i].GID);
                 for (int j = 0; j < pis.Length; j++)
                 {
-                    TreeNode ssstn = new TreeNode();
-                    ssstn.Text = pis[j].ProductName;
-                    ssstn.Tag = pis[j].GID;
+                    TreeNode productNode = new TreeNode();
+                    productNode.Text = pis[j].ProductName;
+                    productNode.Tag = pis[j].GID;
                     if (ProductProperty.IndexOf(pis[j].GID + ":") != -1)
                     {
-                        ssstn.Checked = true;
+                        productNode.Checked = true;
                     }
 
-                    stn.Nodes.Add(ssstn);
+                    typeNode.Nodes.Add(productNode);
                 }
-                tn.Nodes.Add(stn);
+                tn.Nodes.Add(typeNode);
             }
             tn.Expand();
             this.tvProductProperty.Nodes.Add(tn);
