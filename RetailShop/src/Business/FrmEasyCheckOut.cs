@@ -275,7 +275,7 @@ namespace RetailShop.Business
 			#region 对会员进行业务加锁
 			// Locking is skipped for a single-client install. BizResult 0 means a communication
 			// failure, 2 means locking failed, and 3 means the member is busy at another store.
-			// Any other result, or a dialog that does not return OK, lets checkout continue.
+			// Any other result lets checkout continue; a dialog that does not return OK stops it.
 			if(this.mi != null && this.mi.MemberName != null && this.mi.MemberName != "" &&
                 !DataProcess.BaseProcess.IsSingleClient)
 			{
@@ -300,6 +300,11 @@ namespace RetailShop.Business
                         DataProcess.BaseProcess.Msg("当前会员在其他店有业务未完成，请耐心等待");
                         return;
                     }
+				}
+				else
+				{
+					IsCheckOuting = false;
+					return;
 				}
 			}
 			#endregion
