@@ -470,10 +470,7 @@ namespace RetailShop.ActSuit
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(pubmi).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, pubmi);
                         BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                         DialogResult = DialogResult.Cancel;
                     }                    
@@ -481,10 +478,7 @@ namespace RetailShop.ActSuit
                 else
                 {
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new FrmBizUnlock(pubmi).ShowDialog(this);
-                    }
+                    FrmBizUnlock.ReleaseAfterRollBack(this, pubmi);
                     BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                     DialogResult = DialogResult.Cancel;
                 }

@@ -196,7 +196,7 @@ namespace RetailShop.ActSuit
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient) new FrmBizUnlock(memberInfo).ShowDialog(this);
+                        FrmBizUnlock.ReleaseAfterRollBack(this, memberInfo);
                         BaseProcess.Msg("将套餐余额退回到会员卡执行失败，操作已经回滚！");
                         DialogResult = DialogResult.Cancel;
                     }
@@ -204,7 +204,7 @@ namespace RetailShop.ActSuit
                 else
                 {
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient) new FrmBizUnlock(memberInfo).ShowDialog(this);
+                    FrmBizUnlock.ReleaseAfterRollBack(this, memberInfo);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     DialogResult = DialogResult.Cancel;
                 }

@@ -255,7 +255,7 @@ namespace RetailShop.ActSuit
                         catch (Exception)
                         {
                             BaseProcess.RollBackTrans();
-                            if (!BaseProcess.IsSingleClient) new CommForms.FrmBizUnlock(mi).ShowDialog(this);
+                            CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                             BaseProcess.Msg("发生系统错误，操作已经回滚！");
                             this.DialogResult = DialogResult.Cancel;
                             return;
@@ -299,7 +299,7 @@ namespace RetailShop.ActSuit
                     {
                         // The card credit failed after the package debit, so both are rolled back.
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient) new CommForms.FrmBizUnlock(mi).ShowDialog(this);
+                        CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         this.DialogResult = DialogResult.Cancel;
                     }
@@ -309,7 +309,7 @@ namespace RetailShop.ActSuit
                     // The package debit failed, so the transaction is rolled back before any card
                     // credit.
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient) new CommForms.FrmBizUnlock(mi).ShowDialog(this);
+                    CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                 }

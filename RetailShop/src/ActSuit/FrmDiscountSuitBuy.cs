@@ -449,10 +449,7 @@ namespace RetailShop.ActSuit
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new RetailShop.CommForms.FrmBizUnlock(pubmi).ShowDialog(this);
-                        }
+                        RetailShop.CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, pubmi);
 
                         BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                         this.DialogResult = DialogResult.Cancel;
@@ -461,10 +458,7 @@ namespace RetailShop.ActSuit
                 else
                 {
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new RetailShop.CommForms.FrmBizUnlock(pubmi).ShowDialog(this);
-                    }
+                    RetailShop.CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, pubmi);
 
                     BaseProcess.Msg("发生系统错误，包卡失败！操作已经回滚");
                     this.DialogResult = DialogResult.Cancel;

@@ -228,10 +228,7 @@ namespace RetailShop.ActSuit
                         // The message is shown before the rollback. The dialog then closes as
                         // Cancel.
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(mi).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                         DialogResult = DialogResult.Cancel;
                     }
                 }
@@ -239,10 +236,7 @@ namespace RetailShop.ActSuit
                 {
                     // A failed delete rolls back before any money is moved.
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new FrmBizUnlock(mi).ShowDialog(this);
-                    }
+                    FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     DialogResult = DialogResult.Cancel;
                 }

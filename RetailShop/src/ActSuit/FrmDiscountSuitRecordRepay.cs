@@ -193,20 +193,14 @@ namespace RetailShop.ActSuit
                     else
                     {
                         DataProcess.BaseProcess.RollBackTrans();
-                        if (!DataProcess.BaseProcess.IsSingleClient)
-                        {
-                            new CommForms.FrmBizUnlock(this.pubmi).ShowDialog(this);
-                        }
+                        CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.pubmi);
                         DataProcess.BaseProcess.Msg("发生系统错误，充值失败！操作已经回滚");
                         this.DialogResult = DialogResult.Cancel;
                     }
                 }
                 else{
                     DataProcess.BaseProcess.RollBackTrans();
-                    if (!DataProcess.BaseProcess.IsSingleClient)
-                    {
-                        new CommForms.FrmBizUnlock(this.pubmi).ShowDialog(this);
-                    }
+                    CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.pubmi);
                     DataProcess.BaseProcess.Msg("发生系统错误，充值失败！操作已经回滚");
                     this.DialogResult = DialogResult.Cancel;
                 }

@@ -860,7 +860,7 @@ namespace RetailShop.Business
                         IsCheckOuting = false;
                         BaseProcess.RollBackTrans();
                         BaseProcess.Msg("发生错误，结账失败！");
-                        ReleaseBizLock();
+                        CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
                         return;
                     }
                 }
@@ -1080,7 +1080,7 @@ namespace RetailShop.Business
                                 IsCheckOuting = false;
                                 BaseProcess.RollBackTrans();
                                 BaseProcess.Msg("折扣套餐【" + tempInfo.SuitName + "】余额不足支付，请充值后再结账");
-                                ReleaseBizLock();
+                                CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
                                 return;
                             }
                         }
@@ -1315,20 +1315,9 @@ namespace RetailShop.Business
                 IsCheckOuting = false;
                 BaseProcess.RollBackTrans();
                 BaseProcess.Msg("发生错误，结账失败！");
-                ReleaseBizLock();
+                CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
             }
             #endregion
-        }
-        /// <summary>
-        /// 解除会员业务锁
-        /// </summary>
-        private void ReleaseBizLock()
-        {
-            if (mi != null && !string.IsNullOrEmpty(mi.MemberName) && !BaseProcess.IsSingleClient)
-            {
-                CommForms.FrmBizUnlock frm = new CommForms.FrmBizUnlock(this.mi);
-                frm.ShowDialog(this);
-            }
         }
         #endregion
         #region 小票打印

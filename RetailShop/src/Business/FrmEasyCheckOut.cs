@@ -760,10 +760,7 @@ namespace RetailShop.Business
                                 // so the cashier can retry after a top-up.
                                 IsCheckOuting = false;
                                 DataProcess.BaseProcess.RollBackTrans();
-                                if(this.mi != null && this.mi.MemberName != null && this.mi.MemberName != "" && !DataProcess.BaseProcess.IsSingleClient)
-                                {
-                                    new CommForms.FrmBizUnlock(this.mi).ShowDialog(this);
-                                }
+                                CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
                                 DataProcess.BaseProcess.Msg("折扣套餐【" + mds_i.SuitName + "】余额不足支付，请充值后再结账");
                                 return;
                             }
@@ -1034,10 +1031,7 @@ namespace RetailShop.Business
 				// CheckOut returning false rolls back the transaction, so no finance, member, suit
 				// or stock change is kept.
 				DataProcess.BaseProcess.RollBackTrans();
-				if(this.mi != null && this.mi.MemberName != null && this.mi.MemberName != "" && !DataProcess.BaseProcess.IsSingleClient)
-				{
-					new CommForms.FrmBizUnlock(this.mi).ShowDialog(this);
-				}
+				CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
 				DataProcess.BaseProcess.Msg("发生错误，结账失败！");
 				return;
 			}

@@ -23,6 +23,18 @@ namespace RetailShop.CommForms
             get { return BizLockResult; }
         }
 
+        /// <summary>
+        /// Releases a member's lock after the job that took it was rolled back. The lock is only
+        /// taken for a named member on a chain client, so nothing is done otherwise.
+        /// </summary>
+        public static void ReleaseAfterRollBack(IWin32Window owner, Entity.MemberInfo mi)
+        {
+            if (mi != null && !string.IsNullOrEmpty(mi.MemberName) && !DataProcess.BaseProcess.IsSingleClient)
+            {
+                new FrmBizUnlock(mi).ShowDialog(owner);
+            }
+        }
+
         private void FrmBizUnlock_Load(object sender, EventArgs e)
         {
             UpdateReport("正在为会员【" + mi.MemberName + "】解除业务锁");

@@ -237,10 +237,7 @@ namespace RetailShop.Member
 					catch
 					{
 						BaseProcess.RollBackTrans();
-						if (!BaseProcess.IsSingleClient)
-						{
-							new FrmBizUnlock(mi).ShowDialog(this);
-						}
+						FrmBizUnlock.ReleaseAfterRollBack(this, mi);
 						BaseProcess.Msg("发生系统错误，操作已经回滚！");
 						this.DialogResult=DialogResult.Cancel;
 						return;
@@ -285,10 +282,7 @@ namespace RetailShop.Member
 				{
 					// CardBack reported failure, so nothing from this attempt is kept.
 					BaseProcess.RollBackTrans();
-					if (!BaseProcess.IsSingleClient)
-					{
-						new FrmBizUnlock(mi).ShowDialog(this);
-					}
+					FrmBizUnlock.ReleaseAfterRollBack(this, mi);
 					BaseProcess.Msg("发生系统错误，操作已经回滚！");
 					this.DialogResult=DialogResult.Cancel;
 				}							

@@ -515,10 +515,7 @@ namespace RetailShop.Member
                     // Any exception rolls back the card change, the income rows, the member log
                     // and the queued text message together.
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new FrmBizUnlock(mi).ShowDialog(this);
-                    }
+                    FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                     return;
@@ -559,10 +556,7 @@ namespace RetailShop.Member
             else
             {
                 BaseProcess.RollBackTrans();
-                if (!BaseProcess.IsSingleClient)
-                {
-                    new FrmBizUnlock(mi).ShowDialog(this);
-                }
+                FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                 BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 this.DialogResult = DialogResult.Cancel;
             }

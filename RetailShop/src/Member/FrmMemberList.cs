@@ -220,10 +220,7 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
-                            if (!BaseProcess.IsSingleClient)
-                            {
-                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                            }
+                            FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                             BaseProcess.Msg("发生系统错误，操作已经回滚");
                             return;
                         }
@@ -258,10 +255,7 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                         BaseProcess.Msg("发生系统错误，操作已经回滚");
                     }
                 }
@@ -319,10 +313,7 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
-                            if (!BaseProcess.IsSingleClient)
-                            {
-                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                            }
+                            FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                             BaseProcess.Msg("发生系统错误，操作已经回滚");
                             return;
                         }
@@ -350,10 +341,7 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                         BaseProcess.Msg("发生系统错误，操作已经回滚");
                     }
                 }
@@ -466,10 +454,7 @@ namespace RetailShop.Member
                     catch
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         return;
                     }
@@ -495,10 +480,7 @@ namespace RetailShop.Member
                 else
                 {
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                    }
+                    FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 }
                 // Unlike the other actions, this refresh runs after both success and rollback.
@@ -583,10 +565,7 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
-                            if (!BaseProcess.IsSingleClient)
-                            {
-                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                            }
+                            FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                             BaseProcess.Msg("发生系统错误，操作已经回滚！");
                             return;
                         }
@@ -613,10 +592,7 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     }
                 }
@@ -677,10 +653,7 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
-                            if (!BaseProcess.IsSingleClient)
-                            {
-                                new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                            }
+                            FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                             BaseProcess.Msg("发生系统错误，操作已经回滚！");
                             return;
                         }
@@ -707,10 +680,7 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(MemberInfo).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, MemberInfo);
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     }
                 }

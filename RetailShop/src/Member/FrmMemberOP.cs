@@ -589,10 +589,7 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(tmi).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, tmi);
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         this.DialogResult = DialogResult.Cancel;
                     }
@@ -601,10 +598,7 @@ namespace RetailShop.Member
                 catch
                 {
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new FrmBizUnlock(tmi).ShowDialog(this);
-                    }
+                    FrmBizUnlock.ReleaseAfterRollBack(this, tmi);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                 }

@@ -201,18 +201,14 @@ namespace RetailShop.Member {
 					}
 					catch {
 						BaseProcess.RollBackTrans();
-						if (!BaseProcess.IsSingleClient) {
-							new CommForms.FrmBizUnlock(this.mi).ShowDialog(this);
-						}
+						CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
 						BaseProcess.Msg("发生系统错误，操作已经回滚！");
 						this.DialogResult = DialogResult.Cancel;
 					}
 				}
 				else {
 					BaseProcess.RollBackTrans();
-					if (!BaseProcess.IsSingleClient) {
-						new CommForms.FrmBizUnlock(this.mi).ShowDialog(this);
-					}
+					CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
 					BaseProcess.Msg("发生系统错误，操作已经回滚！");
 				}
 				#endregion

@@ -266,10 +266,7 @@ namespace RetailShop.Member
 					// This is reached only when Upgrade returns false. The bill code made above is
 					// then unused.
 					BaseProcess.RollBackTrans();//回滚事务
-					if(!BaseProcess.IsSingleClient)
-					{
-						new FrmBizUnlock(this.mi).ShowDialog(this);
-					}
+					FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
 					BaseProcess.Msg("发生系统错误，变更失败！");
 					this.DialogResult = DialogResult.Cancel;
 				}
@@ -277,10 +274,7 @@ namespace RetailShop.Member
 				catch
 				{
 					BaseProcess.RollBackTrans();
-					if(!BaseProcess.IsSingleClient)
-					{
-						new FrmBizUnlock(this.mi).ShowDialog(this);
-					}
+					FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
 					throw;
 				}
 			}

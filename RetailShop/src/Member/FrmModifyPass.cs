@@ -134,10 +134,7 @@ namespace RetailShop.Member
                 catch
                 {
                     DataProcess.BaseProcess.RollBackTrans();
-                    if (!DataProcess.BaseProcess.IsSingleClient)
-                    {
-                        new CommForms.FrmBizUnlock(mi).ShowDialog(this);
-                    }
+                    CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                     DataProcess.BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     DialogResult = DialogResult.Cancel;
                     return;
@@ -170,10 +167,7 @@ namespace RetailShop.Member
             else
             {
                 DataProcess.BaseProcess.RollBackTrans();
-                if (!DataProcess.BaseProcess.IsSingleClient)
-                {
-                    new CommForms.FrmBizUnlock(mi).ShowDialog(this);
-                }
+                CommForms.FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                 DataProcess.BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 DialogResult = DialogResult.Cancel;
             }

@@ -236,10 +236,7 @@ namespace RetailShop.Member
                         catch
                         {
                             BaseProcess.RollBackTrans();
-                            if (!BaseProcess.IsSingleClient)
-                            {
-                                new FrmBizUnlock(this.mi).ShowDialog(this);
-                            }
+                            FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
                             BaseProcess.Msg("发生系统错误，操作已经回滚！");
                             base.DialogResult = DialogResult.Cancel;
                             return;
@@ -278,10 +275,7 @@ namespace RetailShop.Member
                     else
                     {
                         BaseProcess.RollBackTrans();
-                        if (!BaseProcess.IsSingleClient)
-                        {
-                            new FrmBizUnlock(this.mi).ShowDialog(this);
-                        }
+                        FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
                         BaseProcess.Msg("发生系统错误，操作已经回滚！");
                         base.DialogResult = DialogResult.Cancel;
                     }

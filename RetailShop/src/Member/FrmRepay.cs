@@ -249,10 +249,7 @@ namespace RetailShop.Member
                 catch
                 {
                     DataProcess.BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new FrmBizUnlock(this.mi).ShowDialog(this);
-                    }
+                    FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult=DialogResult.Cancel;
                     return;
@@ -313,10 +310,7 @@ namespace RetailShop.Member
             else
             {
                 DataProcess.BaseProcess.RollBackTrans();
-                if (!BaseProcess.IsSingleClient)
-                {
-                    new FrmBizUnlock(this.mi).ShowDialog(this);
-                }
+                FrmBizUnlock.ReleaseAfterRollBack(this, this.mi);
                 BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 this.DialogResult = DialogResult.Cancel;
             }

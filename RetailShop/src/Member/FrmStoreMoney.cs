@@ -814,10 +814,7 @@ namespace RetailShop.Member
                 catch
                 {
                     BaseProcess.RollBackTrans();
-                    if (!BaseProcess.IsSingleClient)
-                    {
-                        new FrmBizUnlock(mi).ShowDialog(this);
-                    }
+                    FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                     BaseProcess.Msg("发生系统错误，操作已经回滚！");
                     this.DialogResult = DialogResult.Cancel;
                     return;
@@ -865,10 +862,7 @@ namespace RetailShop.Member
             else
             {
                 BaseProcess.RollBackTrans();
-                if (!BaseProcess.IsSingleClient)
-                {
-                    new FrmBizUnlock(mi).ShowDialog(this);
-                }
+                FrmBizUnlock.ReleaseAfterRollBack(this, mi);
                 BaseProcess.Msg("发生系统错误，操作已经回滚！");
                 this.DialogResult = DialogResult.Cancel;
             }
