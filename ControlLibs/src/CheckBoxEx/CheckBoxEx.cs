@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
+using ControlLibs.Win32Imports;
 using System.IO;
 
 namespace ControlLibs.CheckBoxEx
@@ -149,11 +150,6 @@ namespace ControlLibs.CheckBoxEx
             private const int WM_LBUTTONDOWN = 0x0201;
             // Left mouse button double-clicked
             private const int WM_LBUTTONDBLCLK = 0x0203;
-            // Key down and key up
-            private const int WM_KEYDOWN = 0x0100;
-            private const int WM_KEYUP = 0x0101;
-            // Space key
-            private const int VK_SPACE = 0x20;
 
             #endregion
             public CheckBoxEx ckb;
@@ -192,7 +188,7 @@ namespace ControlLibs.CheckBoxEx
                                                 // so nothing is saved either.
                                                 return;
                                             }
-                                            if ((message.Msg == WM_KEYDOWN || message.Msg == WM_KEYUP) && message.WParam.ToInt64() == VK_SPACE)
+                                            if ((message.Msg == Win32.WM_KEYDOWN || message.Msg == Win32.WM_KEYUP) && message.WParam.ToInt64() == Win32.VK_SPACE)
                                             {
                                                 return;
                                             }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
+using ControlLibs.Win32Imports;
 
 namespace ControlLibs.RadioButtonEx
 {
@@ -40,11 +41,6 @@ namespace ControlLibs.RadioButtonEx
             private const int WM_LBUTTONDOWN = 0x0201;
             // Left mouse button double-clicked
             private const int WM_LBUTTONDBLCLK = 0x0203;
-            // Key down and key up
-            private const int WM_KEYDOWN = 0x0100;
-            private const int WM_KEYUP = 0x0101;
-            // Space key
-            private const int VK_SPACE = 0x20;
 
             #endregion
             public RadioButtonEx rbe;
@@ -90,7 +86,7 @@ namespace ControlLibs.RadioButtonEx
                                             {
                                                 return;
                                             }
-                                            if ((message.Msg == WM_KEYDOWN || message.Msg == WM_KEYUP) && message.WParam.ToInt64() == VK_SPACE)
+                                            if ((message.Msg == Win32.WM_KEYDOWN || message.Msg == Win32.WM_KEYUP) && message.WParam.ToInt64() == Win32.VK_SPACE)
                                             {
                                                 return;
                                             }
