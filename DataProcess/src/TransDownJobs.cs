@@ -25,6 +25,8 @@ namespace DataProcess
 		{
 			ArrayList ar=new ArrayList();
 			BaseProcess.StartTrans();
+			try
+			{
 			DbUtility du=BaseProcess.GetDbUtility();
 			for(int i=0;i<tdji.Length;i++)
 			{
@@ -150,6 +152,13 @@ namespace DataProcess
 				{
 					ar.Add(tdji[i].GID.ToString()+":1");
 				}
+			}
+			}
+			catch
+			{
+				// A failed statement undoes the whole batch and frees the transaction.
+				BaseProcess.RollBackTrans();
+				throw;
 			}
 			BaseProcess.CommitTrans();
 			return (string[])ar.ToArray(typeof(string));

@@ -255,6 +255,14 @@ namespace RetailShop.Tests
             Assert.Contains(new FinanceBalance().GetList(From, To, "", "", ""), f => f.GID == fbi.GID && f.Income == 9);
             Assert.Equal(new[] { "77:1" }, new TransDownJobs().Execute(new[] { down }));
             Assert.True(new TransDownJobs().Delete(77));
+
+            // a batch with a failing job is undone as a whole
+            DataTable bad = job.EffectDataTable.Copy();
+            bad.Columns.Add("NoSuchColumn");
+            var delete = new TransDownJobsInfo { GID = 78, AccountID = ShopDb.Account, EffectTableName = "FZ_FinanceBalance", EffectAction = "delete", RecordID = fbi.GID };
+            var failing = new TransDownJobsInfo { GID = 79, AccountID = ShopDb.Account, EffectTableName = "FZ_FinanceBalance", EffectAction = "insert", RecordID = Utils.GID, EffectDataTable = bad };
+            Assert.ThrowsAny<Exception>(() => new TransDownJobs().Execute(new[] { delete, failing }));
+            Assert.Contains(new FinanceBalance().GetList(From, To, "", "", ""), f => f.GID == fbi.GID);
         }
     }
 }
