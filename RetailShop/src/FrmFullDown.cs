@@ -139,9 +139,19 @@ namespace RetailShop
                     else
                     {
                         BaseProcess.StartTrans();
+                        try
+                        {
                         for (int ii = 0; ii < jobList.Length; ii++)
                         {
                             transJobs.Execute(jobList[ii]);
+                        }
+                        }
+                        catch
+                        {
+                            // The batch is undone before the error goes on to the program's error
+                            // report.
+                            BaseProcess.RollBackTrans();
+                            throw;
                         }
                         BaseProcess.CommitTrans();
 
