@@ -245,11 +245,15 @@ namespace RetailShop.Tests
                     TreeNode member = Nodes(tv.Nodes).Single(n => n.Name == gid("tpMember"));
                     for (TreeNode n = member; n != null; n = n.Parent) n.Checked = true;
                     foreach (TreeNode n in Nodes(tv.Nodes).Where(n => n.Name == gid("tpBrand") || n.Name == gid("btnDeleteMemberGrade"))) n.Checked = false;
+                    // a button checked under its unchecked tab
+                    Nodes(tv.Nodes).Single(n => n.Name == gid("tpStaff")).Checked = false;
+                    Nodes(tv.Nodes).Single(n => n.Name == gid("btnStaffAdd")).Checked = true;
                     Save(d);
                 });
                 PowerGroupInfo group = new PowerGroup().GetList().Single(g => g.GroupName == "收银" + k);
                 Assert.Contains("," + gid("btnMemberGradeAdd") + ",", group.PowerString);
                 Assert.DoesNotContain(gid("btnDeleteMemberGrade"), group.PowerString);
+                Assert.Contains("," + gid("btnStaffAdd") + ",", group.PowerString);
 
                 Modal(() => Click(f, "btnOperatorAdd"), d =>
                 {

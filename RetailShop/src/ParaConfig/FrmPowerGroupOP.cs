@@ -345,10 +345,10 @@ namespace RetailShop.ParaConfig
                 if (tn.Checked)
                 {
                     p = p + tn.Name + ",";
-                    // Descendants are collected only beneath checked nodes, so a checked child
-                    // under an unchecked parent is not saved.
-                    AppendAllChild(ref p, tn);
                 }
+                // Descendants are collected under unchecked nodes too, so a checked child under an
+                // unchecked parent is saved.
+                AppendAllChild(ref p, tn);
 
 
             }
@@ -402,8 +402,8 @@ namespace RetailShop.ParaConfig
                 if (tn1.Checked)
                 {
                     pstring = pstring + tn1.Name + ",";
-                    AppendAllChild(ref pstring, tn1);
                 }
+                AppendAllChild(ref pstring, tn1);
 
 
             }
