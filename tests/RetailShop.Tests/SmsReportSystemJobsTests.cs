@@ -142,6 +142,11 @@ namespace RetailShop.Tests
                 Ctl<TabControl>(f, "tcMain").SelectedTab = Ctl<TabPage>(f, "tpProductSum");
                 Click(f, "btnProductSum");
                 Assert.Equal(DateTime.Now.ToString("yyyy年M月d日"), Grid(f, "dgvProductSum", 0).Last(x => x != ""));
+                // the monthly one ends with the end date's month too, from a later day of last month
+                Set(f, "cbopsSumType", "月");
+                Ctl<DateTimePicker>(f, "dtppsStartTime").Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-1).AddDays(27);
+                Click(f, "btnProductSum");
+                Assert.Equal(DateTime.Now.ToString("yyyy年M月"), Grid(f, "dgvProductSum", 0).Last(x => x != ""));
             }
 
             // 汇总报表: this month's takings chart rises by a new bill's 30 on today's point

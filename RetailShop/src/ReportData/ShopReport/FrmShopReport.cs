@@ -567,18 +567,11 @@ namespace RetailShop.ReportData.ShopReport
         {
             int yearOffset = EndTime.Year - StartTime.Year;
             int monthNum = EndTime.Month - StartTime.Month;
-            int dayOffset = EndTime.Day - StartTime.Day;
             monthNum += yearOffset * 12;
 
-            if (dayOffset > 0)
-            {
-                monthNum += 1;
-            }
-            else if (dayOffset < 0)
-            {
-                monthNum -= 1;
-            }
-            return monthNum;
+            // Like the daily and yearly counts, every month the range touches counts, whatever
+            // the days: 15 January to 5 March gives 3.
+            return monthNum + 1;
         }
 
         //导出销售汇总表
