@@ -118,6 +118,19 @@ namespace RetailShop.Business
 				this.DialogResult = DialogResult.Cancel;
 				return;
 			}
+			// The package shares of staff commission are the bill's count and discount package
+			// lines, as in FrmBillCheckOut.
+			for(int k = 0;k < bii.Length;k++)
+			{
+				if(bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.普通计次 || bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.循环计次)
+				{
+					CountSuitFee += bii[k].TotalFee;
+				}
+				if(bii[k].ConsumeType == (int)ControlLibs.BaseInputType.ConsumeType.折扣套餐)
+				{
+					DiscountSuitFee += bii[k].TotalFee;
+				}
+			}
 
 			this.lblBillCode.Text = bmi.BillCode;
 			this.ShouldPay = bmi.ShouldPay;
@@ -606,7 +619,8 @@ namespace RetailShop.Business
 						sdi.TicketPerforAmt = GetTypePerforAmt(bmi.CouponPay,sdi.TotalPerforAmt,PerforTotal);
 						sdi.FreePerforAmt = GetTypePerforAmt(bmi.FreePay,sdi.TotalPerforAmt,PerforTotal);
                         // The package shares read the form fields CountSuitFee and
-                        // DiscountSuitFee, not the local totals computed further down.
+                        // DiscountSuitFee, set from the bill's lines in BindInfo, not the local
+                        // totals computed further down.
                         sdi.CountSuitPerforAmt = GetTypePerforAmt(this.CountSuitFee, sdi.TotalPerforAmt, PerforTotal);
                         sdi.DiscountSuitPerforAmt = GetTypePerforAmt(this.DiscountSuitFee, sdi.TotalPerforAmt, PerforTotal);
 						sd.Add(sdi);
